@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using MySql.Data.MySqlClient;
-using serviceVehicle.helper;
 
 #endregion
 

@@ -2,7 +2,6 @@ using ComponentFactory.Krypton.Toolkit;
 using Invoice;
 using MySql.Data.MySqlClient;
 using QRCoder;
-using AutoUpdaterDotNET;
 using System;
 using System.Collections.Generic;
 using System.Linq;

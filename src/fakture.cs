@@ -1,23 +1,17 @@
 using ComponentFactory.Krypton.Toolkit;
 using System;
 using Cyrillic.Convert;
-using Syncfusion.Windows.Forms.Tools;
-using Syncfusion.Windows.Forms;
-using iTextSharp.text.pdf;
 
 
 using System.Windows.Forms;
 
 
 using serviceVehicle;
-using MigraDoc.Rendering.Printing;
 using System.IO.Pipes;
 using System.Net.Http;
-using MetroFramework.Forms;
 
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
-using iTextSharp.text;
 using QRCoder;
 using System.Drawing.Imaging;
 using System.Xml.Schema;

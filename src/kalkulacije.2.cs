@@ -53,23 +53,23 @@ namespace serviceVehicle
 
                     if (Naseljen_Broj == true)
                     {
-                        MigraDoc.DocumentObjectModel.Document doc = new MigraDoc.DocumentObjectModel.Document();
-                        doc.DefaultPageSetup.PageFormat = MigraDoc.DocumentObjectModel.PageFormat.A4;
-                        doc.DefaultPageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Landscape;
+                        MigraDocCore.DocumentObjectModel.Document doc = new MigraDocCore.DocumentObjectModel.Document();
+                        doc.DefaultPageSetup.PageFormat = MigraDocCore.DocumentObjectModel.PageFormat.A4;
+                        doc.DefaultPageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Landscape;
                         doc.DefaultPageSetup.TopMargin = "1.5cm";
                         doc.DefaultPageSetup.LeftMargin = "1.0cm";
                         doc.DefaultPageSetup.RightMargin = "1.0cm";
                         doc.DefaultPageSetup.BottomMargin = "1.5cm";
                         doc.DefaultPageSetup.FooterDistance = "0.7cm";
                         // Add a section to the document
-                        MigraDoc.DocumentObjectModel.Section section = doc.AddSection();
+                        MigraDocCore.DocumentObjectModel.Section section = doc.AddSection();
 
                         // Add paragraph for page number
-                        MigraDoc.DocumentObjectModel.Paragraph paragraph = section.Footers.Primary.AddParagraph();
+                        MigraDocCore.DocumentObjectModel.Paragraph paragraph = section.Footers.Primary.AddParagraph();
 
                         // The footer repeats on every page. The page and page-count fields are
                         // resolved during rendering.
-                        paragraph.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        paragraph.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         paragraph.Format.Font.Size = 6;
                         string copyrite = "Power by service * http://servis-portal.example/auto-servis/ *";
                         copyrite = copyrite + "EMail:info@servis-portal.example  ";
@@ -80,12 +80,12 @@ namespace serviceVehicle
                         paragraph.AddText(" od ");
                         paragraph.AddNumPagesField();
                         paragraph = section.AddParagraph();
-                        paragraph.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left;
+                        paragraph.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left;
                         paragraph.Format.Font.Size = 10;
-                        paragraph.AddFormattedText(fr, MigraDoc.DocumentObjectModel.TextFormat.Bold);
+                        paragraph.AddFormattedText(fr, MigraDocCore.DocumentObjectModel.TextFormat.Bold);
                         paragraph.AddLineBreak();
                         paragraph.Format.Font.Size = 8;
-                        paragraph.AddFormattedText("Štampano ", MigraDoc.DocumentObjectModel.TextFormat.Italic);
+                        paragraph.AddFormattedText("Štampano ", MigraDocCore.DocumentObjectModel.TextFormat.Italic);
                         // The date field is filled in by MigraDoc when the document is rendered,
                         // not when this line runs.
                         paragraph.AddDateField("dd.MM.yyyy HH:ss");
@@ -93,28 +93,28 @@ namespace serviceVehicle
                         paragraph.Format.Font.Name = "Blogger Sans";
                         paragraph.Format.SpaceBefore = "0.4cm";
                         paragraph.Format.Font.Size = 12;
-                        paragraph.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Center;
+                        paragraph.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Center;
                         // Dates are parsed from their string form, so the text must be convertible
                         // under the current culture.
                         DateTime tmpDate = Convert.ToDateTime(rd["datumDok"].ToString());
-                        paragraph.AddFormattedText("Kalkulacija broj " + rd["brojKCeo"].ToString() + " od " + tmpDate.ToString("dd.MM.yyyy"), MigraDoc.DocumentObjectModel.TextFormat.Bold);
+                        paragraph.AddFormattedText("Kalkulacija broj " + rd["brojKCeo"].ToString() + " od " + tmpDate.ToString("dd.MM.yyyy"), MigraDocCore.DocumentObjectModel.TextFormat.Bold);
                         paragraph = section.AddParagraph();
                         paragraph.Format.Font.Name = "Blogger Sans";
                         paragraph.Format.Font.Size = 10;
                         paragraph.Format.SpaceBefore = "0.4cm";
-                        paragraph.AddFormattedText("Dobavljač: " + rd["nazivfirme"].ToString() + " PIB: " + rd["pib"].ToString(), MigraDoc.DocumentObjectModel.TextFormat.NotBold);
+                        paragraph.AddFormattedText("Dobavljač: " + rd["nazivfirme"].ToString() + " PIB: " + rd["pib"].ToString(), MigraDocCore.DocumentObjectModel.TextFormat.NotBold);
                         paragraph.AddLineBreak();
                         DateTime tmpDate1 = Convert.ToDateTime(rd["datumUlDok"].ToString());
-                        paragraph.AddFormattedText("Otpremnica/Faktura broj: " + rd["brojUlDokumenta"] + " Datum Otpremnice/Fakture : " + tmpDate1.ToString("dd.MM.yyyy"), MigraDoc.DocumentObjectModel.TextFormat.NotBold);
+                        paragraph.AddFormattedText("Otpremnica/Faktura broj: " + rd["brojUlDokumenta"] + " Datum Otpremnice/Fakture : " + tmpDate1.ToString("dd.MM.yyyy"), MigraDocCore.DocumentObjectModel.TextFormat.NotBold);
                         paragraph = section.AddParagraph();
                         paragraph.Format.Font.Size = 10;
                         paragraph.Format.SpaceBefore = "0.4cm";
-                        paragraph.AddFormattedText("Napomena: " + rd["napomena"].ToString(), MigraDoc.DocumentObjectModel.TextFormat.NotBold);
+                        paragraph.AddFormattedText("Napomena: " + rd["napomena"].ToString(), MigraDocCore.DocumentObjectModel.TextFormat.NotBold);
                         paragraph.AddLineBreak();
                         paragraph.AddLineBreak();
                         paragraph.AddLineBreak();
                         // Create a table
-                        MigraDoc.DocumentObjectModel.Tables.Table table = section.AddTable();
+                        MigraDocCore.DocumentObjectModel.Tables.Table table = section.AddTable();
                         table.Style = "Table";
                         table.Format.Font.Name = "Blogger Sans";
                         table.Format.Font.Size = 9;
@@ -123,39 +123,39 @@ namespace serviceVehicle
                         table.Borders.Right.Width = 0.1;
                         table.Rows.LeftIndent = 0;
                         // Before you can add a row, you must define the columns
-                        MigraDoc.DocumentObjectModel.Tables.Column column = table.AddColumn("0.7cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left; 
+                        MigraDocCore.DocumentObjectModel.Tables.Column column = table.AddColumn("0.7cm");
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left; 
                         column = table.AddColumn("2cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left;
                         column = table.AddColumn("4.0cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Left;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Left;
                         column = table.AddColumn("1.1cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         column = table.AddColumn("2.0cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         column = table.AddColumn("2cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         column = table.AddColumn("1.7cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         column = table.AddColumn("2.0cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         column = table.AddColumn("2.0cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         column = table.AddColumn("2.0cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         column = table.AddColumn("2.0cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         column = table.AddColumn("2.0cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         column = table.AddColumn("2.0cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         column = table.AddColumn("2.0cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
 
                         // Create the header of the table
 
-                        MigraDoc.DocumentObjectModel.Tables.Row row;
+                        MigraDocCore.DocumentObjectModel.Tables.Row row;
 
                         // The header has exactly 14 cells, matching the 14 columns defined above.
                         // Cells[n] indexes must stay below the column count.
@@ -163,7 +163,7 @@ namespace serviceVehicle
                         // Heading rows repeat at the top of every page the table spans. This
                         // applies to both the caption row and the numbered column row.
                         row.HeadingFormat = true;
-                        row.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Center;
+                        row.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Center;
                         row.Format.Font.Bold = true;
                         row.Cells[0].AddParagraph("RB");
                         row.Cells[1].AddParagraph("ID/Šifra");
@@ -183,7 +183,7 @@ namespace serviceVehicle
                         // as the captions above.
                         row = table.AddRow();
                         row.HeadingFormat = true;
-                        row.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Center;
+                        row.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Center;
                         row.Format.Font.Bold = true;
                         row.Cells[0].AddParagraph("1.");
                         row.Cells[1].AddParagraph("2.");
@@ -368,7 +368,7 @@ namespace serviceVehicle
                         paragraph.Format.SpaceBefore = "0.4cm";
 
                         // Create a table for footer
-                        MigraDoc.DocumentObjectModel.Tables.Table table1 = section.AddTable();
+                        MigraDocCore.DocumentObjectModel.Tables.Table table1 = section.AddTable();
                         table1.Style = "footer";
                         table1.Format.Font.Name = "Blogger Sans";
                         table1.Format.Font.Size = 9;
@@ -379,19 +379,19 @@ namespace serviceVehicle
                         // Before you can add a row, you must define the columns
 
                         column = table1.AddColumn("1.5cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         column = table1.AddColumn("3cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         column = table1.AddColumn("3cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         column = table1.AddColumn("3.0cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         column = table1.AddColumn("3cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
 
                         row = table1.AddRow();
                         row.HeadingFormat = true;
-                        row.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        row.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         row.Format.Font.Bold = false;
                         row.Cells[0].AddParagraph("% Por");
                         row.Cells[1].AddParagraph("Pr PDV Osnovica");
@@ -445,7 +445,7 @@ namespace serviceVehicle
                         paragraph.Format.SpaceBefore = "0.4cm";
 
                         // Create a table for signatures
-                        MigraDoc.DocumentObjectModel.Tables.Table table2 = section.AddTable();
+                        MigraDocCore.DocumentObjectModel.Tables.Table table2 = section.AddTable();
                         table2.Style = "footer";
                         table2.Format.Font.Size = 9;
                         table2.Format.Font.Name = "Blogger Sans";
@@ -458,17 +458,17 @@ namespace serviceVehicle
                         // Before you can add a row, you must define the columns
 
                         column = table2.AddColumn("6.5cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         column = table2.AddColumn("6.5cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         column = table2.AddColumn("6.5cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
                         column = table2.AddColumn("6.5cm");
-                        column.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Right;
+                        column.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Right;
 
                         row = table2.AddRow();
                         row.HeadingFormat = true;
-                        row.Format.Alignment = MigraDoc.DocumentObjectModel.ParagraphAlignment.Center;
+                        row.Format.Alignment = MigraDocCore.DocumentObjectModel.ParagraphAlignment.Center;
                         row.Format.Font.Bold = false;
                         row.Cells[0].AddParagraph("Uradio");
                         row.Cells[1].AddParagraph("Robu naručio");
@@ -486,7 +486,7 @@ namespace serviceVehicle
 
                         // The true argument makes the renderer embed Unicode fonts, which the
                         // local characters in the captions need.
-                        MigraDoc.Rendering.PdfDocumentRenderer pdfRenderer = new MigraDoc.Rendering.PdfDocumentRenderer(true);
+                        MigraDocCore.Rendering.PdfDocumentRenderer pdfRenderer = new MigraDocCore.Rendering.PdfDocumentRenderer(true);
                         // Associate the MigraDoc document with a renderer
                         pdfRenderer.Document = doc;
 

@@ -7,9 +7,9 @@ namespace serviceVehicle
     using System.Diagnostics;
     using static System.Net.Mime.MediaTypeNames;
 
-    using MigraDoc.DocumentObjectModel;
-    using MigraDoc.DocumentObjectModel.Tables;
-    using MigraDoc.Rendering;
+    using MigraDocCore.DocumentObjectModel;
+    using MigraDocCore.DocumentObjectModel.Tables;
+    using MigraDocCore.Rendering;
     using IOSystem = System.IO.File;
     using ComponentFactory.Krypton.Toolkit;
 
@@ -241,7 +241,7 @@ namespace serviceVehicle
 
 
 
-                    MigraDoc.DocumentObjectModel.Document document = new Document();
+                    MigraDocCore.DocumentObjectModel.Document document = new Document();
 
 
 
@@ -253,7 +253,7 @@ namespace serviceVehicle
                     #region Page setup
 
                     document.DefaultPageSetup.PageFormat = PageFormat.A4;
-                    document.DefaultPageSetup.Orientation = Orientation.Portrait;
+                    document.DefaultPageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
                     document.DefaultPageSetup.TopMargin = "1.5cm";
                     document.DefaultPageSetup.LeftMargin = "1.0cm";
                     document.DefaultPageSetup.RightMargin = "1.0cm";
@@ -319,7 +319,7 @@ namespace serviceVehicle
                     #region Tabela stavke
 
 
-                    MigraDoc.DocumentObjectModel.Tables.Table table = section.AddTable();
+                    MigraDocCore.DocumentObjectModel.Tables.Table table = section.AddTable();
                     table.Style = "Table";
                     table.Format.Font.Name = "Blogger Sans";
                     table.Format.Font.Size = 9;
@@ -536,7 +536,7 @@ namespace serviceVehicle
                     const bool unicode = true;
 
                     PdfDocumentRenderer pdfRenderer =
-                    new PdfDocumentRenderer(unicode, PdfSharp.Pdf.PdfFontEmbedding.Always);
+                    new PdfDocumentRenderer(unicode);
 
                     pdfRenderer.Document = document;
 

@@ -2,8 +2,6 @@ using System;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using iTextSharp.text;
-using iTextSharp.text.pdf;
 using ComponentFactory.Krypton.Toolkit;
 using MySql.Data.MySqlClient;
 

@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using ComponentFactory.Krypton.Toolkit;
-using static serviceVehicle.prijemniList;
-using serviceVehicle.Prodajni_Moduli;
 
 namespace serviceVehicle
 {

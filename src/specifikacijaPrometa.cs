@@ -1,4 +1,3 @@
-using MetroFramework.Forms;
 using System;
 using System.ComponentModel;
 using System.Drawing;

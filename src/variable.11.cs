@@ -1,8 +1,8 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
 using MySql.Data.MySqlClient;
-using PdfSharp.Pdf;
+using PdfSharpCore.Pdf;
 using System;
 using System.IO;
 
@@ -34,7 +34,7 @@ namespace serviceVehicle
         public static string conn = "";
         public static string _naziv_banke = "";
         public static string connStr = "";
-        public string pdvBroj = "";
+        public static string pdvBroj = "";
         public static string activeProcessName = "";
         public static string activeProcessPath = "";
         public static bool activeProcessCheck = true;
@@ -401,8 +401,7 @@ namespace serviceVehicle
                 // installed on the machine for it to be embedded.
                 document.UseCmykColor = true;
                 const bool unicode = true;
-                PdfFontEmbedding embedding = PdfFontEmbedding.Always;
-                PdfDocumentRenderer renderer = new PdfDocumentRenderer(unicode, embedding);
+                PdfDocumentRenderer renderer = new PdfDocumentRenderer(unicode);
                 renderer.Document = document;
                 renderer.RenderDocument();
                 string pathD = makeDirectory() + "\\";

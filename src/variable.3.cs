@@ -6,11 +6,12 @@ using ComponentFactory.Krypton.Toolkit;
 using System.IO;
 using System.Drawing.Imaging;
 using System;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using PdfSharp.Pdf;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using PdfSharpCore.Pdf;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
+using MigraDocCore.Rendering;
 using QRCoder;
 
 namespace serviceVehicle
@@ -49,9 +50,9 @@ namespace serviceVehicle
 
 
 
-                MigraDoc.DocumentObjectModel.Document doc = new MigraDoc.DocumentObjectModel.Document();
+                MigraDocCore.DocumentObjectModel.Document doc = new MigraDocCore.DocumentObjectModel.Document();
                 doc.DefaultPageSetup.PageFormat = PageFormat.A4;
-                doc.DefaultPageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
+                doc.DefaultPageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
                 doc.DefaultPageSetup.TopMargin = "1.0cm";
                 doc.DefaultPageSetup.LeftMargin = "0.5cm";
                 doc.DefaultPageSetup.RightMargin = "0.5cm";
@@ -92,7 +93,7 @@ namespace serviceVehicle
                 {
                     // The image is loaded from the current working directory, not the executable
                     // folder, so header.jpg must sit wherever the process was started from.
-                    MigraDoc.DocumentObjectModel.Shapes.Image image = rowh.Cells[0].Elements.AddImage(System.IO.Directory.GetCurrentDirectory() + @"\" + "header.jpg");
+                    MigraDocCore.DocumentObjectModel.Shapes.Image image = rowh.Cells[0].Elements.AddImage(ImageSource.FromFile(System.IO.Directory.GetCurrentDirectory() + @"\" + "header.jpg"));
 
                     rowh = tableh.AddRow();
                 }
@@ -336,9 +337,7 @@ namespace serviceVehicle
 
 
                 // The first argument requests Unicode text, which the Serbian letters need.
-                // PdfFontEmbedding.None leaves the fonts out of the file, so the font named
-                // Blogger Sans has to be present on the machine that views the PDF.
-                PdfDocumentRenderer pdf = new PdfDocumentRenderer(true, PdfFontEmbedding.None);
+                PdfDocumentRenderer pdf = new PdfDocumentRenderer(true);
 
                 pdf.Document = doc;
 

@@ -1,9 +1,10 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
+using MigraDocCore.Rendering;
 using MySql.Data.MySqlClient;
-using PdfSharp.Pdf;
+using PdfSharpCore.Pdf;
 using QRCoder;
 using System;
 using System.Diagnostics;
@@ -13,7 +14,6 @@ using System.Timers;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static serviceVehicle.nalog;
 using System.Data.SqlClient;
 
 namespace serviceVehicle
@@ -47,9 +47,9 @@ namespace serviceVehicle
                 double ukups = 0;
                 string id_rn = msSQLdr["id_rn"].ToString();
                 string idPP = msSQLdr["idPP"].ToString();
-                MigraDoc.DocumentObjectModel.Document doc_ = new MigraDoc.DocumentObjectModel.Document();
+                MigraDocCore.DocumentObjectModel.Document doc_ = new MigraDocCore.DocumentObjectModel.Document();
                 doc_.DefaultPageSetup.PageFormat = PageFormat.A4;
-                doc_.DefaultPageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
+                doc_.DefaultPageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
                 // The 4.9cm top margin leaves room for pre-printed letterhead paper; when the
                 // header is drawn by the program the margin is reduced to 1cm below.
                 doc_.DefaultPageSetup.TopMargin = "4.9cm";
@@ -59,7 +59,7 @@ namespace serviceVehicle
                 doc_.DefaultPageSetup.FooterDistance = "0.5cm";
 
                 Section sec_1 = doc_.AddSection();
-                MigraDoc.DocumentObjectModel.Paragraph paragraph_foot = sec_1.Footers.Primary.AddParagraph();
+                MigraDocCore.DocumentObjectModel.Paragraph paragraph_foot = sec_1.Footers.Primary.AddParagraph();
                 paragraph_foot.Format.Font.Size = 7;
                 paragraph_foot.AddText("Strana ");
                 paragraph_foot.AddPageField();
@@ -91,7 +91,7 @@ namespace serviceVehicle
                     // The header image is resolved against the current working directory, not the
                     // executable folder, so a changed working directory makes the image path
                     // invalid.
-                    MigraDoc.DocumentObjectModel.Shapes.Image img = rowHeder.Cells[0].Elements.AddImage(Directory.GetCurrentDirectory() + "\\header.jpg");
+                    MigraDocCore.DocumentObjectModel.Shapes.Image img = rowHeder.Cells[0].Elements.AddImage(ImageSource.FromFile(Directory.GetCurrentDirectory() + "\\header.jpg"));
                     rowHeder = tableHeder.AddRow();
                 }
                 string __dok = "";
@@ -238,11 +238,11 @@ namespace serviceVehicle
                 Border border = row_.Cells[1].Borders.Top;
                 border.Width = 0.2;
                 border.Color = Colors.Black;
-                border.Style = MigraDoc.DocumentObjectModel.BorderStyle.Single;
+                border.Style = MigraDocCore.DocumentObjectModel.BorderStyle.Single;
                 border = row_.Cells[1].Borders.Bottom;
                 border.Width = 0.2;
                 border.Color = Colors.Black;
-                border.Style = MigraDoc.DocumentObjectModel.BorderStyle.Single;
+                border.Style = MigraDocCore.DocumentObjectModel.BorderStyle.Single;
 
                 row_.Cells[1].AddParagraph(__bl);
 
@@ -603,18 +603,17 @@ namespace serviceVehicle
                     System.Drawing.Image img1 = (Bitmap)qrCodeImage.Clone();
                     par.AddFormattedText("Link za proveru validnosti računa");
                     par = sec_1.AddParagraph();
-                    MigraDoc.DocumentObjectModel.Shapes.Image imgLink = par.AddImage("tmp.jpg");
+                    MigraDocCore.DocumentObjectModel.Shapes.Image imgLink = par.AddImage(ImageSource.FromFile("tmp.jpg"));
                     // A plain number in MigraDoc is read as points, so 180 is about 6.35cm.
                     imgLink.Width = "180"; 
                     
                 }
                 doc_.UseCmykColor = true;
                 const bool unicode = true;
-                const PdfFontEmbedding embedding = PdfFontEmbedding.Always;
 
                 // Unicode output with always-embedded fonts is needed so Serbian Latin letters
                 // such as č, š and đ, and the Cyrillic "рсд", render correctly on other machines.
-                PdfDocumentRenderer renderer = new PdfDocumentRenderer(unicode, embedding);
+                PdfDocumentRenderer renderer = new PdfDocumentRenderer(unicode);
 
                 renderer.Document = doc_;
                 renderer.RenderDocument();

@@ -6,10 +6,11 @@ using System.Net.Mail;
 using System.Windows.Forms;
 using MySql.Data.Types;
 using System.Data;
-using PdfSharp.Pdf;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using PdfSharpCore.Pdf;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
+using MigraDocCore.Rendering;
 
 namespace serviceVehicle {
     partial class variable {
@@ -142,7 +143,7 @@ namespace serviceVehicle {
                 //Create a new Document (page)
                 Document doc = new Document();
                 doc.DefaultPageSetup.PageFormat = PageFormat.A4;
-                doc.DefaultPageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
+                doc.DefaultPageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
                 doc.DefaultPageSetup.TopMargin = "1.0cm";
                 doc.DefaultPageSetup.LeftMargin = "0.5cm";
                 doc.DefaultPageSetup.RightMargin = "0.5cm";
@@ -150,7 +151,7 @@ namespace serviceVehicle {
                 doc.DefaultPageSetup.FooterDistance = "0.7cm";
                 Section sec1 = doc.AddSection();
 
-                MigraDoc.DocumentObjectModel.Paragraph paragraf = sec1.Footers.Primary.AddParagraph();
+                MigraDocCore.DocumentObjectModel.Paragraph paragraf = sec1.Footers.Primary.AddParagraph();
                 paragraf.Format.Alignment = ParagraphAlignment.Center;
                 paragraf.Format.Font.Size = 7;
                 paragraf.AddText("Strana ");
@@ -178,7 +179,7 @@ namespace serviceVehicle {
                     colH.Format.Alignment = ParagraphAlignment.Center;
 
                     Row rowH = tabNaslov.AddRow();
-                    MigraDoc.DocumentObjectModel.Shapes.Image lg = rowH.Cells[0].Elements.AddImage(Directory.GetCurrentDirectory() + "\\header.jpg");
+                    MigraDocCore.DocumentObjectModel.Shapes.Image lg = rowH.Cells[0].Elements.AddImage(ImageSource.FromFile(Directory.GetCurrentDirectory() + "\\header.jpg"));
                     rowH = tabNaslov.AddRow();
                     String headerLegalText = firma + ", " + fAdresa + ",  " + fMesto + " PIB: " + pib + " tr: " + tRacun + " telefon: " + telefon;
                     rowH.Cells[0].Elements.AddParagraph(headerLegalText);
@@ -552,10 +553,9 @@ namespace serviceVehicle {
 
                 doc.UseCmykColor = true;
 
-                PdfFontEmbedding ff = PdfFontEmbedding.Always;
                 // Fonts are always embedded, so the "Blogger Sans" font must be installed on the
                 // machine that renders the file.
-                PdfDocumentRenderer pdr = new PdfDocumentRenderer(true, ff);
+                PdfDocumentRenderer pdr = new PdfDocumentRenderer(true);
                 pdr.Document = doc;
                 pdr.RenderDocument();
                 pdr.Save(tmpFolder + faktureReportPath);

@@ -3,15 +3,14 @@ using System.Diagnostics;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
-using GenCode128;
 using MetroFramework;
 using MetroFramework.Controls;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
 using MySql.Data.MySqlClient;
 using MySql.Data.Types;
-using PdfSharp.Pdf;
+using PdfSharpCore.Pdf;
 
 namespace serviceVehicle
 {
@@ -227,7 +226,7 @@ namespace serviceVehicle
                 connection.Open();
                 Document dokument = new Document();
                 dokument.DefaultPageSetup.PageFormat = PageFormat.A4;
-                dokument.DefaultPageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
+                dokument.DefaultPageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
                 dokument.DefaultPageSetup.TopMargin = "1.0cm";
                 dokument.DefaultPageSetup.LeftMargin = "0.5cm";
                 dokument.DefaultPageSetup.RightMargin = "0.5cm";
@@ -549,11 +548,8 @@ namespace serviceVehicle
                 red.Cells[4].AddParagraph(duguje.ToString("0.00"));
                 red.Cells[5].AddParagraph(potrazuje.ToString("0.00"));
                 red.Cells[6].AddParagraph((duguje - potrazuje).ToString("0.00"));
-                // With PdfFontEmbedding.Always the fonts are embedded in the file, so the PDF
-                // shows the same text on a machine without those fonts.
                 dokument.UseCmykColor = true;
-                PdfFontEmbedding embedding = PdfFontEmbedding.Always;
-                PdfDocumentRenderer renderer = new PdfDocumentRenderer(true, embedding);
+                PdfDocumentRenderer renderer = new PdfDocumentRenderer(true);
                 renderer.Document = dokument;
                 renderer.RenderDocument();
                 renderer.Save(tmpFolder + nazivFajla);

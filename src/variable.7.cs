@@ -1,11 +1,10 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
 using MySql.Data.MySqlClient;
-using PdfSharp.Pdf;
+using PdfSharpCore.Pdf;
 using System;
 using System.Diagnostics;
-using System.Windows.Forms;
 
 
 namespace serviceVehicle
@@ -504,10 +503,9 @@ namespace serviceVehicle
                 document.UseCmykColor = true;
                 //Rendering 
 
-                PdfFontEmbedding embedding = PdfFontEmbedding.Always;
                 // The true argument makes the renderer write Unicode text, which letters such as č
                 // and đ in the headings need. Fonts are embedded in the file.
-                PdfDocumentRenderer renderer = new PdfDocumentRenderer(true, embedding);
+                PdfDocumentRenderer renderer = new PdfDocumentRenderer(true);
                 renderer.Document = document;
                 renderer.RenderDocument();
                 // tmpFolder is joined by plain concatenation, so it must already end with a path

@@ -4,13 +4,13 @@ using MySql.Data.MySqlClient;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Printing;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Fields;
-using MigraDoc.DocumentObjectModel.Shapes;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Fields;
+using MigraDocCore.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
 using QRCoder;
-using MigraDoc.DocumentObjectModel.Shapes.Charts;
+using MigraDocCore.DocumentObjectModel.Shapes.Charts;
 
 using System;
 using System.Diagnostics;
@@ -18,17 +18,13 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Net.Http;
 
-using XUI = XanderUI.XUI;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Bson;
 using Newtonsoft.Json.Linq;
 using MetroFramework;
-using MetroFramework.Forms;
-using PdfSharp.Pdf;
+using PdfSharpCore.Pdf;
 using System.Security.Policy;
 using Cyrillic.Convert;
-using serviceVehicle.Servis_form;
-using GenCode128;
 using System.Linq.Expressions;
 
 namespace serviceVehicle
@@ -50,7 +46,7 @@ namespace serviceVehicle
                 conn.Open();
                 Document doc = new Document();
                 doc.DefaultPageSetup.PageFormat = PageFormat.A4;
-                doc.DefaultPageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Landscape;
+                doc.DefaultPageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Landscape;
                 doc.DefaultPageSetup.TopMargin = "1.0cm";
                 doc.DefaultPageSetup.LeftMargin = "0.5cm";
                 doc.DefaultPageSetup.RightMargin = "0.5cm";
@@ -95,7 +91,7 @@ namespace serviceVehicle
                 p.AddLineBreak();
                 p.AddLineBreak();
    
-                MigraDoc.DocumentObjectModel.Tables.Table table = sec.AddTable();
+                MigraDocCore.DocumentObjectModel.Tables.Table table = sec.AddTable();
                 table.Style = "Table";
                 // Table text is two points smaller than the configured print font size, so that 11
                 // columns fit on a landscape A4 page.
@@ -107,7 +103,7 @@ namespace serviceVehicle
                 table.Borders.Right.Width = 0.1;
                 table.Rows.LeftIndent = 0;
 
-                MigraDoc.DocumentObjectModel.Tables.Column column = table.AddColumn("1.8cm");
+                MigraDocCore.DocumentObjectModel.Tables.Column column = table.AddColumn("1.8cm");
                 column.Format.Alignment = ParagraphAlignment.Left;
 
                 column = table.AddColumn("1.8cm");
@@ -240,8 +236,7 @@ namespace serviceVehicle
               
                 // Colors are written to the PDF as CMYK instead of RGB.
                 doc.UseCmykColor = true;
-                PdfFontEmbedding embedding = PdfFontEmbedding.Automatic;
-                MigraDoc.Rendering.PdfDocumentRenderer pdfRenderer = new MigraDoc.Rendering.PdfDocumentRenderer(true, embedding)
+                MigraDocCore.Rendering.PdfDocumentRenderer pdfRenderer = new MigraDocCore.Rendering.PdfDocumentRenderer(true)
                 {
                     Document = doc
                 };

@@ -2,11 +2,9 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using MetroFramework;
-using MetroFramework.Forms;
 using ComponentFactory.Krypton.Toolkit;
 using MySql.Data.MySqlClient;
 using MetroFramework.Controls;
-using XanderUI;
 using System.Linq;
 
 

@@ -1,0 +1,185 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using MySql.Data.MySqlClient;
+using serviceVehicle;
+
+namespace serviceVehicle.Tests
+{
+    /// <summary>Settings, database and the UI thread the tests share.</summary>
+    public static class T
+    {
+        static Thread ui;
+        static readonly System.Collections.Concurrent.BlockingCollection<Action> work = new System.Collections.Concurrent.BlockingCollection<Action>();
+
+        static T()
+        {
+            Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(T).Assembly.Location));
+            Program.postaviKulturu();
+            new variable().getDBParam();
+            ui = new Thread(() => { Program.postaviKulturu(); foreach (var a in work.GetConsumingEnumerable()) a(); });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.IsBackground = true;
+            ui.Start();
+        }
+
+        /// <summary>Runs the action on the one UI thread every form of the tests lives on.</summary>
+        public static void Ui(Action a)
+        {
+            Exception err = null;
+            using (var done = new ManualResetEventSlim())
+            {
+                work.Add(() => { try { a(); } catch (Exception e) { err = e; } finally { Dialogs.Stop(); done.Set(); } });
+                if (!done.Wait(TimeSpan.FromMinutes(3))) throw new TimeoutException("UI action did not finish");
+            }
+            if (err != null) throw new Exception(err.Message, err);
+        }
+
+        public static R Ui<R>(Func<R> f) { R r = default; Ui(() => { r = f(); }); return r; }
+
+        /// <summary>Runs SQL (parameters as name, value pairs) and returns the first column of the first row.</summary>
+        public static object Sql(string sql, params object[] p)
+        {
+            using (var c = new MySqlConnection(variable.connStr))
+            {
+                c.Open();
+                var cmd = new MySqlCommand(sql, c);
+                for (int i = 0; i + 1 < p.Length; i += 2) cmd.Parameters.AddWithValue((string)p[i], p[i + 1]);
+                var r = cmd.ExecuteScalar();
+                return r == DBNull.Value ? null : r;
+            }
+        }
+
+        public static string Str(string sql, params object[] p) => Sql(sql, p)?.ToString();
+        public static double Num(string sql, params object[] p) => Convert.ToDouble(Sql(sql, p) ?? 0);
+        public static int Id(string sql, params object[] p) => Convert.ToInt32(Sql(sql, p));
+
+        /// <summary>A unique text for names and numbers the test makes.</summary>
+        public static string U(string prefix) => prefix + DateTime.Now.Ticks.ToString().Substring(9);
+
+        public static object Call(object o, string method, params object[] args)
+        {
+            var m = o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)
+                .First(x => x.Name == method && x.GetParameters().Length == args.Length);
+            try { return m.Invoke(o, args); }
+            catch (TargetInvocationException e) { throw e.InnerException; }
+        }
+
+        public static void Click(object form, string handler) => Call(form, handler, form, EventArgs.Empty);
+
+        public static object Get(object o, string name)
+        {
+            var f = o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+            return f.GetValue(o);
+        }
+
+        public static C Ctl<C>(object o, string name) => (C)Get(o, name);
+
+        public static void Set(object o, string name, object value) =>
+            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).SetValue(o, value);
+
+        /// <summary>The paths the xdg-open stand-in was handed since the call.</summary>
+        public static string OpenedLog => Environment.GetEnvironmentVariable("XDG_OPEN_LOG") ?? "/tmp/xdg-open.log";
+
+        public static string LastOpened()
+        {
+            if (!File.Exists(OpenedLog)) return null;
+            return File.ReadAllLines(OpenedLog).LastOrDefault();
+        }
+
+        /// <summary>The text of a PDF (pdftotext -layout).</summary>
+        public static string PdfText(string path)
+        {
+            var p = Process.Start(new ProcessStartInfo("pdftotext", "-layout \"" + path + "\" -") { RedirectStandardOutput = true, UseShellExecute = false });
+            string s = p.StandardOutput.ReadToEnd();
+            p.WaitForExit();
+            return s;
+        }
+
+        /// <summary>The newest PDF in a folder written after the given time, waiting for it.</summary>
+        public static string NewPdf(string folder, DateTime after, int seconds = 30)
+        {
+            for (int i = 0; i < seconds * 4; i++)
+            {
+                var f = Directory.Exists(folder) ? new DirectoryInfo(folder).GetFiles("*.pdf").Where(x => x.LastWriteTime >= after && x.Length > 0).OrderBy(x => x.LastWriteTime).LastOrDefault() : null;
+                if (f != null) { Thread.Sleep(500); return f.FullName; }
+                Thread.Sleep(250);
+            }
+            return null;
+        }
+
+        /// <summary>Where CUPS-PDF writes the printed slips.</summary>
+        public static string PrintedFolder => Environment.GetEnvironmentVariable("CUPS_PDF_OUT") ?? "/var/spool/cups-pdf/ANONYMOUS";
+    }
+
+    /// <summary>
+    /// Answers the modal dialogs (MessageBox, InputBox) a handler opens, in order, and keeps their texts.
+    /// </summary>
+    public static class Dialogs
+    {
+        static readonly Queue<(DialogResult result, string input)> answers = new Queue<(DialogResult, string)>();
+        public static readonly List<string> Shown = new List<string>();
+        static System.Windows.Forms.Timer timer;
+
+        /// <summary>Queues answers; call on the UI thread before the handler runs.</summary>
+        public static void Answer(params DialogResult[] results)
+        {
+            foreach (var r in results) answers.Enqueue((r, null));
+            Start();
+        }
+
+        /// <summary>Queues an OK with a value typed into the input dialog.</summary>
+        public static void Input(string value)
+        {
+            answers.Enqueue((DialogResult.OK, value));
+            Start();
+        }
+
+        static void Start()
+        {
+            if (timer != null) return;
+            timer = new System.Windows.Forms.Timer { Interval = 150 };
+            timer.Tick += (s, e) => Tick();
+            timer.Start();
+        }
+
+        public static void Stop()
+        {
+            timer?.Stop();
+            timer?.Dispose();
+            timer = null;
+            answers.Clear();
+        }
+
+        public static string Last => Shown.LastOrDefault();
+
+        static void Tick()
+        {
+            var dlg = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
+            if (dlg == null) return;
+            var text = dlg.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic)
+                .Where(f => f.FieldType == typeof(string)).Select(f => f.GetValue(dlg) as string)
+                .Where(s => !string.IsNullOrEmpty(s) && s != dlg.Text).OrderByDescending(s => s.Length).FirstOrDefault();
+            Shown.Add((dlg.Text + ": " + (text ?? string.Join(" ", All(dlg).OfType<Label>().Select(l => l.Text)))).Trim());
+            var (result, input) = answers.Count > 0 ? answers.Dequeue() : (DialogResult.OK, null);
+            if (input != null)
+            {
+                foreach (var c in All(dlg))
+                {
+                    if (c is DateTimePicker d) d.Value = DateTime.ParseExact(input, "dd.MM.yyyy", CultureInfo.InvariantCulture);
+                    else if (c is TextBox t) t.Text = input;
+                }
+                if (dlg.AcceptButton is Button ok) { ok.PerformClick(); return; }
+            }
+            dlg.DialogResult = result;
+        }
+
+        static IEnumerable<Control> All(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+    }
+}
