@@ -20,9 +20,10 @@ namespace serviceVehicle.Tests
 
         static T()
         {
-            Directory.SetCurrentDirectory(Path.GetDirectoryName(typeof(T).Assembly.Location));
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
             Program.postaviKulturu();
             new variable().getDBParam();
+            new variable().sendPIN();
             ui = new Thread(() => { Program.postaviKulturu(); foreach (var a in work.GetConsumingEnumerable()) a(); });
             ui.SetApartmentState(ApartmentState.STA);
             ui.IsBackground = true;
@@ -35,7 +36,7 @@ namespace serviceVehicle.Tests
             Exception err = null;
             using (var done = new ManualResetEventSlim())
             {
-                work.Add(() => { try { a(); } catch (Exception e) { err = e; } finally { Dialogs.Stop(); done.Set(); } });
+                work.Add(() => { Dialogs.Start(); try { a(); } catch (Exception e) { err = e; } finally { Dialogs.Stop(); done.Set(); } });
                 if (!done.Wait(TimeSpan.FromMinutes(3))) throw new TimeoutException("UI action did not finish");
             }
             if (err != null) throw new Exception(err.Message, err);
@@ -115,11 +116,11 @@ namespace serviceVehicle.Tests
         }
 
         /// <summary>Where CUPS-PDF writes the printed slips.</summary>
-        public static string PrintedFolder => Environment.GetEnvironmentVariable("CUPS_PDF_OUT") ?? "/var/spool/cups-pdf/ANONYMOUS";
+        public static string PrintedFolder => Environment.GetEnvironmentVariable("CUPS_PDF_OUT") ?? "/var/spool/cups-pdf/out";
     }
 
     /// <summary>
-    /// Answers the modal dialogs (MessageBox, InputBox) a handler opens, in order, and keeps their texts.
+    /// Answers the modal dialogs (MessageBox, InputBox) a handler opens on the UI thread, in order, and keeps their texts.
     /// </summary>
     public static class Dialogs
     {
@@ -141,7 +142,8 @@ namespace serviceVehicle.Tests
             Start();
         }
 
-        static void Start()
+        /// <summary>Every dialog without a queued answer gets OK.</summary>
+        public static void Start()
         {
             if (timer != null) return;
             timer = new System.Windows.Forms.Timer { Interval = 150 };
