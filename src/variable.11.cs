@@ -57,12 +57,11 @@ namespace serviceVehicle
         public static string path_api = "", path_pin = "", pin = "", ApyKey = "", ApyPath = "";
         /// <summary>
         /// Returns the row index whose first column equals naziv_stope, stopping at the first
-        /// match. A missing name and a match in row 0 both return 0, so callers cannot tell them
-        /// apart.
+        /// match, or -1 for a missing name.
         /// </summary>
         int seek_element(string[,] t_vta, string naziv_stope)
         {
-            int vrati = 0;
+            int vrati = -1;
             for (var i = 0; i < t_vta.GetLength(0); i++)
             {
                 if (t_vta[i, 0] == naziv_stope)
@@ -137,8 +136,7 @@ namespace serviceVehicle
                 paragraph.Format.Font.Size = "8";
                 paragraph.Format.Font.Name = "Blogger Sans";
                 paragraph.AddFormattedText("Štampano ", TextFormat.Italic);
-                // The date field uses the pattern "HH:ss", which prints seconds after the hours.
-                paragraph.AddDateField("dd.MM.yyyy HH:ss");
+                paragraph.AddDateField("dd.MM.yyyy HH:mm");
 
                 naslov =
                 "USAGLAŠAVANJE POTRAŽIVANJA I OBAVEZA - IZVOD OTVORENIH STAVKI (IOS OBRAZAC)\n\r" +

@@ -224,7 +224,7 @@ namespace serviceVehicle
             using (MySqlConnection connSTR = new MySqlConnection(connStr))
             {
                 connSTR.Open();
-                string querySTP= "select label, sum(amount) as amount, rate, _datum  from tax_view  where  (invoiceType = 0 or invoiceType = 4) and transactionType = 0 and _datum = @datum";
+                string querySTP= "select label, sum(amount) as amount, rate, _datum  from tax_view  where  (invoiceType = 0 or invoiceType = 4) and transactionType = 0 and _datum = @datum GROUP BY label";
 
                 
 
@@ -369,7 +369,7 @@ namespace serviceVehicle
             using (MySqlConnection connSTR = new MySqlConnection(connStr))
             {
                 connSTR.Open();
-                string querySTP = "select label, sum(amount) as amount, rate, _datum  from tax_view  where  (invoiceType = 0 or invoiceType = 4) and transactionType = 1 and _datum = @datum";
+                string querySTP = "select label, sum(amount) as amount, rate, _datum  from tax_view  where  (invoiceType = 0 or invoiceType = 4) and transactionType = 1 and _datum = @datum GROUP BY label";
 
                 MySqlCommand cmdSTP = new MySqlCommand(querySTP, connSTR);
                 cmdSTP.Parameters.AddWithValue("@datum", danasnji_datum);
@@ -404,7 +404,7 @@ namespace serviceVehicle
                         double iznos = 0;
                         try
                         {
-                            iznos = toDouble(stope1[seek_element(stope, dataReaderSTP["t_name"].ToString()), 1]);
+                            iznos = toDouble(stope1[seek_element(stope1, dataReaderSTP["t_name"].ToString()), 1]);
                         }
                         catch { }
                         ev.Graphics.DrawString(iznos.ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
@@ -509,7 +509,7 @@ namespace serviceVehicle
                             // lookup or conversion throws, the whole line prints 0.00, not a
                             // partial value.
                             iznos = toDouble(stope[seek_element(stope, dataReaderSTP["t_name"].ToString()), 1]) -
-                            toDouble(stope1[seek_element(stope, dataReaderSTP["t_name"].ToString()), 1]);
+                            toDouble(stope1[seek_element(stope1, dataReaderSTP["t_name"].ToString()), 1]);
                         }
                         catch { }
                         ev.Graphics.DrawString(iznos.ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);

@@ -115,6 +115,20 @@ namespace serviceVehicle.Tests
             return null;
         }
 
+        /// <summary>Runs the printing on the UI thread and gives the text of the slip it printed.</summary>
+        public static string Printed(Action print)
+        {
+            var before = new HashSet<string>(Directory.GetFiles(PrintedFolder, "*.pdf"));
+            Ui(print);
+            for (int i = 0; i < 120; i++)
+            {
+                var pdf = Directory.GetFiles(PrintedFolder, "*.pdf").FirstOrDefault(f => !before.Contains(f));
+                if (pdf != null) { Thread.Sleep(500); return PdfText(pdf); }
+                Thread.Sleep(250);
+            }
+            return null;
+        }
+
         /// <summary>Where CUPS-PDF writes the printed slips.</summary>
         public static string PrintedFolder => Environment.GetEnvironmentVariable("CUPS_PDF_OUT") ?? "/var/spool/cups-pdf/out";
     }

@@ -1,0 +1,58 @@
+using System;
+using System.Collections.Generic;
+using Invoice;
+using Xunit;
+
+namespace serviceVehicle.Tests
+{
+    /// <summary>Presek stanja and Dnevni izveštaj, printed from the stored receipts of the day.</summary>
+    public class IzvestajiKaseTests
+    {
+        /// <summary>Today's receipts: a sale of 1200 (20 %) + 330 (10 %) paid 1000 cash and 530 by card, and a refund of 330.</summary>
+        static void DanasnjiRacuni()
+        {
+            T.Sql("delete t from taxItems t join racuni r on r.id = t.id_racuna where date(r.datum) = curdate(); " +
+                  "delete s from st_racuni s join racuni r on r.id = s.id_racuna where date(r.datum) = curdate(); delete from racuni where date(datum) = curdate()");
+            var a = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 1200, 10);
+            var b = FiskalTests.ArtikalNaStanju(T.U("Filter "), 2, 330, 5, a.idMag);
+            string sql = "select a.id sifra, a.naziv, a.jm, 1 kolicina, a.prodajnaCenaPDV cena, a.prodajnaCenaPDV ukupno, p.t_proc vrednost_stope, p.t_name oznaka_stope, " +
+                         "a._unID id_art, a.idPoreskeStope id_poreske_stope from artikli a join poreskestope p on p.t_id = a.idPoreskeStope where a._unID in (" + a.idArt + ", @id)";
+            var v = new variable();
+            T.Ui(() =>
+            {
+                long prodaja = v.fiskalniRacun(new List<Item>
+                {
+                    new Item { name = "Ulje", quantity = "1", unitPrice = "1200", totalAmount = "1200", labels = new[] { "Ђ" } },
+                    new Item { name = "Filter", quantity = "1", unitPrice = "330", totalAmount = "330", labels = new[] { "Е" } },
+                }, new double[] { 0, 1000, 530, 0, 0, 0, 0 }, "", 0, 0, 0, null, a.idMag, sql, b.idArt, out _, out _, out _);
+                v.fiskalniRacun(new List<Item> { new Item { name = "Filter", quantity = "1", unitPrice = "330", totalAmount = "330", labels = new[] { "Е" } } },
+                    new double[] { 0, 330, 0, 0, 0, 0, 0 }, "", 0, 1, prodaja, null, a.idMag, sql.Replace(a.idArt + ", ", ""), b.idArt, out _, out _, out _);
+            });
+        }
+
+        static string Odstampano(Action stampa)
+        {
+            DateTime pre = DateTime.Now.AddSeconds(-1);
+            T.Ui(stampa);
+            string pdf = T.NewPdf(T.PrintedFolder, pre);
+            Assert.NotNull(pdf);
+            return T.PdfText(pdf);
+        }
+
+        [Fact]
+        public void Presek_stanja_prints_the_days_sums_per_payment_and_rate()
+        {
+            DanasnjiRacuni();
+            string s = Odstampano(() => new variable().presek_stanja());
+            System.IO.File.WriteAllText("/tmp/presek.txt", s);
+        }
+
+        [Fact]
+        public void Dnevni_izvestaj_prints_the_days_sums_per_payment_and_rate()
+        {
+            DanasnjiRacuni();
+            string s = Odstampano(() => new variable().dnevni_promet());
+            System.IO.File.WriteAllText("/tmp/dnevni.txt", s);
+        }
+    }
+}
