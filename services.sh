@@ -11,8 +11,8 @@ bash db/setup.sh servis
 
 # Receipt printer: every printed slip becomes a PDF in /var/spool/cups-pdf/out.
 sed -i 's|^#\?Out .*|Out /var/spool/cups-pdf/out|' /etc/cups/cups-pdf.conf
-# libgdiplus work-around for the printed slips (stubs/printclip.c), preloaded into the program.
-[ $state/libprintclip.so -nt stubs/printclip.c ] || gcc -shared -fPIC -O2 -o $state/libprintclip.so stubs/printclip.c -ldl
+# Mono/libgdiplus work-arounds for printing and opening PDFs (stubs/mono-workarounds.c), preloaded into the program.
+[ $state/libmono-workarounds.so -nt stubs/mono-workarounds.c ] || gcc -shared -fPIC -O2 -o $state/libmono-workarounds.so stubs/mono-workarounds.c -ldl
 pgrep -x cupsd >/dev/null || { cupsd; sleep 2; }
 lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
 

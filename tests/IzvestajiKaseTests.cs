@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Collections.Generic;
 using Invoice;
 using Xunit;
@@ -30,29 +31,38 @@ namespace serviceVehicle.Tests
             });
         }
 
-        static string Odstampano(Action stampa)
-        {
-            DateTime pre = DateTime.Now.AddSeconds(-1);
-            T.Ui(stampa);
-            string pdf = T.NewPdf(T.PrintedFolder, pre);
-            Assert.NotNull(pdf);
-            return T.PdfText(pdf);
-        }
+        /// <summary>The amount at the end of the n-th line (from 1) that holds the label.</summary>
+        static string Iznos(string slip, string label, int n = 1) =>
+            slip.Split('\n').Where(l => l.Contains(label)).Skip(n - 1).First().Trim().Split(' ').Last();
 
         [Fact]
         public void Presek_stanja_prints_the_days_sums_per_payment_and_rate()
         {
             DanasnjiRacuni();
-            string s = Odstampano(() => new variable().presek_stanja());
-            System.IO.File.WriteAllText("/tmp/presek.txt", s);
+            string s = T.Printed(() => new variable().presek_stanja());
+            Assert.Contains("PRESEK STANJA", s);
+            Assert.Equal("1,000.00", Iznos(s, "Gotovinsko"));
+            Assert.Equal("530.00", Iznos(s, "Kartica:"));
+            Assert.Equal("200.00", Iznos(s, "- 20%"));
+            Assert.Equal("30.00", Iznos(s, "- 10%"));
+            Assert.Equal("330.00", Iznos(s, "Gotovinsko", 2));
+            Assert.Equal("0.00", Iznos(s, "- 20%", 2));
+            Assert.Equal("30.00", Iznos(s, "- 10%", 2));
+            Assert.Equal("670.00", Iznos(s, "Gotovinsko", 3));
         }
 
         [Fact]
         public void Dnevni_izvestaj_prints_the_days_sums_per_payment_and_rate()
         {
             DanasnjiRacuni();
-            string s = Odstampano(() => new variable().dnevni_promet());
-            System.IO.File.WriteAllText("/tmp/dnevni.txt", s);
+            string s = T.Printed(() => new variable().dnevni_promet());
+            string danas = System.DateTime.Now.ToString("dd.MM.yyyy");
+            Assert.Contains("za period od " + danas + " do " + danas, s);
+            Assert.Equal("1,530.00", Iznos(s, "Ukupan promet:"));
+            Assert.Equal("200.00", Iznos(s, "- 20%"));
+            Assert.Equal("230.00", Iznos(s, "Ukupno za stope:"));
+            Assert.Equal("330.00", Iznos(s, "Ukupno refundacije:"));
+            Assert.Equal("30.00", Iznos(s, "Ukupno refundacija za stope:"));
         }
     }
 }
