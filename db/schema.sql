@@ -619,3 +619,16 @@ INSERT INTO prefiksi (prefix, naziv) VALUES
   ('30:', 'Broj pasoša stranog lica'),
   ('31:', 'Broj diplomatske legitimacije'),
   ('40:', 'Poreski broj stranog lica');
+
+-- ================================================================ popis (Evidentiranje popisa)
+-- A stocktake: per warehouse and date, each article's counted quantity and its stock at the time.
+DROP TABLE IF EXISTS popis;
+CREATE TABLE popis (
+  id         INT AUTO_INCREMENT PRIMARY KEY,
+  idMag      INT NOT NULL,
+  datum      DATE NOT NULL,
+  idArtikla  BIGINT NOT NULL,                          -- artikli._unID
+  popisano   DECIMAL(15,3) NOT NULL DEFAULT 0,         -- counted quantity
+  stanje     DECIMAL(15,3) NOT NULL DEFAULT 0,         -- stock when counted
+  KEY (idMag, datum)
+) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
