@@ -534,7 +534,7 @@ namespace serviceVehicle
                 rs.Read();
                 try
                 {
-                    ret = rs["email"].ToString();
+                    ret = rs["email_adresa"].ToString();
                 }
                 catch { }
                 rs.Close();
