@@ -1,0 +1,150 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using System.Windows.Forms;
+using Invoice;
+using Xunit;
+
+namespace serviceVehicle.Tests
+{
+    /// <summary>pregled_racuna: refund, copy and e-invoice of an issued receipt.</summary>
+    public class PregledRacunaTests
+    {
+        /// <summary>A cash receipt: 2 × 600 of article a (20%), 1 × 330 of article b (10%), both from 10 in stock.</summary>
+        static (long id, string mag, string a, string b) Racun(string idPP = null)
+        {
+            var a = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 600, 10);
+            var b = FiskalTests.ArtikalNaStanju(T.U("Filter "), 2, 330, 10, a.idMag);
+            var items = new List<Item>
+            {
+                new Item { name = "Ulje", quantity = "2", unitPrice = "600", totalAmount = "1200", labels = new[] { "Ђ" } },
+                new Item { name = "Filter", quantity = "1", unitPrice = "330", totalAmount = "330", labels = new[] { "Е" } },
+            };
+            string sql = ("select a.id sifra, a.naziv, a.jm, if(a._unID = @a, 2, 1) kolicina, if(a._unID = @a, 600, 330) cena, if(a._unID = @a, 1200, 330) ukupno, " +
+                "p.t_proc vrednost_stope, p.t_name oznaka_stope, a._unID id_art, a.idPoreskeStope id_poreske_stope from artikli a join poreskestope p on p.t_id = a.idPoreskeStope " +
+                "where a._unID in (@a, @id) order by a._unID").Replace("@a", a.idArt);
+            long id = T.Ui(() => new variable().fiskalniRacun(items, new double[] { 0, 1530, 0, 0, 0, 0, 0 }, "", 0, 0, 0, idPP, a.idMag, sql, b.idArt,
+                out _, out _, out _));
+            return (id, a.idMag, a.idArt, b.idArt);
+        }
+
+        /// <summary>Opens the form as the menu does and clicks the receipt's row.</summary>
+        static pregled_racuna Otvori(long id)
+        {
+            var f = new pregled_racuna();
+            f.Show();
+            var g = T.Ctl<DataGridView>(f, "dgRacuni");
+            int row = g.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == id.ToString()).Index;
+            T.Call(f, "dgRacuni_CellClick", g, new DataGridViewCellEventArgs(1, row));
+            return f;
+        }
+
+        static double Stanje(string idArt, string mag) => T.Num("select _trenutnoStanje from lager where idArtikla = @a and idMag = @m", "@a", idArt, "@m", mag);
+        static long Poslednji() => T.Id("select max(id) from racuni");
+
+        [Fact]
+        public void Full_refund_is_stored_as_refund_of_the_receipt_printed_and_stock_is_back()
+        {
+            var r = Racun();
+            DateTime pre = DateTime.Now;
+            T.Ui(() =>
+            {
+                var f = Otvori(r.id);
+                T.Click(f, "storno_all_racun_Click");
+                Assert.Equal("1530", T.Ctl<TextBox>(f, "iznos_gotovina").Text);
+                Dialogs.Answer(DialogResult.Yes);
+                T.Click(f, "storniraj_Click");
+                f.Close();
+            });
+            long s = Poslednji();
+            Assert.NotEqual(r.id, s);
+            Assert.Equal("0 1 1530.00 1530.00", T.Str("select concat(invoiceType, ' ', transactionType, ' ', ukupno, ' ', _Cash) from racuni where id = @id", "@id", s));
+            Assert.Equal(r.mag, T.Str("select id_magacina from racuni where id = @id", "@id", s));
+            Assert.Equal("kom 2.000 600.00 Ђ", T.Str("select concat(jm, ' ', kolicina, ' ', prodajna_cena, ' ', oznaka_stope) from st_racuni where id_racuna = @id and id_art = @a", "@id", s, "@a", r.a));
+            Assert.Equal(10, Stanje(r.a, r.mag));
+            Assert.Equal(10, Stanje(r.b, r.mag));
+            string slip = T.PdfText(T.NewPdf(T.PrintedFolder, pre));
+            Assert.Contains("Укупна рефундација", slip);
+            Assert.Contains(T.Str("select invoiceNumber from racuni where id = @id", "@id", s), slip);
+        }
+
+        [Fact]
+        public void Partial_refund_takes_the_typed_quantities_capped_at_the_sold_ones()
+        {
+            var r = Racun();
+            T.Ui(() =>
+            {
+                var f = Otvori(r.id);
+                var g = T.Ctl<DataGridView>(f, "dgItems");
+                T.Click(f, "storno_all_racun_Click");
+                g.Rows[0].Cells[4].Value = "1";
+                g.Rows[1].Cells[4].Value = "5";
+                T.Ctl<TextBox>(f, "iznos_gotovina").Text = "930";
+                Dialogs.Answer(DialogResult.Yes);
+                T.Click(f, "storniraj_Click");
+                f.Close();
+            });
+            long s = Poslednji();
+            Assert.Equal("1 930.00", T.Str("select concat(transactionType, ' ', ukupno) from racuni where id = @id", "@id", s));
+            Assert.Equal(9, Stanje(r.a, r.mag));
+            Assert.Equal(10, Stanje(r.b, r.mag));
+        }
+
+        [Fact]
+        public void Copy_is_stored_as_copy_with_the_original_payments_and_leaves_stock()
+        {
+            var r = Racun();
+            DateTime pre = DateTime.Now;
+            T.Ui(() => { var f = Otvori(r.id); T.Click(f, "makeCopy_Click"); f.Close(); });
+            long k = Poslednji();
+            Assert.Equal("2 0 1530.00 1530.00", T.Str("select concat(invoiceType, ' ', transactionType, ' ', ukupno, ' ', _Cash) from racuni where id = @id", "@id", k));
+            Assert.Equal(2, T.Num("select count(*) from st_racuni where id_racuna = @id", "@id", k));
+            Assert.Equal(8, Stanje(r.a, r.mag));
+            string slip = T.PdfText(T.NewPdf(T.PrintedFolder, pre));
+            Assert.Contains("КОПИЈА", slip);
+            Assert.Contains("ОВО НИЈЕ ФИСКАЛНИ РАЧУН", slip);
+        }
+
+        [Fact]
+        public void E_invoice_for_a_public_sector_buyer_is_sent_and_its_id_stored()
+        {
+            string mail = T.U("kupac") + "@example.rs";
+            string idPP = T.Str("insert into pp (nazivfirme, pib, maticniBroj, jbkjs, email_adresa) values (@n, '100200300', '87654321', '12345', @e); select max(id) from pp",
+                "@n", T.U("Škola "), "@e", mail);
+            var r = Racun(idPP);
+            string invoiceId = null;
+            T.Ui(() =>
+            {
+                var f = Otvori(r.id);
+                Dialogs.Input("15.03.2025");
+                Dialogs.Input("U-7");
+                T.Click(f, "makeEInvoice_Click");
+                for (int i = 0; i < 200 && invoiceId == null; i++)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(100);
+                    invoiceId = T.Str("select InvoiceID from racuni where id = @id", "@id", r.id);
+                }
+                f.Close();
+            });
+            Assert.NotNull(invoiceId);
+            string xml = new WebClient { Encoding = System.Text.Encoding.UTF8 }.DownloadString("http://127.0.0.1:8112/api/publicApi/sales-invoice/" + invoiceId);
+            Assert.Contains("JBKJS:12345", xml);
+            Assert.Contains(mail, xml);
+            Assert.Contains("2025-03-15", xml);
+        }
+
+        [Fact]
+        public void E_invoice_of_a_copy_is_refused()
+        {
+            var r = Racun();
+            T.Ui(() => { var f = Otvori(r.id); T.Click(f, "makeCopy_Click"); f.Close(); });
+            long k = Poslednji();
+            T.Ui(() => { var f = Otvori(k); T.Click(f, "makeEInvoice_Click"); f.Close(); });
+            Assert.Contains("Niste u mogućnosti da generišete elektronsku fakturu", Dialogs.Last);
+            Assert.Null(T.Str("select InvoiceID from racuni where id = @id", "@id", k));
+        }
+    }
+}
