@@ -88,7 +88,7 @@ namespace serviceVehicle
                         paragraph.AddFormattedText("Štampano ", MigraDocCore.DocumentObjectModel.TextFormat.Italic);
                         // The date field is filled in by MigraDoc when the document is rendered,
                         // not when this line runs.
-                        paragraph.AddDateField("dd.MM.yyyy HH:ss");
+                        paragraph.AddDateField("dd.MM.yyyy HH:mm");
                         paragraph = section.AddParagraph();
                         paragraph.Format.Font.Name = "Blogger Sans";
                         paragraph.Format.SpaceBefore = "0.4cm";

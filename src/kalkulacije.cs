@@ -393,7 +393,7 @@ namespace serviceVehicle
         }
         private void m_u_Proc_Click(object sender, EventArgs e)
         {
-
+            m_u_Izn_Click(sender, e);
         }
 
         private void m_u_Izn_Click(object sender, EventArgs e)
@@ -401,7 +401,7 @@ namespace serviceVehicle
             mpCenaBox.Enabled = false;
             mpCenaBox.ReadOnly = true;
             rucBox.Enabled = true;
-            rucBox.ReadOnly = true;
+            rucBox.ReadOnly = false;
 
             mpCenaBox.Focus();
             rucBox.Focus();
@@ -522,27 +522,7 @@ namespace serviceVehicle
 
                                     if (dr == DialogResult.Yes)
                                     {
-                                        splitContainer5.Panel2.Enabled = true;
-                                        // Clearing lControl stops the code and margin handlers
-                                        // from acting while the new-article panel is open.
-                                        this.lControl = false;
-
-                                        this.naziv.Text = "";
-                                        this.dopunskiNaziv.Text = "";
-                                        this.jm.Text = "kom";
-                                        this.barCode.Text = "";
-                                        this.kataloskiBr.Text = "";
-                                        this.idStope = 0;
-                                        this.idGrp = 0;
-
-                                        napuniPoreskeStope();
-                                        napuniGrupeArt();
-
-                                        btnDodajSt.Enabled = false;
-
-
-
-                                        this.naziv.Focus();
+                                        otvoriUnosArtikla();
                                     }
                                     else
                                     {
