@@ -178,6 +178,8 @@ namespace serviceVehicle
         /// </summary>
         private void btnDodajSt_Click(object sender, EventArgs e)
         {
+            // The figures follow the quantity and price as they are now, also when typed after the price or margin.
+            if (rbMPCena.Checked) mpCenaBox_Leave(null, null); else rucBox_Leave(null, null);
             long idArtikla = myVar.nadji_un_id(boxBarCode.Text.Trim());
             double kolicina = myVar.toDouble(boxKolicina.Text);
             double cena = myVar.toDouble(boxCena.Text);

@@ -36,16 +36,14 @@ namespace serviceVehicle.Tests
             return f;
         }
 
-        /// <summary>Nova stavka, the code, quantity, price and (if given) the retail price, as typed.</summary>
-        static void Unesi(kalkulacije f, string sifra, string kol, string cena, string mp = null)
+        /// <summary>Nova stavka, the code (left), quantity and price typed.</summary>
+        static void Unesi(kalkulacije f, string sifra, string kol, string cena)
         {
             T.Click(f, "btnNovast_Click");
             Box(f, "boxBarCode").Text = sifra;
             T.Call(f, "boxBarCode_Leave", f, EventArgs.Empty);
             Box(f, "boxKolicina").Text = kol;
             Box(f, "boxCena").Text = cena;
-            if (mp != null) Box(f, "mpCenaBox").Text = mp;
-            T.Call(f, "mpCenaBox_Leave", f, EventArgs.Empty);
         }
 
         /// <summary>A line entered and written; it is selected in the lines grid, its id returned.</summary>
@@ -88,7 +86,6 @@ namespace serviceVehicle.Tests
                 Unesi(f, sifra, "10", "100");
                 Box(f, "rabat").Text = "10";
                 Box(f, "rabat1").Text = "5";
-                T.Call(f, "mpCenaBox_Leave", f, EventArgs.Empty);
                 T.Click(f, "btnDodajSt_Click");
 
                 // 100 less 10% and 5% = 85.50 net, +20% input VAT 17.10; retail 120 holds 100 base and 20 VAT.
@@ -116,7 +113,6 @@ namespace serviceVehicle.Tests
                 T.Click(f, "promeniStavku_Click");
                 Assert.Equal("80.0000", Box(f, "boxCena").Text);
                 Box(f, "boxKolicina").Text = "4";
-                T.Call(f, "mpCenaBox_Leave", f, EventArgs.Empty);
                 T.Click(f, "btnDodajSt_Click");
 
                 Assert.Equal("4.000|384.00", T.Str("select concat_ws('|', kolicina, ukupno) from stkalkulacije where idKalkulacije = @id", "@id", id));
