@@ -212,8 +212,7 @@ namespace serviceVehicle
                     "Service 2024", buttons, icon);
 
 
-                // The receipt prints whatever the Yes/No answer above was, since result1 is not
-                // checked before this.
+                if (result1 != DialogResult.Yes) return;
                 stampaj_racun();
                 rnShow(null);
 
