@@ -17,5 +17,5 @@ lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/p
 up() { (exec 3<>/dev/tcp/127.0.0.1/$1) 2>/dev/null; }
 up 8111 || { nohup /usr/bin/python3 stubs/fiscal_processor.py 8111 1234 $state/fiscal-state.json >$state/fiscal.log 2>&1 & }
 up 8112 || { nohup /usr/bin/python3 stubs/einvoice_service.py 8112 test-api-key $state/einvoice-store >$state/einvoice.log 2>&1 & }
-up 8025 || { mkdir -p $state/mail; nohup /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:8025 -c aiosmtpd.handlers.Mailbox $state/mail >$state/smtp.log 2>&1 & }
+up 8025 || { mkdir -p $state/mail/cur $state/mail/new $state/mail/tmp; nohup /usr/bin/python3 -m aiosmtpd -n -l 127.0.0.1:8025 -c aiosmtpd.handlers.Mailbox $state/mail >$state/smtp.log 2>&1 & }
 for p in 8111 8112 8025; do for i in $(seq 50); do up $p && break; sleep 0.2; done; done

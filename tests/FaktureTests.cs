@@ -1,0 +1,244 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace serviceVehicle.Tests
+{
+    /// <summary>The invoice form (Nalozi › Fakture) as the menu opens it.</summary>
+    public class FaktureTests
+    {
+        static (int id, string naziv, string email) Kupac()
+        {
+            string naziv = T.U("Kupac "), email = T.U("kupac") + "@example.com";
+            int id = T.Id("insert into pp (nazivfirme, pib, maticniBroj, email_adresa, tip, pravnoLice) values (@n, '101010101', '12345678', @e, 'K', 'Y'); select last_insert_id()",
+                "@n", naziv, "@e", email);
+            return (id, naziv, email);
+        }
+
+        /// <summary>An invoice of the customer in the warehouse; with an article, one line of 2 × 1200 (20%).</summary>
+        static int Faktura(int idPP, string idMag, string idArt = null)
+        {
+            int id = T.Id("insert into fakture (idMagacin, idPP, datumDok, datumIzdavanja, datumPrometa, datumValute, brojDokumenta, reg, vozac, tip) " +
+                "values (@m, @p, curdate(), curdate(), curdate(), curdate(), @b, 'NS123AB', 'Petar Petrović', 'F'); select last_insert_id()", "@m", idMag, "@p", idPP, "@b", T.U("F."));
+            if (idArt != null)
+                T.Sql("insert into elfakture (idFakture, idArt, cena, kolicina, rabat, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka) values (@f, @a, 1200, 2, 0, 1, 20, 2000, 400, 2400); " +
+                      "update fakture set ukupno = 2000, ukupnoPDV = 400, ukupnoDok = 2400 where id = @f", "@f", id, "@a", idArt);
+            return id;
+        }
+
+        static fakture Otvori()
+        {
+            var f = new fakture();
+            f.Show();
+            Application.DoEvents();
+            return f;
+        }
+
+        /// <summary>Clicks (or double-clicks) the invoice in the list.</summary>
+        static void Izaberi(fakture f, int id, string handler = "dgPromet_CellClick")
+        {
+            var g = T.Ctl<DataGridView>(f, "dgPromet");
+            var red = g.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) == id);
+            g.CurrentCell = red.Cells[0];
+            T.Call(f, handler, g, new DataGridViewCellEventArgs(0, red.Index));
+        }
+
+        static void Combo(fakture f, string name, string text)
+        {
+            var c = T.Ctl<ComboBox>(f, name);
+            c.SelectedIndex = c.FindString(text);
+        }
+
+        [Fact]
+        public void Nova_faktura_bez_kupca_se_odbija_a_sa_kupcem_upisuje()
+        {
+            var k = Kupac();
+            string mag = T.U("Magacin ");
+            int idMag = T.Id("insert into mag (naziv, lokacija) values (@n, 'Novi Sad'); select last_insert_id()", "@n", mag);
+            string napomena = T.U("Nova "), broj = null;
+            T.Ui(() =>
+            {
+                var f = Otvori();
+                T.Click(f, "button8_Click");
+                broj = T.Ctl<TextBox>(f, "getBrojFak").Text;
+                Combo(f, "magBox", mag);
+                T.Ctl<TextBox>(f, "fldRegistracija").Text = "NS123AB";
+                T.Ctl<TextBox>(f, "vozac").Text = "Petar Petrović";
+                T.Ctl<TextBox>(f, "napomena").Text = napomena;
+                T.Click(f, "otvoriNalog_Click");
+                Assert.Contains("Nisu ispunjeni obavezni parametri", Dialogs.Last);
+                Combo(f, "fldPP", k.naziv);
+                Dialogs.Answer(DialogResult.Yes);
+                T.Click(f, "otvoriNalog_Click");
+                f.Dispose();
+            });
+            Assert.StartsWith("F.", broj);
+            Assert.Equal(1, T.Num("select count(*) from fakture where napomena = @n", "@n", napomena));
+            Assert.Equal(k.id, T.Id("select idPP from fakture where napomena = @n", "@n", napomena));
+            Assert.Equal(idMag, T.Id("select idMagacin from fakture where napomena = @n and tip = 'F' and reg = 'NS123AB' and brojFI = '' and datumDok = curdate() and brojDokumenta = @b",
+                "@n", napomena, "@b", broj));
+        }
+
+        [Fact]
+        public void Otvorena_faktura_se_menja_i_zadrzava_kupca_magacin_i_vozilo()
+        {
+            var k = Kupac();
+            var a = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 1200, 10);
+            int idMarke = T.Id("insert into markevozila (naziv) values (@n); select last_insert_id()", "@n", T.U("Marka "));
+            string tip = T.U("Tip ");
+            int idTipa = T.Id("insert into tipovivozila (idMarke, Naziv) values (@m, @n); select last_insert_id()", "@m", idMarke, "@n", tip);
+            int id = Faktura(k.id, a.idMag);
+            T.Sql("update fakture set idMarke = @m, tipVozila = @t where id = @id", "@m", idMarke, "@t", idTipa, "@id", id);
+            T.Ui(() =>
+            {
+                var f = Otvori();
+                Izaberi(f, id, "dgPromet_CellDoubleClick");
+                Assert.True(T.Ctl<Button>(f, "izmeniNalog").Visible);
+                Assert.False(T.Ctl<Button>(f, "otvoriNalog").Visible);
+                Assert.StartsWith(k.naziv, T.Ctl<ComboBox>(f, "fldPP").Text);
+                Assert.Equal(tip, T.Ctl<ComboBox>(f, "fldTipVozila").Text);
+                T.Ctl<TextBox>(f, "napomena").Text = "izmenjeno";
+                Dialogs.Answer(DialogResult.Yes);
+                T.Click(f, "izmeniNalog_Click");
+                f.Dispose();
+            });
+            Assert.Equal("izmenjeno", T.Str("select napomena from fakture where id = @id", "@id", id));
+            Assert.Equal($"{k.id} {a.idMag} {idMarke} {idTipa}", T.Str("select concat_ws(' ', idPP, idMagacin, idMarke, tipVozila) from fakture where id = @id", "@id", id));
+        }
+
+        [Fact]
+        public void Stavka_se_dodaje_sa_rabatom_i_zbirom_fakture_i_zaduzenjem_kupca()
+        {
+            var k = Kupac();
+            var a = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 1200, 10);
+            int id = Faktura(k.id, a.idMag);
+            string zbir = null;
+            T.Ui(() =>
+            {
+                var f = Otvori();
+                Izaberi(f, id);
+                T.Click(f, "novaStavka_Click");
+                T.Ctl<TextBox>(f, "boxBarCode").Text = T.Str("select id from artikli where _unID = @a", "@a", a.idArt);
+                T.Call(f, "boxBarCode_Leave", null, null);
+                T.Ctl<TextBox>(f, "getKolicina").Text = "2";
+                T.Ctl<TextBox>(f, "getRabat").Text = "10";
+                Dialogs.Answer(DialogResult.Yes);
+                T.Click(f, "dodajStavku_Click");
+                zbir = T.Ctl<Label>(f, "ukupnoNalogText").Text;
+                f.Dispose();
+            });
+            Assert.Equal(2160, T.Num("select ukupnoStavka from elfakture where idFakture = @id and kolicina = 2 and cena = 1200 and idPoreskeStope = 1", "@id", id), 2);
+            Assert.Equal(2160, T.Num("select ukupnoDok from fakture where id = @id", "@id", id), 2);
+            Assert.Contains("2160.00", zbir);
+            Assert.Equal(2160, T.Num("select potrazuje from uplate where idFakture = @id and tip = 'F' and idPP = @p", "@id", id, "@p", k.id), 2);
+        }
+
+        [Fact]
+        public void Zatvoren_radni_nalog_kupca_se_prepisuje_u_fakturu()
+        {
+            var k = Kupac();
+            var a = FiskalTests.ArtikalNaStanju(T.U("Filter "), 2, 330, 10);
+            int id = Faktura(k.id, a.idMag);
+            string brojRN = T.U("RN");
+            int idRN = T.Id("insert into rn (idPP, idMagacin, brojRN, datumNaloga, status, stanjeNaloga, ukupnoZaNalog, reg, vozac) values (@p, @m, @b, curdate(), 'N', 'Z', 990, 'BG456CD', 'Marko Marković'); select last_insert_id()",
+                "@p", k.id, "@m", a.idMag, "@b", brojRN);
+            T.Sql("insert into rnelm (idRN, idArt, cena, kolicina, rabat, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka) values (@r, @a, 330, 3, 0, 2, 10, 900, 90, 990)",
+                "@r", idRN, "@a", a.idArt);
+            T.Ui(() =>
+            {
+                var f = Otvori();
+                Izaberi(f, id);
+                T.Click(f, "dodajNalog_Click");
+                Assert.True(T.Ctl<Panel>(f, "artBox").Visible);
+                Combo(f, "rnBox", brojRN);
+                Dialogs.Answer(DialogResult.Yes);
+                T.Click(f, "addRN_Click");
+                f.Dispose();
+            });
+            Assert.Equal(990, T.Num("select sum(ukupnoStavka) from elfakture where idFakture = @id and kolicina = 3", "@id", id), 2);
+            Assert.Equal("F", T.Str("select status from rn where id = @r", "@r", idRN));
+            Assert.Equal($"{idRN} BG456CD", T.Str("select concat_ws(' ', id_rn, reg) from fakture where id = @id", "@id", id));
+        }
+
+        [Fact]
+        public void Fiskalni_racun_se_izdaje_samo_na_potvrdu_upisuje_i_stampa()
+        {
+            var k = Kupac();
+            var a = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 1200, 10);
+            int id = Faktura(k.id, a.idMag, a.idArt);
+            DateTime pocetak = DateTime.Now;
+            T.Ui(() =>
+            {
+                var f = Otvori();
+                Izaberi(f, id);
+                T.Click(f, "stampaFI_Click");
+                Assert.Equal("2400", T.Ctl<TextBox>(f, "iznos_virman").Text);
+                Dialogs.Answer(DialogResult.No);
+                T.Click(f, "prnFI_Click");
+                Assert.Equal("", T.Str("select brojFI from fakture where id = @id", "@id", id));
+                Dialogs.Answer(DialogResult.Yes);
+                T.Click(f, "prnFI_Click");
+                Assert.False(T.Ctl<Panel>(f, "fiBoxPanel").Visible);
+                f.Dispose();
+            });
+            string brojFI = T.Str("select brojFI from fakture where id = @id and fiskal = 'Y'", "@id", id);
+            Assert.True(brojFI.Length >= 18);
+            Assert.Equal(1, T.Num("select count(*) from racuni where invoiceNumber = @b and _Wire_Transfer = 2400 and ukupno = 2400 and idPP = @p", "@b", brojFI, "@p", k.id));
+            Assert.Equal(2400, T.Num("select sum(s.ukupno) from st_racuni s join racuni r on r.id = s.id_racuna where r.invoiceNumber = @b and s.id_art = @a", "@b", brojFI, "@a", a.idArt), 2);
+            string slip = T.PdfText(T.NewPdf(T.PrintedFolder, pocetak));
+            Assert.Contains(brojFI, slip);
+        }
+
+        [Fact]
+        public void Specifikacija_se_otvara_kao_PDF_i_salje_kupcu_emailom()
+        {
+            var k = Kupac();
+            string naziv = T.U("Akumulator ");
+            var a = FiskalTests.ArtikalNaStanju(naziv, 1, 1200, 10);
+            int id = Faktura(k.id, a.idMag, a.idArt);
+            string broj = T.Str("select brojDokumenta from fakture where id = @id", "@id", id);
+            T.Ui(() =>
+            {
+                var f = Otvori();
+                Izaberi(f, id);
+                // specification, no registration, no debt note; e-mail, no registration, no debt note
+                Dialogs.Answer(DialogResult.Yes, DialogResult.No, DialogResult.No, DialogResult.Yes, DialogResult.No, DialogResult.No);
+                T.Click(f, "stmpaRN_Click");
+                f.Dispose();
+            });
+            Assert.Contains("Dokument je poslat na email kupca", Dialogs.Last);
+            string pdf = T.PdfText(T.LastOpened());
+            Assert.Contains(broj, pdf);
+            Assert.Contains(naziv, pdf);
+            string mail = null;
+            for (int i = 0; i < 40 && mail == null; i++, Thread.Sleep(250))
+                mail = Directory.Exists("/var/lib/servis/mail/new") ? Directory.GetFiles("/var/lib/servis/mail/new").Select(File.ReadAllText).FirstOrDefault(m => m.Contains(k.email)) : null;
+            Assert.NotNull(mail);
+            Assert.Contains("Specifikacija fiskalnog", mail);
+        }
+
+        [Fact]
+        public void Uplata_se_knjizi_na_fakturu()
+        {
+            var k = Kupac();
+            var a = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 1200, 10);
+            int id = Faktura(k.id, a.idMag, a.idArt);
+            T.Ui(() =>
+            {
+                var f = Otvori();
+                Izaberi(f, id);
+                T.Click(f, "uplata_Click");
+                Assert.Equal("2400.00", T.Ctl<TextBox>(f, "iznosPlacanja").Text);
+                T.Ctl<TextBox>(f, "iznosPlacanja").Text = "1000";
+                T.Ctl<TextBox>(f, "brojIzvoda").Text = "17";
+                Dialogs.Answer(DialogResult.Yes);
+                T.Click(f, "metroButton7_Click");
+                f.Dispose();
+            });
+            Assert.Equal(1000, T.Num("select duguje from uplate where idDokVeze = @id and tip = 'F' and broj_izvoda = '17' and idPP = @p and datumDokumenta = curdate()", "@id", id, "@p", k.id), 2);
+        }
+    }
+}
