@@ -217,7 +217,8 @@ namespace serviceVehicle.Tests
             for (int i = 0; i < 40 && mail == null; i++, Thread.Sleep(250))
                 mail = Directory.Exists("/var/lib/servis/mail/new") ? Directory.GetFiles("/var/lib/servis/mail/new").Select(File.ReadAllText).FirstOrDefault(m => m.Contains(k.email)) : null;
             Assert.NotNull(mail);
-            Assert.Contains("Specifikacija fiskalnog", mail);
+            Assert.Contains("Specifikacija=20fiskalnog", mail);
+            Assert.Contains("content-type: application/pdf", mail);
         }
 
         [Fact]
