@@ -510,7 +510,7 @@ LEFT JOIN tipovivozila tv ON tv.id = r.tipVozila;
 -- Every work-order line of a collective invoice (the fiscal items).
 CREATE VIEW zbirne_fakture_rn AS
 SELECT z.idFakture, z.idRN, e.idArt, a.id AS sifraArtikla, a.naziv, a.jm, e.kolicina, e.cena,
-       e.rabat, e.ukupnoStavka, e.ukupnoPDV, e.idPoreskeStope, ps.t_name AS oznaka_stope, a.roba
+       e.rabat, e.ukupnoStavka, e.ukupnoPDV, e.idPoreskeStope, e.procStope, ps.t_name AS oznaka_stope, a.roba
 FROM elzbirnefakture z
 JOIN rnelm e ON e.idRN = z.idRN
 LEFT JOIN artikli a ON a._unID = e.idArt

@@ -98,40 +98,12 @@ namespace serviceVehicle
         /// </summary>
         private void napuniPPBox()
         {
-            
-                MySqlConnection myConn = new MySqlConnection(variable.connStr);
-                
-                    myConn = new MySqlConnection(variable.connStr);
-                    myConn.Open();
-                    
-                          // AND binds tighter than OR. This reads as tip IN ('K','O') AND ((legal
-                          // entity with maticniBroj and email) OR private person).
-                          string myQuery = "SELECT * FROM PP "; myQuery += "WHERE (tip = 'K' OR tip = 'O') AND (pravnoLice = 'Y' AND (maticniBroj IS NOT NULL AND maticniBroj <> '') AND (email_adresa IS NOT NULL AND email_adresa <> '') OR pravnoLice = 'N') ORDER BY nazivfirme;";
-                    MySqlCommand myCommand = new MySqlCommand(myQuery, myConn);
-                    MySqlDataReader myDataReader = null;
-                                       myDataReader = myCommand.ExecuteReader();
-                  
-                  fldPP.Items.Clear(); fldPP.ResetText();
-                  int ix = 0;
-                  // The array is sized for at most 99999 partners. Writing past that throws
-                  // IndexOutOfRangeException.
-                  strArraylist = new string[99999];
-                  while (myDataReader.Read())
-                  {
-                      string id = myDataReader["id"].ToString();
-                      string name = myDataReader["nazivfirme"].ToString() + " - " + myDataReader["pib"].ToString();
-                      strArraylist[ix++] = id;
-                      fldPP.Items.Add(name);
-                      // ppPIB is compared with the row id, so ppPIB holds a partner id here, not a
-                      // tax number.
-                      if (id == ppPIB)
-                      { fldPP.SelectedItem = id;
-                          fldPP.SelectedText = name;
-                        fldPP.Text = name;
-                      }
-                  }
-                myConn.Close();
-            
+            // AND binds tighter than OR. This reads as tip IN ('K','O') AND ((legal
+            // entity with maticniBroj and email) OR private person).
+            string myQuery = "SELECT * FROM PP "; myQuery += "WHERE (tip = 'K' OR tip = 'O') AND (pravnoLice = 'Y' AND (maticniBroj IS NOT NULL AND maticniBroj <> '') AND (email_adresa IS NOT NULL AND email_adresa <> '') OR pravnoLice = 'N') ORDER BY nazivfirme;";
+            strArraylist = zajednicko.napuni(fldPP, myQuery, rd => rd["nazivfirme"] + " - " + rd["pib"], null);
+            // ppPIB holds a partner id here, not a tax number.
+            fldPP.SelectedIndex = Array.IndexOf(strArraylist, ppPIB);
         }
 
       

@@ -9,38 +9,9 @@ namespace serviceVehicle
     {
         private void napuniPPBox()
         {
-            using (MySql.Data.MySqlClient.MySqlConnection myConnection = new MySql.Data.MySqlClient.MySqlConnection(variable.connStr))
-            {
-                myConnection.Open();
-                MySql.Data.MySqlClient.MySqlCommand myCommand = new MySql.Data.MySqlClient.MySqlCommand("SELECT * FROM PP  where tip = 'K' or tip = 'O'  order by nazivfirme", myConnection);
-                MySql.Data.MySqlClient.MySqlDataReader myReader = null;
-                myReader = myCommand.ExecuteReader();
-                fldPP.Items.Clear();
-                fldPP.ResetText();
-                string id, naziv;
-                int i = 0;
-                strArraylist = new string[99999];
-                while (myReader.Read())
-                {
-                    id = myReader["id"].ToString();
-                    naziv = myReader["nazivfirme"].ToString() + " - " + myReader["pib"].ToString();
-                    // strArraylist is parallel to the combo items: the index of an item is the
-                    // index of its id. Capacity is 99999 customers.
-                    strArraylist[i++] = id;
-                    fldPP.Items.Add(naziv);
-
-                    // ppPIB holds the customer id, not the PIB, so this compares ids.
-                    if (id == ppPIB)
-                    {
-                        fldPP.SelectedItem = id;
-                        fldPP.SelectedText = naziv;
-                        // The text is set directly so the current customer shows when the list is
-                        // refilled.
-                        fldPP.Text = naziv;
-                    }
-                }
-                myConnection.Close();
-            }
+            strArraylist = zajednicko.napuni(fldPP, "SELECT * FROM PP  where tip = 'K' or tip = 'O'  order by nazivfirme", rd => rd["nazivfirme"] + " - " + rd["pib"], null);
+            // ppPIB holds the customer id, not the PIB.
+            fldPP.SelectedIndex = Array.IndexOf(strArraylist, ppPIB);
         }
 
         private void magBox_SelectedIndexChanged(object sender, EventArgs e)
