@@ -6,7 +6,9 @@
  *    left off; every other cairo_clip goes on to cairo.
  * 2. Opening a document: Mono 6.8's Process.Start(file) (shell execute) never reaches its
  *    xdg-open fallback for a file that is not executable. A .pdf is let through the access
- *    check and its execve becomes "xdg-open file", as the desktop's file association would. */
+ *    check and its execve becomes "xdg-open file", as the desktop's file association would.
+ * 3. user32: the main window clears its resizable border with GetWindowLong/SetWindowLong, and
+ *    Mono has no user32; src/App.config maps user32.dll here, where both change nothing. */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <string.h>
@@ -58,4 +60,14 @@ int execve(const char *path, char *const argv[], char *const envp[])
     if (!real)
         real = (int (*)(const char *, char *const[], char *const[]))dlsym(RTLD_NEXT, "execve");
     return real(path, argv, envp);
+}
+
+int GetWindowLong(void *hwnd, int index)
+{
+    return 0;
+}
+
+int SetWindowLong(void *hwnd, int index, int value)
+{
+    return 0;
 }

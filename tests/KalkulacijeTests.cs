@@ -226,11 +226,9 @@ namespace serviceVehicle.Tests
             {
                 var f = Otvori();
                 Stavka(f, sifra, "2", "80");
-                DateTime od = DateTime.Now;
                 Dialogs.Answer(DialogResult.Yes);
-                // This Mono does not hand the saved PDF on to xdg-open (Win32Exception); it is read where printN saved it.
-                try { T.Click(f, "printN_Click"); } catch (System.ComponentModel.Win32Exception) { }
-                string pdf = T.PdfText(T.NewPdf(System.IO.Path.GetDirectoryName(variable.tmpFolder.Replace('\\', '/') + "x"), od.AddSeconds(-1)));
+                T.Click(f, "printN_Click");
+                string pdf = T.PdfText(T.LastOpened());
 
                 Assert.Contains("Kalkulacija broj " + T.Str("select number from kalkulacije where id = @id", "@id", Kalk(f)), pdf);
                 Assert.Contains("Dobavljač: Dobavljač", pdf);

@@ -136,14 +136,12 @@ namespace serviceVehicle.Tests
             string naziv = T.U("Filter ");
             var a = FiskalTests.ArtikalNaStanju(naziv, 1, 1200, 10);
             int id = Profaktura(a.idMag, a.idArt, 2);
-            string before = T.LastOpened();
             T.Ui(() =>
             {
                 using var f = Otvori(id);
                 Dialogs.Answer(DialogResult.Yes);
                 T.Click(f, "stmpaRN_Click");
             });
-            Assert.NotEqual(before, T.LastOpened());
             string pdf = T.PdfText(T.LastOpened());
             Assert.Contains("Predračun broj:", pdf);
             Assert.Contains("pozvati se na broj " + T.Str("select brojDokumenta from fakture where id = @id", "@id", id), pdf);

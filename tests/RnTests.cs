@@ -50,7 +50,6 @@ namespace serviceVehicle.Tests
             int idPP = T.Id("insert into pp (nazivfirme, pib, tip) values (@n, '101', 'K'); select max(id) from pp", "@n", kupac);
             const string fakture = "select count(*) from rn where idPP = @p and status = 'N' and stanjeNaloga = 'Z'";
 
-            DateTime start = DateTime.Now;
             T.Ui(() =>
             {
                 var f = NoviNalog(kupac, a.idMag, "NS123AB");
@@ -61,8 +60,7 @@ namespace serviceVehicle.Tests
                 T.Click(f, "zatvoriNalog_Click");
                 Stavka(f, a.idArt, "1", "0");
                 Dialogs.Answer(DialogResult.Yes);
-                // This Mono does not hand the saved PDF on to xdg-open (Win32Exception); the PDF is read where printRN saved it.
-                try { T.Click(f, "stampaRN_Click"); } catch (System.ComponentModel.Win32Exception) { }
+                T.Click(f, "stampaRN_Click");
                 f.Close();
             });
 
@@ -79,7 +77,7 @@ namespace serviceVehicle.Tests
             Assert.Equal(2, T.Num("select count(*) from rnelm where idRN = @id", "@id", id));
             Assert.Contains(Dialogs.Shown, s => s.Contains("Radni nalog je zatvoren. Ne možete više vršiti izmene."));
 
-            string pdf = T.PdfText(T.NewPdf(System.IO.Path.GetDirectoryName(variable.tmpFolder.Replace('\\', '/') + "x"), start));
+            string pdf = T.PdfText(T.LastOpened());
             Assert.Contains("Otpremnica broj: " + T.Str("select brojRN from rn where id = @id", "@id", id), pdf);
             Assert.Contains("NS123AB", pdf);
             Assert.Contains("Kuca motor", pdf);

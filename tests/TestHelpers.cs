@@ -33,6 +33,7 @@ namespace serviceVehicle.Tests
         /// <summary>Runs the action on the one UI thread every form of the tests lives on.</summary>
         public static void Ui(Action a)
         {
+            openedBefore = OpenedCount();
             Exception err = null;
             using (var done = new ManualResetEventSlim())
             {
@@ -88,10 +89,15 @@ namespace serviceVehicle.Tests
         /// <summary>The paths the xdg-open stand-in was handed since the call.</summary>
         public static string OpenedLog => Environment.GetEnvironmentVariable("XDG_OPEN_LOG") ?? "/tmp/xdg-open.log";
 
+        static int openedBefore;
+
+        static int OpenedCount() => File.Exists(OpenedLog) ? File.ReadAllLines(OpenedLog).Length : 0;
+
+        /// <summary>The last path handed to xdg-open, waiting for one handed on since the last T.Ui began.</summary>
         public static string LastOpened()
         {
-            if (!File.Exists(OpenedLog)) return null;
-            return File.ReadAllLines(OpenedLog).LastOrDefault();
+            for (int i = 0; i < 60 && OpenedCount() <= openedBefore; i++) Thread.Sleep(250);
+            return File.Exists(OpenedLog) ? File.ReadAllLines(OpenedLog).LastOrDefault() : null;
         }
 
         /// <summary>The text of a PDF (pdftotext -layout).</summary>

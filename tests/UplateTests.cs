@@ -38,15 +38,12 @@ namespace serviceVehicle.Tests
         }
 
         /// <summary>
-        /// Clicks the print button and gives the text of the PDF it saved in variable.tmpFolder. Mono here
-        /// cannot hand a PDF to xdg-open (Process.Start throws "Access denied"), so that error is let pass.
+        /// Clicks the print button and gives the text of the PDF it opened.
         /// </summary>
         static string Stampa(Form f, string handler)
         {
-            var posle = DateTime.Now.AddSeconds(-1);
-            try { T.Click(f, handler); }
-            catch (System.ComponentModel.Win32Exception) { }
-            return T.PdfText(T.NewPdf(variable.tmpFolder.Replace('\\', '/'), posle));
+            T.Click(f, handler);
+            return T.PdfText(T.LastOpened());
         }
 
         [Fact]
