@@ -142,11 +142,16 @@ namespace serviceVehicle.Tests
             var k = Kupac();
             var a = FiskalTests.ArtikalNaStanju(T.U("Filter "), 2, 330, 10);
             int id = Faktura(k.id, a.idMag);
-            string brojRN = T.U("RN");
-            int idRN = T.Id("insert into rn (idPP, idMagacin, brojRN, datumNaloga, status, stanjeNaloga, ukupnoZaNalog, reg, vozac) values (@p, @m, @b, curdate(), 'N', 'Z', 990, 'BG456CD', 'Marko Marković'); select last_insert_id()",
-                "@p", k.id, "@m", a.idMag, "@b", brojRN);
-            T.Sql("insert into rnelm (idRN, idArt, cena, kolicina, rabat, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka) values (@r, @a, 330, 3, 0, 2, 10, 900, 90, 990)",
-                "@r", idRN, "@a", a.idArt);
+            T.Ui(() =>
+            {
+                var r = RnTests.NoviNalog(k.naziv, a.idMag, "BG456CD");
+                RnTests.Stavka(r, a.idArt, "3", "0");
+                Dialogs.Answer(DialogResult.Yes);
+                T.Click(r, "zatvoriNalog_Click");
+                r.Dispose();
+            });
+            int idRN = T.Id("select max(id) from rn where idPP = @p", "@p", k.id);
+            string brojRN = T.Str("select brojRN from rn where id = @r", "@r", idRN);
             T.Ui(() =>
             {
                 var f = Otvori();

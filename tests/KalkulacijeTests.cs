@@ -226,6 +226,7 @@ namespace serviceVehicle.Tests
             {
                 var f = Otvori();
                 Stavka(f, sifra, "2", "80");
+                DateTime od = DateTime.Now;
                 Dialogs.Answer(DialogResult.Yes);
                 T.Click(f, "printN_Click");
                 string pdf = T.PdfText(T.LastOpened());

@@ -14,7 +14,7 @@ namespace serviceVehicle.Tests
         }
 
         /// <summary>A new order's header for a customer and a warehouse, filled as a user would, with the given plate.</summary>
-        static rn NoviNalog(string kupac, string idMag, string reg)
+        internal static rn NoviNalog(string kupac, string idMag, string reg)
         {
             var f = new rn();
             f.Show();
@@ -30,7 +30,7 @@ namespace serviceVehicle.Tests
             return f;
         }
 
-        static void Stavka(rn f, string idArt, string kolicina, string rabat)
+        internal static void Stavka(rn f, string idArt, string kolicina, string rabat)
         {
             T.Click(f, "novaStavka_Click");
             T.Ctl<TextBox>(f, "boxBarCode").Text = T.Str("select id from artikli where _unID = @a", "@a", idArt);
