@@ -14,6 +14,12 @@ namespace serviceVehicle
         /// <summary>Fills the grid with the rows of the query; parametri are name, value pairs.</summary>
         public static void prikazi(DataGridView grid, string sql, params object[] parametri)
         {
+            grid.DataSource = redovi(sql, parametri);
+        }
+
+        /// <summary>The rows of the query; parametri are name, value pairs.</summary>
+        public static DataTable redovi(string sql, params object[] parametri)
+        {
             using (MySqlConnection conn = new MySqlConnection(variable.connStr))
             {
                 conn.Open();
@@ -22,9 +28,27 @@ namespace serviceVehicle
                     cmd.Parameters.AddWithValue((string)parametri[i], parametri[i + 1]);
                 DataTable tabela = new DataTable();
                 new MySqlDataAdapter(cmd).Fill(tabela);
-                grid.DataSource = tabela;
                 conn.Close();
+                return tabela;
             }
+        }
+
+        /// <summary>The values of the query's first column, as text; parametri are name, value pairs.</summary>
+        public static System.Collections.Generic.List<string> idovi(string sql, params object[] parametri)
+        {
+            var ids = new System.Collections.Generic.List<string>();
+            foreach (DataRow red in redovi(sql, parametri).Rows)
+                ids.Add(red[0].ToString());
+            return ids;
+        }
+
+        /// <summary>The sum of a numeric column over the grid's rows (0 for an empty grid).</summary>
+        public static double zbir(DataGridView grid, string kolona)
+        {
+            double suma = 0;
+            foreach (DataGridViewRow red in grid.Rows)
+                suma += Convert.ToDouble(red.Cells[kolona].Value);
+            return suma;
         }
 
         /// <summary>
