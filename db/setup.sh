@@ -12,6 +12,8 @@ cd "$(dirname "$0")"
 
 if [ ! -f $CNF ]; then
   printf '[mysqld]\nlower_case_table_names=1\nsql_mode=NO_ENGINE_SUBSTITUTION\n' > $CNF
+  # A server the package started runs without the setting: stop it first.
+  mysqladmin ping >/dev/null 2>&1 && { mysqladmin shutdown 2>/dev/null || service mariadb stop; sleep 2; }
   # A datadir that the package made with the default setting and that holds no database yet
   # is made afresh, so that the setting holds from the start.
   if ! mysqladmin ping >/dev/null 2>&1 && [ -d $DATA/mysql ] && [ -z "$(find $DATA -mindepth 1 -maxdepth 1 -type d \
