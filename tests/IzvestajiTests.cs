@@ -34,13 +34,6 @@ namespace serviceVehicle.Tests
 
         static string Iznos(string slip, string label) => slip.Split('\n').First(l => l.Contains(label)).Trim().Split(' ').Last();
 
-        /// <summary>The PDF handed to xdg-open after the one given, waiting for it a little.</summary>
-        static string Otvoren(string pre)
-        {
-            for (int i = 0; i < 40 && T.LastOpened() == pre; i++) System.Threading.Thread.Sleep(250);
-            return T.LastOpened();
-        }
-
         static void Period(Form f, DateTime od, DateTime @do)
         {
             T.Ctl<DateTimePicker>(f, "_odDatuma").Value = od;
@@ -72,7 +65,6 @@ namespace serviceVehicle.Tests
         {
             string naziv = T.U("Kartica ");
             FiskalTests.ArtikalNaStanju(naziv, 1, 100, 7);
-            string pre = T.LastOpened();
             T.Ui(() =>
             {
                 var f = new specifikacijaArtikla();
@@ -83,7 +75,7 @@ namespace serviceVehicle.Tests
                 T.Click(f, "printBtn_Click");
                 f.Close();
             });
-            string text = T.PdfText(Otvoren(pre));
+            string text = T.PdfText(T.LastOpened());
             Assert.Contains("Naziv artikla: " + naziv, text);
             Assert.Contains("za period od " + DateTime.Today.AddDays(-1).ToString("dd.MM.yyyy") + " do " + DateTime.Today.ToString("dd.MM.yyyy"), text);
             Assert.Contains("7", text.Substring(text.IndexOf("Analitika po kalkulacijama.")));
@@ -92,7 +84,7 @@ namespace serviceVehicle.Tests
         [Fact]
         public void Kartica_artikla_without_an_article_says_so_and_prints_nothing()
         {
-            string pre = T.LastOpened();
+            int pre = System.IO.File.Exists(T.OpenedLog) ? System.IO.File.ReadAllLines(T.OpenedLog).Length : 0;
             T.Ui(() =>
             {
                 var f = new specifikacijaArtikla();
@@ -102,7 +94,8 @@ namespace serviceVehicle.Tests
                 f.Close();
             });
             Assert.Contains("Morate izabrati artikal", Dialogs.Last);
-            Assert.Equal(pre, T.LastOpened());
+            System.Threading.Thread.Sleep(1000);
+            Assert.Equal(pre, System.IO.File.Exists(T.OpenedLog) ? System.IO.File.ReadAllLines(T.OpenedLog).Length : 0);
         }
 
         [Fact]
@@ -112,14 +105,13 @@ namespace serviceVehicle.Tests
             string kupac = T.U("Kupac SF ");
             int idPP = T.Id("insert into pp (nazivfirme, pib, tip) values (@n, '102', 'K'); select max(id) from pp", "@n", kupac);
             int drugi = T.Id("insert into pp (nazivfirme, pib, tip) values (@n, '103', 'K'); select max(id) from pp", "@n", T.U("Drugi SF "));
-            string broj = T.U("F-");
+            string broj = "F." + T.U("").Substring(3);
             string f1 = "insert into fakture (idPP, datumDok, brojDokumenta, tip, ukupno, ukupnoPDV, ukupnoDok) values (@pp, @d, @b, @t, @u, @u / 5, @u * 1.2)";
             T.Sql(f1, "@pp", idPP, "@d", dan, "@b", broj, "@t", "F", "@u", 1000);
-            T.Sql(f1, "@pp", idPP, "@d", dan.AddDays(1), "@b", broj + "b", "@t", "F", "@u", 500);
-            T.Sql(f1, "@pp", idPP, "@d", dan, "@b", broj + "p", "@t", "P", "@u", 70);
-            T.Sql(f1, "@pp", idPP, "@d", dan.AddDays(2), "@b", broj + "c", "@t", "F", "@u", 30);
-            T.Sql(f1, "@pp", drugi, "@d", dan, "@b", broj + "d", "@t", "F", "@u", 20);
-            string pre = T.LastOpened();
+            T.Sql(f1, "@pp", idPP, "@d", dan.AddDays(1), "@b", broj + "1", "@t", "F", "@u", 500);
+            T.Sql(f1, "@pp", idPP, "@d", dan, "@b", broj + "2", "@t", "P", "@u", 70);
+            T.Sql(f1, "@pp", idPP, "@d", dan.AddDays(2), "@b", broj + "3", "@t", "F", "@u", 30);
+            T.Sql(f1, "@pp", drugi, "@d", dan, "@b", broj + "4", "@t", "F", "@u", 20);
             T.Ui(() =>
             {
                 var f = new specFaktura();
@@ -129,7 +121,7 @@ namespace serviceVehicle.Tests
                 Period(f, dan, dan.AddDays(1));
                 T.Click(f, "prikaziBtn_Click");
                 var g = T.Ctl<DataGridView>(f, "dgFakture");
-                Assert.Equal(new[] { broj, broj + "b" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["brojDokumenta"].Value.ToString()));
+                Assert.Equal(new[] { broj, broj + "1" }, g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["brojDokumenta"].Value.ToString()));
                 Assert.Equal("Ukupno bez PDV-a: 1,500.00     PDV: 300.00     Ukupno sa PDV-om: 1,800.00", T.Ctl<Label>(f, "ukupnoLbl").Text);
 
                 pp.SelectedIndex = 0;
@@ -140,7 +132,7 @@ namespace serviceVehicle.Tests
                 T.Click(f, "printBtn_Click");
                 f.Close();
             });
-            Assert.Contains("broj " + broj + ".", T.PdfText(Otvoren(pre)));
+            Assert.Contains("broj " + broj + ".", T.PdfText(T.LastOpened()));
         }
 
         [Fact]

@@ -110,7 +110,6 @@ namespace serviceVehicle.Tests
             var rn = ZatvorenNalog(idPP);
             string broj = T.U("Z.");
             int id = Faktura(idPP, broj);
-            string ranije = T.LastOpened(), put = ranije;
             T.Ui(() =>
             {
                 var f = Otvori(id);
@@ -119,8 +118,7 @@ namespace serviceVehicle.Tests
                 T.Click(f, "stmpaRN_Click");
                 f.Dispose();
             });
-            for (int i = 0; i < 40 && put == ranije; i++, Thread.Sleep(250)) put = T.LastOpened();
-            string pdf = T.PdfText(put);
+            string pdf = T.PdfText(T.LastOpened());
             Assert.Contains(broj, pdf);
             Assert.Contains(rn.brojRN, pdf);
         }
