@@ -174,8 +174,7 @@ namespace serviceVehicle.Tests
             var k = Kupac();
             var a = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 1200, 10);
             int id = Faktura(k.id, a.idMag, a.idArt);
-            DateTime pocetak = DateTime.Now;
-            T.Ui(() =>
+            string slip = T.Printed(() =>
             {
                 var f = Otvori();
                 Izaberi(f, id);
@@ -193,7 +192,6 @@ namespace serviceVehicle.Tests
             Assert.True(brojFI.Length >= 18);
             Assert.Equal(1, T.Num("select count(*) from racuni where invoiceNumber = @b and _Wire_Transfer = 2400 and ukupno = 2400 and idPP = @p", "@b", brojFI, "@p", k.id));
             Assert.Equal(2400, T.Num("select sum(s.ukupno) from st_racuni s join racuni r on r.id = s.id_racuna where r.invoiceNumber = @b and s.id_art = @a", "@b", brojFI, "@a", a.idArt), 2);
-            string slip = T.PdfText(T.NewPdf(T.PrintedFolder, pocetak));
             Assert.Contains(brojFI, slip);
         }
 

@@ -48,8 +48,7 @@ namespace serviceVehicle.Tests
         public void Full_refund_is_stored_as_refund_of_the_receipt_printed_and_stock_is_back()
         {
             var r = Racun();
-            DateTime pre = DateTime.Now;
-            T.Ui(() =>
+            string slip = T.Printed(() =>
             {
                 var f = Otvori(r.id);
                 T.Click(f, "storno_all_racun_Click");
@@ -65,7 +64,6 @@ namespace serviceVehicle.Tests
             Assert.Equal("kom 2.000 600.00 Ђ", T.Str("select concat(jm, ' ', kolicina, ' ', prodajna_cena, ' ', oznaka_stope) from st_racuni where id_racuna = @id and id_art = @a", "@id", s, "@a", r.a));
             Assert.Equal(10, Stanje(r.a, r.mag));
             Assert.Equal(10, Stanje(r.b, r.mag));
-            string slip = T.PdfText(T.NewPdf(T.PrintedFolder, pre));
             Assert.Contains("Укупна рефундација", slip);
             Assert.Contains(T.Str("select invoiceNumber from racuni where id = @id", "@id", s), slip);
         }
@@ -96,13 +94,11 @@ namespace serviceVehicle.Tests
         public void Copy_is_stored_as_copy_with_the_original_payments_and_leaves_stock()
         {
             var r = Racun();
-            DateTime pre = DateTime.Now;
-            T.Ui(() => { var f = Otvori(r.id); T.Click(f, "makeCopy_Click"); f.Close(); });
+            string slip = T.Printed(() => { var f = Otvori(r.id); T.Click(f, "makeCopy_Click"); f.Close(); });
             long k = Poslednji();
             Assert.Equal("2 0 1530.00 1530.00", T.Str("select concat(invoiceType, ' ', transactionType, ' ', ukupno, ' ', _Cash) from racuni where id = @id", "@id", k));
             Assert.Equal(2, T.Num("select count(*) from st_racuni where id_racuna = @id", "@id", k));
             Assert.Equal(8, Stanje(r.a, r.mag));
-            string slip = T.PdfText(T.NewPdf(T.PrintedFolder, pre));
             Assert.Contains("КОПИЈА", slip);
             Assert.Contains("ОВО НИЈЕ ФИСКАЛНИ РАЧУН", slip);
         }

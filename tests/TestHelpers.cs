@@ -109,18 +109,6 @@ namespace serviceVehicle.Tests
             return s;
         }
 
-        /// <summary>The newest PDF in a folder written after the given time, waiting for it.</summary>
-        public static string NewPdf(string folder, DateTime after, int seconds = 30)
-        {
-            for (int i = 0; i < seconds * 4; i++)
-            {
-                var f = Directory.Exists(folder) ? new DirectoryInfo(folder).GetFiles("*.pdf").Where(x => x.LastWriteTime >= after && x.Length > 0).OrderBy(x => x.LastWriteTime).LastOrDefault() : null;
-                if (f != null) { Thread.Sleep(500); return f.FullName; }
-                Thread.Sleep(250);
-            }
-            return null;
-        }
-
         /// <summary>Runs the printing on the UI thread and gives the text of the slip it printed.</summary>
         public static string Printed(Action print)
         {

@@ -129,8 +129,7 @@ namespace serviceVehicle.Tests
             int idPP = Kupac();
             var rn = ZatvorenNalog(idPP);
             int id = Faktura(idPP, T.U("Z."));
-            DateTime pre = DateTime.Now;
-            T.Ui(() =>
+            string slip = T.Printed(() =>
             {
                 var f = Otvori(id);
                 DodajNalog(f);
@@ -152,9 +151,7 @@ namespace serviceVehicle.Tests
             Assert.Equal(20, T.Num("select vrednost_stope from st_racuni where id_racuna = @id", "@id", idRacuna));
             Assert.Equal("Y", T.Str("select fiskal from elzbirnefakture where idFakture = @id", "@id", id));
             Assert.NotEqual("", T.Str("select brojFI from elzbirnefakture where idFakture = @id", "@id", id));
-            string slip = null;
-            for (int i = 0; i < 60 && slip == null; i++, Thread.Sleep(250))
-                slip = new DirectoryInfo(T.PrintedFolder).GetFiles("*.pdf").Where(x => x.LastWriteTime >= pre).Select(x => T.PdfText(x.FullName)).FirstOrDefault(s => s.Contains(brojFI));
+            Assert.Contains(brojFI, slip);
             Assert.Contains("300.00", slip);
         }
 
