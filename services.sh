@@ -14,7 +14,16 @@ sed -i 's|^#\?Out .*|Out /var/spool/cups-pdf/out|' /etc/cups/cups-pdf.conf
 # Mono/libgdiplus work-arounds for printing and opening PDFs (stubs/mono-workarounds.c), preloaded into the program.
 [ $state/libmono-workarounds.so -nt stubs/mono-workarounds.c ] || gcc -shared -fPIC -O2 -o $state/libmono-workarounds.so stubs/mono-workarounds.c -ldl
 pgrep -x cupsd >/dev/null || { cupsd; sleep 2; }
-lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -P /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
+# The printer is an 80 mm receipt roll: cups-pdf's PPD with a default page 80 mm wide and 1000 mm
+# long, so a report drawn on one page comes out whole. It is the default printer.
+R='Roll80/80 mm roll' W=227 H=2835
+sed -e "s|^\*DefaultPageSize: A4|*DefaultPageSize: Roll80\n*PageSize $R: \"<</PageSize[$W $H]/ImagingBBox null>>setpagedevice\"|" \
+    -e "s|^\*DefaultPageRegion: A4|*DefaultPageRegion: Roll80\n*PageRegion $R: \"<</PageSize[$W $H]/ImagingBBox null>>setpagedevice\"|" \
+    -e "s|^\*DefaultImageableArea: A4|*DefaultImageableArea: Roll80\n*ImageableArea $R: \"0 0 $W $H\"|" \
+    -e "s|^\*DefaultPaperDimension: A4|*DefaultPaperDimension: Roll80\n*PaperDimension $R: \"$W $H\"|" \
+    /usr/share/ppd/cups-pdf/CUPS-PDF_opt.ppd > $state/roll80.ppd
+lpadmin -p PDF -E -v cups-pdf:/ -P $state/roll80.ppd 2>/dev/null
+lpadmin -d PDF
 
 up() { (exec 3<>/dev/tcp/127.0.0.1/$1) 2>/dev/null; }
 up 8111 || { nohup /usr/bin/python3 stubs/fiscal_processor.py 8111 1234 $state/fiscal-state.json >$state/fiscal.log 2>&1 & }

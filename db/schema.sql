@@ -319,7 +319,7 @@ CREATE TABLE uplate (
   idKalkulacije       INT NULL,
   datumDokumenta      DATE NULL,
   datumKnjizenja      DATE NULL,
-  datumDospecaObaveze DATE NULL,                      -- NULL on payment rows
+  datumDospecaObaveze DATE NULL DEFAULT (CURDATE()),  -- the day the row is written, unless the insert names it
   opisDokumenta       VARCHAR(300) NOT NULL DEFAULT '',
   duguje              DECIMAL(15,2) NOT NULL DEFAULT 0,
   potrazuje           DECIMAL(15,2) NOT NULL DEFAULT 0,
@@ -351,6 +351,7 @@ CREATE TABLE racuni (
   idPP            INT NULL,
   id_magacina     INT NULL,
   InvoiceID       VARCHAR(50) NULL,                   -- e-invoice SalesInvoiceId
+  buyerId         VARCHAR(50) NULL,                   -- buyer ID sent with the receipt, sent again with its copy
   KEY (invoiceNumber), KEY (datum)
 ) ENGINE=InnoDB DEFAULT CHARSET=utf8mb4;
 
@@ -596,8 +597,8 @@ SET FOREIGN_KEY_CHECKS = 1;
 -- ================================================================ reference data
 
 INSERT INTO `system` (ApiKey, ApiPath, brojFI, tr1, pib, naziv, mesto_sediste, mb)
-VALUES ('test-api-key', 'http://127.0.0.1:8112/api/publicApi/', 0, '160-0000000000000-00', '100000000',
-        'Auto servis d.o.o.', 'Beograd', '10000000');
+VALUES ('test-api-key', 'http://127.0.0.1:8112/api/publicApi/', 0, '160-0000000000001-00', '100000001',
+        'Auto servis Primer', 'Novi Sad', '12345678');
 
 INSERT INTO poreskestope (t_id, t_name, t_proc, t_allowed) VALUES
   (0, 'А', 0, 'N'),     -- Cyrillic A: not in the VAT system

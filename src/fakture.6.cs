@@ -164,7 +164,7 @@ namespace serviceVehicle
                 myVar.toDouble(_iznosOstalo.Text), myVar.toDouble(iznos_gotovina.Text), myVar.toDouble(iznos_kartica.Text),
                 myVar.toDouble(iznos_cek.Text), myVar.toDouble(iznos_virman.Text), myVar.toDouble(iznos_vaucer.Text), myVar.toDouble(iznos_mob.Text)
             };
-            string stavkeSql = "select sifraArtikla sifra, naziv, jm, kolicina, cena, ukupnoStavka ukupno, procStope vrednost_stope, oznaka_stope, " +
+            string stavkeSql = "select sifraArtikla sifra, naziv, jm, kolicina, round(ukupnoStavka / kolicina, 2) cena, ukupnoStavka ukupno, procStope vrednost_stope, oznaka_stope, " +
                                "idArt id_art, idPoreskeStope id_poreske_stope from fakturestavke where idFakture = @id";
             long idRacuna = myVar.fiskalniRacun(invoice_item(), placanja, myVar.seekPibPP(selectedRow), 0, 0, 0, myVar.id_pp(selectedRow).ToString(), _MagacinID(),
                 stavkeSql, selectedRow, out journal, out verificationUrl, out string invoiceNumber);

@@ -20,6 +20,8 @@ namespace serviceVehicle
         string[] arrayPStope, arrayGrpArt, arrayPP, arrayMag;
         // stkalkulacije.id of the line being changed (promeniStavku), null while a new line is entered.
         string izmenaStavke = null;
+        // The retail price of the line being changed, as promeniStavku loaded it.
+        double mpCenaStavke;
 
         public kalkulacije()
         {
@@ -167,6 +169,7 @@ namespace serviceVehicle
                 con.Close();
             }
             mpCenaBox_Leave(null, null);
+            mpCenaStavke = myVar.toDouble(mpCenaBox.Text);
             boxBarCode.Enabled = false;
             izmenaStavke = id;
         }
@@ -234,7 +237,8 @@ namespace serviceVehicle
 
             double staraMP = myVar.toDouble(oldMP.Text);
             double novaMP = myVar.toDouble(mpCenaBox.Text);
-            if (novaMP != staraMP)
+            // A changed line makes a price level only when its own retail price was changed.
+            if (novaMP != staraMP && (izmenaStavke == null || novaMP != mpCenaStavke))
             {
                 myVar.odradiNivelaciju(idArtikla, myVar.trenutnaKolicina(idArtikla.ToString(), idMag) - kolicina, staraMP, novaMP, selectedRow);
             }

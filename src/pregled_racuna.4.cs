@@ -72,13 +72,13 @@ namespace serviceVehicle
 
         /// <summary>
         /// Sends the cart table as a fiscal receipt of the given types, with the selected receipt as the
-        /// referent document, and prints it. The payments are the four boxes, for a copy the original's.
+        /// referent document, and prints it. The payments and the buyer ID are the boxes', for a copy the original's.
         /// Returns the new racuni id, 0 when the processor gave no answer.
         /// </summary>
         private int rewrite_invoice(int invoiceType, int transactionType)
         {
             double[] placanja = { 0, myVar.toDouble(iznos_gotovina.Text), myVar.toDouble(iznos_kartica.Text), myVar.toDouble(iznos_cek.Text), myVar.toDouble(iznos_virman.Text), 0, 0 };
-            string idPP, idMag;
+            string idPP, idMag, buyerId = prefix + brojKupca.Text;
             using (MySqlConnection conn = new MySqlConnection(variable.connStr))
             {
                 conn.Open();
@@ -89,13 +89,16 @@ namespace serviceVehicle
                 idPP = rd["idPP"].ToString();
                 idMag = rd["id_magacina"].ToString();
                 if (invoiceType == 2)
+                {
+                    buyerId = rd["buyerId"].ToString();
                     placanja = new double[] { myVar.toDouble(rd["_Other"].ToString()), myVar.toDouble(rd["_Cash"].ToString()), myVar.toDouble(rd["_Card"].ToString()),
                         myVar.toDouble(rd["_Check"].ToString()), myVar.toDouble(rd["_Wire_Transfer"].ToString()), myVar.toDouble(rd["_Voucher"].ToString()), myVar.toDouble(rd["_Mobile_Money"].ToString()) };
+                }
                 rd.Close();
             }
             string stavke = string.Format("select k.sifra, k.naziv, ifnull(a.jm, 'kom') jm, k.kolicina, k.cena, k.ukupno, k.porez vrednost_stope, k.oznaka_stope, " +
                 "nullif(k.idArt, '') id_art, nullif(k.id_p_stope, '') id_poreske_stope from {0} k left join artikli a on a._unID = k.idArt order by k.id", serverName);
-            long id = myVar.fiskalniRacun(invoice_item(), placanja, prefix + brojKupca.Text, invoiceType, transactionType, selectDG, idPP, idMag, stavke, selectDG,
+            long id = myVar.fiskalniRacun(invoice_item(), placanja, buyerId, invoiceType, transactionType, selectDG, idPP, idMag, stavke, selectDG,
                 out journal, out verificationUrl, out string invoiceNumber);
             if (id == 0) return 0;
 

@@ -655,6 +655,7 @@ namespace serviceVehicle
             this.ForeColor = System.Drawing.Color.FromArgb(28, 27, 36);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.IsMdiContainer = true;
+            this.MainMenuStrip = this.menuStrip1;
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "startUp";
             this.Text = "Service";

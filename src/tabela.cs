@@ -136,8 +136,13 @@ namespace serviceVehicle
                 {
                     conn.Open();
                     MySqlCommand cmd = new MySqlCommand(sql, conn);
+                    DataTable redovi = (DataTable)grid.DataSource;
                     foreach (polje p in polja)
-                        cmd.Parameters.AddWithValue("@" + p.kolona, vrednost(p.kolona));
+                    {
+                        // A number column takes what is typed as variable.toDouble reads it ("," or ".").
+                        TypeCode tip = Type.GetTypeCode(redovi.Columns[p.kolona].DataType);
+                        cmd.Parameters.AddWithValue("@" + p.kolona, tip >= TypeCode.SByte && tip <= TypeCode.Decimal ? (object)myVar.toDouble(vrednost(p.kolona)) : vrednost(p.kolona));
+                    }
                     cmd.Parameters.AddWithValue("@_kljuc", izabrani);
                     cmd.ExecuteNonQuery();
                     MessageBox.Show("Uspešno upisan slog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);

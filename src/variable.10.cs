@@ -542,10 +542,9 @@ namespace serviceVehicle
             double num = 0;
             try
             {
-              // The net for a rate is sales minus refunds. If either lookup throws, num stays 0,
-              // even when the other side had an amount. For example, sales of 120.00 with no
-              // refund row print 0.00.
-              num = toDouble(query3[seek_element(query3, rdr1["t_name"].ToString()), 1]) - toDouble(query3refund[seek_element(query3refund, rdr1["t_name"].ToString()), 1]);
+              // The net for a rate is sales minus refunds; a side with no row for the rate counts as 0.
+              int iProdaja = seek_element(query3, rdr1["t_name"].ToString()), iRefund = seek_element(query3refund, rdr1["t_name"].ToString());
+              num = (iProdaja < 0 ? 0 : toDouble(query3[iProdaja, 1])) - (iRefund < 0 ? 0 : toDouble(query3refund[iRefund, 1]));
             }
             catch { }
             ev.Graphics.DrawString(num.ToString("N2"), printFont, Brush, printArea, formatRight);
@@ -557,8 +556,7 @@ namespace serviceVehicle
         topMargin = topMargin + 15;
         printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
         ev.Graphics.DrawString("Ukupno za stope", printFont, Brush, printArea, formatLeft);
-        // This total comes from the two earlier totals, not from the rows just printed. It can
-        // differ from their sum when a rate had sales but no refunds, or the reverse.
+        // This total comes from the two earlier totals, not from the rows just printed.
         ev.Graphics.DrawString((ukupnoTax - ukupnoTaxRef).ToString("N2"), printFont, Brush, printArea, formatRight);
 
 

@@ -10,7 +10,7 @@ namespace serviceVehicle
     partial class variable
     {
         /// <summary>
-        /// Sends a fiscal receipt to the fiscal processor (path_api) and stores its answer in racuni,
+        /// Sends a fiscal receipt to the fiscal processor (path_api) and stores its answer and the buyer ID in racuni,
         /// st_racuni and taxItems, then recomputes the stock of its articles.
         /// placanja holds the amounts by the processor's payment type: 0 Other, 1 Cash, 2 Card,
         /// 3 Check, 4 WireTransfer, 5 Voucher, 6 MobileMoney.
@@ -68,8 +68,8 @@ namespace serviceVehicle
             {
                 conn.Open();
                 MySqlCommand cmd = new MySqlCommand("insert into racuni (datum, invoiceNumber, sdcDateTime, verificationUrl, invoiceType, transactionType, ukupno, " +
-                    "_Other, _Cash, _Card, _Check, _Wire_Transfer, _Voucher, _Mobile_Money, idPP, id_magacina) values (now(), @invoiceNumber, @sdcDateTime, " +
-                    "@verificationUrl, @invoiceType, @transactionType, @ukupno, @p0, @p1, @p2, @p3, @p4, @p5, @p6, @idPP, @idMag); " +
+                    "_Other, _Cash, _Card, _Check, _Wire_Transfer, _Voucher, _Mobile_Money, idPP, id_magacina, buyerId) values (now(), @invoiceNumber, @sdcDateTime, " +
+                    "@verificationUrl, @invoiceType, @transactionType, @ukupno, @p0, @p1, @p2, @p3, @p4, @p5, @p6, @idPP, @idMag, @buyerId); " +
                     "select id from racuni where invoiceNumber = @invoiceNumber order by id desc limit 1", conn);
                 cmd.Parameters.AddWithValue("@invoiceNumber", invoiceNumber);
                 object sdc = odgovor.sdcDateTime.Value;
@@ -82,6 +82,7 @@ namespace serviceVehicle
                     cmd.Parameters.AddWithValue("@p" + i, i < placanja.Length ? placanja[i] : 0);
                 cmd.Parameters.AddWithValue("@idPP", string.IsNullOrEmpty(idPP) ? null : idPP);
                 cmd.Parameters.AddWithValue("@idMag", string.IsNullOrEmpty(idMagacina) ? null : idMagacina);
+                cmd.Parameters.AddWithValue("@buyerId", string.IsNullOrEmpty(buyerId) ? null : buyerId);
                 idRacuna = Convert.ToInt64(cmd.ExecuteScalar());
 
                 cmd = new MySqlCommand("insert into st_racuni (id_racuna, sifra, naziv, jm, kolicina, prodajna_cena, ukupno, vrednost_stope, oznaka_stope, id_art, id_poreske_stope) " +

@@ -538,7 +538,7 @@ namespace serviceVehicle
 
                 //proveriti da li je u cancel metodi dosao stari proizvod u slucaju kad obrisemo artikal sa racuna
                 //nece ga uzeti nazad na lager, tako da treba brisati iz nivelacije
-                if(_oldArt != null && _oldKolicina != 0)
+                if(_oldArt != null && _oldKolicina != 0 && idNiv != 0)
                 {
                     query = "delete from stnivelacije where idNivelacije = @idNivelacije and idArt = @idArt and kolicina = @kolicina;";
                     cmd = new MySqlCommand(query, conn);

@@ -505,11 +505,10 @@ namespace serviceVehicle
                         double iznos = 0;
                         try
                         {
-                            // Per rate, the voided VAT is subtracted from the sold VAT. If either
-                            // lookup or conversion throws, the whole line prints 0.00, not a
-                            // partial value.
-                            iznos = toDouble(stope[seek_element(stope, dataReaderSTP["t_name"].ToString()), 1]) -
-                            toDouble(stope1[seek_element(stope1, dataReaderSTP["t_name"].ToString()), 1]);
+                            // Per rate, the voided VAT is subtracted from the sold VAT; a side with no
+                            // row for the rate counts as 0.
+                            int iProdaja = seek_element(stope, dataReaderSTP["t_name"].ToString()), iStorno = seek_element(stope1, dataReaderSTP["t_name"].ToString());
+                            iznos = (iProdaja < 0 ? 0 : toDouble(stope[iProdaja, 1])) - (iStorno < 0 ? 0 : toDouble(stope1[iStorno, 1]));
                         }
                         catch { }
                         ev.Graphics.DrawString(iznos.ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);

@@ -166,7 +166,7 @@ namespace serviceVehicle
         {
             double[] placanja = { myVar.toDouble(_iznosOstalo.Text), myVar.toDouble(iznos_gotovina.Text), myVar.toDouble(iznos_kartica.Text),
                 myVar.toDouble(iznos_cek.Text), myVar.toDouble(iznos_virman.Text), myVar.toDouble(iznos_vaucer.Text), myVar.toDouble(iznos_mob.Text) };
-            string stavkeSql = "select sifraArtikla sifra, naziv, jm, kolicina, cena, ukupnoStavka ukupno, procStope vrednost_stope, oznaka_stope, idArt id_art, idPoreskeStope id_poreske_stope from zbirne_fakture_rn where idFakture = @id";
+            string stavkeSql = "select sifraArtikla sifra, naziv, jm, kolicina, round(ukupnoStavka / kolicina, 2) cena, ukupnoStavka ukupno, procStope vrednost_stope, oznaka_stope, idArt id_art, idPoreskeStope id_poreske_stope from zbirne_fakture_rn where idFakture = @id";
             string invoiceNumber;
             long idRacuna = myVar.fiskalniRacun(invoice_item(), placanja, myVar.seekPibPP(myVar.toInt(selectedRow)), 0, 0, 0, ppPIB, null, stavkeSql, selectedRow,
                 out journal, out verificationUrl, out invoiceNumber);

@@ -826,7 +826,7 @@ namespace serviceVehicle
         }
 
         private void odustani_fiskal_Click(object sender, EventArgs e){ 
-        
+            fiBoxPanel.Visible = false;
         }
     }
 }
