@@ -173,13 +173,17 @@ namespace serviceVehicle.Tests
         {
             var k = Kupac();
             var a = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 1200, 10);
+            var b = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 1000, 10, a.idMag);
             int id = Faktura(k.id, a.idMag, a.idArt);
+            // 1000 × 2 with 10 % rabat: 1800.
+            T.Sql("insert into elfakture (idFakture, idArt, cena, kolicina, rabat, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka) values (@f, @a, 1000, 2, 10, 1, 20, 1500, 300, 1800)",
+                "@f", id, "@a", b.idArt);
             string slip = T.Printed(() =>
             {
                 var f = Otvori();
                 Izaberi(f, id);
                 T.Click(f, "stampaFI_Click");
-                Assert.Equal("2400", T.Ctl<TextBox>(f, "iznos_virman").Text);
+                Assert.Equal("4200", T.Ctl<TextBox>(f, "iznos_virman").Text);
                 Dialogs.Answer(DialogResult.No);
                 T.Click(f, "prnFI_Click");
                 Assert.Equal("", T.Str("select brojFI from fakture where id = @id", "@id", id));
@@ -190,9 +194,21 @@ namespace serviceVehicle.Tests
             });
             string brojFI = T.Str("select brojFI from fakture where id = @id and fiskal = 'Y'", "@id", id);
             Assert.True(brojFI.Length >= 18);
-            Assert.Equal(1, T.Num("select count(*) from racuni where invoiceNumber = @b and _Wire_Transfer = 2400 and ukupno = 2400 and idPP = @p", "@b", brojFI, "@p", k.id));
-            Assert.Equal(2400, T.Num("select sum(s.ukupno) from st_racuni s join racuni r on r.id = s.id_racuna where r.invoiceNumber = @b and s.id_art = @a", "@b", brojFI, "@a", a.idArt), 2);
+            int idRacuna = T.Id("select id from racuni where invoiceNumber = @b and _Wire_Transfer = 4200 and ukupno = 4200 and idPP = @p", "@b", brojFI, "@p", k.id);
+            Assert.Equal(2400, T.Num("select sum(ukupno) from st_racuni where id_racuna = @r and id_art = @a", "@r", idRacuna, "@a", a.idArt), 2);
+            Assert.Equal("900.00 1800.00", T.Str("select concat(prodajna_cena, ' ', ukupno) from st_racuni where id_racuna = @r and id_art = @a", "@r", idRacuna, "@a", b.idArt));
             Assert.Contains(brojFI, slip);
+
+            // The full refund gives back what was paid.
+            T.Ui(() =>
+            {
+                var p = PregledRacunaTests.Otvori(idRacuna);
+                T.Click(p, "storno_all_racun_Click");
+                Dialogs.Answer(DialogResult.Yes);
+                T.Click(p, "storniraj_Click");
+                p.Close();
+            });
+            Assert.Equal(4200, T.Num("select ukupno from racuni where id = (select max(id) from racuni) and transactionType = 1"), 2);
         }
 
         [Fact]

@@ -49,6 +49,11 @@ namespace serviceVehicle.Tests
             Assert.Equal("0.00", Iznos(s, "- 20%", 2));
             Assert.Equal("30.00", Iznos(s, "- 10%", 2));
             Assert.Equal("670.00", Iznos(s, "Gotovinsko", 3));
+            // Sold minus refunded VAT per rate; a rate without refunds keeps its sold VAT.
+            Assert.Equal("200.00", Iznos(s, "- 20%", 3));
+            Assert.Equal("0.00", Iznos(s, "- 10%", 3));
+            // The roll holds the whole report, down to its last part.
+            Assert.Equal("0.00", Iznos(s, "Ukupan promet efakture:"));
         }
 
         [Fact]
@@ -63,6 +68,9 @@ namespace serviceVehicle.Tests
             Assert.Equal("230.00", Iznos(s, "Ukupno za stope:"));
             Assert.Equal("330.00", Iznos(s, "Ukupno refundacije:"));
             Assert.Equal("30.00", Iznos(s, "Ukupno refundacija za stope:"));
+            Assert.Equal("200.00", Iznos(s, "- 20%", 3));
+            Assert.Equal("0.00", Iznos(s, "- 10%", 3));
+            Assert.Equal("0.00", Iznos(s, "Ukupan promet efakture:"));
         }
     }
 }

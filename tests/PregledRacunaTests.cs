@@ -13,7 +13,7 @@ namespace serviceVehicle.Tests
     public class PregledRacunaTests
     {
         /// <summary>A cash receipt: 2 × 600 of article a (20%), 1 × 330 of article b (10%), both from 10 in stock.</summary>
-        static (long id, string mag, string a, string b) Racun(string idPP = null)
+        static (long id, string mag, string a, string b) Racun(string idPP = null, string idKupca = "")
         {
             var a = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 600, 10);
             var b = FiskalTests.ArtikalNaStanju(T.U("Filter "), 2, 330, 10, a.idMag);
@@ -25,13 +25,13 @@ namespace serviceVehicle.Tests
             string sql = ("select a.id sifra, a.naziv, a.jm, if(a._unID = @a, 2, 1) kolicina, if(a._unID = @a, 600, 330) cena, if(a._unID = @a, 1200, 330) ukupno, " +
                 "p.t_proc vrednost_stope, p.t_name oznaka_stope, a._unID id_art, a.idPoreskeStope id_poreske_stope from artikli a join poreskestope p on p.t_id = a.idPoreskeStope " +
                 "where a._unID in (@a, @id) order by a._unID").Replace("@a", a.idArt);
-            long id = T.Ui(() => new variable().fiskalniRacun(items, new double[] { 0, 1530, 0, 0, 0, 0, 0 }, "", 0, 0, 0, idPP, a.idMag, sql, b.idArt,
+            long id = T.Ui(() => new variable().fiskalniRacun(items, new double[] { 0, 1530, 0, 0, 0, 0, 0 }, idKupca, 0, 0, 0, idPP, a.idMag, sql, b.idArt,
                 out _, out _, out _));
             return (id, a.idMag, a.idArt, b.idArt);
         }
 
         /// <summary>Opens the form as the menu does and clicks the receipt's row.</summary>
-        static pregled_racuna Otvori(long id)
+        internal static pregled_racuna Otvori(long id)
         {
             var f = new pregled_racuna();
             f.Show();
@@ -91,9 +91,9 @@ namespace serviceVehicle.Tests
         }
 
         [Fact]
-        public void Copy_is_stored_as_copy_with_the_original_payments_and_leaves_stock()
+        public void Copy_is_stored_as_copy_with_the_original_payments_and_buyer_and_leaves_stock()
         {
-            var r = Racun();
+            var r = Racun(idKupca: "10:109876543");
             string slip = T.Printed(() => { var f = Otvori(r.id); T.Click(f, "makeCopy_Click"); f.Close(); });
             long k = Poslednji();
             Assert.Equal("2 0 1530.00 1530.00", T.Str("select concat(invoiceType, ' ', transactionType, ' ', ukupno, ' ', _Cash) from racuni where id = @id", "@id", k));
@@ -101,6 +101,8 @@ namespace serviceVehicle.Tests
             Assert.Equal(8, Stanje(r.a, r.mag));
             Assert.Contains("КОПИЈА", slip);
             Assert.Contains("ОВО НИЈЕ ФИСКАЛНИ РАЧУН", slip);
+            Assert.Equal("10:109876543", T.Str("select buyerId from racuni where id = @id", "@id", k));
+            Assert.Contains("10:109876543", slip);
         }
 
         [Fact]
@@ -130,6 +132,9 @@ namespace serviceVehicle.Tests
             Assert.Contains("JBKJS:12345", xml);
             Assert.Contains(mail, xml);
             Assert.Contains("2025-03-15", xml);
+            // The seller is the one the slips and reports name ([show] of configuration.ini).
+            Assert.Contains("<cbc:CompanyID>RS" + variable.pib + "</cbc:CompanyID>", xml);
+            Assert.Contains("<cbc:RegistrationName>" + variable.firma + "</cbc:RegistrationName>", xml);
         }
 
         [Fact]

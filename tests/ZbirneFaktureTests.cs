@@ -128,11 +128,17 @@ namespace serviceVehicle.Tests
         {
             int idPP = Kupac();
             var rn = ZatvorenNalog(idPP);
+            // The line with 10 % rabat: 1080.
+            T.Sql("update rnelm set rabat = 10, ukupno = 900, ukupnoPDV = 180, ukupnoStavka = 1080 where idRN = @rn; " +
+                  "update rn set ukupno = 900, ukupnoPDV = 180, ukupnoZaNalog = 1080 where id = @rn", "@rn", rn.idRN);
             int id = Faktura(idPP, T.U("Z."));
             string slip = T.Printed(() =>
             {
                 var f = Otvori(id);
                 DodajNalog(f);
+                T.Click(f, "stampaFI_Click");
+                T.Ctl<Button>(f, "odustani_fiskal").PerformClick();
+                Assert.False(T.Ctl<Panel>(f, "fiBoxPanel").Visible);
                 T.Click(f, "stampaFI_Click");
                 Assert.True(T.Ctl<Panel>(f, "fiBoxPanel").Visible);
                 T.Ctl<TextBox>(f, "iznos_gotovina").Text = "1500";
@@ -144,15 +150,15 @@ namespace serviceVehicle.Tests
             string brojFI = T.Str("select brojFI from fakture where id = @id", "@id", id);
             Assert.True(brojFI.Length >= 18);
             int idRacuna = T.Id("select id from racuni where invoiceNumber = @b", "@b", brojFI);
-            Assert.Equal(1200, T.Num("select ukupno from racuni where id = @id", "@id", idRacuna));
+            Assert.Equal(1080, T.Num("select ukupno from racuni where id = @id", "@id", idRacuna));
             Assert.Equal(1500, T.Num("select _Cash from racuni where id = @id", "@id", idRacuna));
             Assert.Equal(idPP, T.Id("select idPP from racuni where id = @id", "@id", idRacuna));
-            Assert.Equal(rn.idArt, T.Str("select id_art from st_racuni where id_racuna = @id", "@id", idRacuna));
+            Assert.Equal(rn.idArt + " 540.00", T.Str("select concat(id_art, ' ', prodajna_cena) from st_racuni where id_racuna = @id", "@id", idRacuna));
             Assert.Equal(20, T.Num("select vrednost_stope from st_racuni where id_racuna = @id", "@id", idRacuna));
             Assert.Equal("Y", T.Str("select fiskal from elzbirnefakture where idFakture = @id", "@id", id));
             Assert.NotEqual("", T.Str("select brojFI from elzbirnefakture where idFakture = @id", "@id", id));
             Assert.Contains(brojFI, slip);
-            Assert.Contains("300.00", slip);
+            Assert.Contains("420.00", slip);
         }
 
         [Fact]
