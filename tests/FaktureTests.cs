@@ -137,6 +137,31 @@ namespace serviceVehicle.Tests
         }
 
         [Fact]
+        public void Stavka_se_menja_bez_greske_i_kad_za_dan_fakture_nema_nivelacije()
+        {
+            var k = Kupac();
+            var a = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 1200, 10);
+            int id = Faktura(k.id, a.idMag, a.idArt);
+            T.Sql("update fakture set datumDok = '2001-02-03' where id = @id", "@id", id);
+            int pre = Dialogs.Shown.Count;
+            T.Ui(() =>
+            {
+                var f = Otvori();
+                Izaberi(f, id);
+                var g = T.Ctl<DataGridView>(f, "dgStavke");
+                g.CurrentCell = g.Rows[0].Cells[0];
+                T.Call(f, "dgStavke_CellClick", g, new DataGridViewCellEventArgs(0, 0));
+                T.Call(f, "dgStavke_CellDoubleClick", g, new DataGridViewCellEventArgs(0, 0));
+                T.Ctl<TextBox>(f, "getKolicina").Text = "3";
+                Dialogs.Answer(DialogResult.Yes);
+                T.Click(f, "izmeniStavku_Click");
+                f.Dispose();
+            });
+            Assert.Equal(3600, T.Num("select ukupnoStavka from elfakture where idFakture = @id and kolicina = 3", "@id", id), 2);
+            Assert.Equal(new[] { "Service 2024: Da li se odobrava upis?", "Service 2024: Stavka uspešno zamenjena u fakturi." }, Dialogs.Shown.Skip(pre));
+        }
+
+        [Fact]
         public void Zatvoren_radni_nalog_kupca_se_prepisuje_u_fakturu()
         {
             var k = Kupac();
@@ -200,7 +225,7 @@ namespace serviceVehicle.Tests
             Assert.Contains(brojFI, slip);
 
             // The full refund gives back what was paid.
-            T.Ui(() =>
+            string povrat = T.Printed(() =>
             {
                 var p = PregledRacunaTests.Otvori(idRacuna);
                 T.Click(p, "storno_all_racun_Click");
@@ -209,6 +234,7 @@ namespace serviceVehicle.Tests
                 p.Close();
             });
             Assert.Equal(4200, T.Num("select ukupno from racuni where id = (select max(id) from racuni) and transactionType = 1"), 2);
+            Assert.Contains("4200.00", povrat);
         }
 
         [Fact]

@@ -18,7 +18,7 @@ namespace serviceVehicle.Tests
         static string UnId(string sifra) => T.Str("select _unID from artikli where id = @s", "@s", sifra);
 
         /// <summary>Opens a calculation through the header as a user does (on the UI thread), for a new supplier.</summary>
-        static kalkulacije Otvori(string idMag = null)
+        internal static kalkulacije Otvori(string idMag = null)
         {
             string dob = T.U("Dobavljač ");
             T.Sql("insert into pp (nazivfirme, pib, tip) values (@n, '101202303', 'O')", "@n", dob);
@@ -47,7 +47,7 @@ namespace serviceVehicle.Tests
         }
 
         /// <summary>A line entered and written; it is selected in the lines grid, its id returned.</summary>
-        static string Stavka(kalkulacije f, string sifra, string kol, string cena)
+        internal static string Stavka(kalkulacije f, string sifra, string kol, string cena)
         {
             Unesi(f, sifra, kol, cena);
             T.Click(f, "btnDodajSt_Click");
@@ -102,7 +102,7 @@ namespace serviceVehicle.Tests
         }
 
         [Fact]
-        public void Changing_a_line_rewrites_it_and_updates_totals_stock_and_the_supplier_row()
+        public void Changing_a_line_rewrites_it_and_updates_totals_stock_and_the_supplier_row_but_not_the_price()
         {
             string sifra = Artikal(T.U("Filter "), 120);
             T.Ui(() =>
@@ -110,15 +110,23 @@ namespace serviceVehicle.Tests
                 var f = Otvori();
                 double id = Kalk(f);
                 Stavka(f, sifra, "10", "80");
+                // A later calculation raises the retail price to 132.
+                var g = Otvori(T.Str("select idMagacina from kalkulacije where id = @id", "@id", id));
+                Unesi(g, sifra, "5", "80");
+                Box(g, "mpCenaBox").Text = "132";
+                T.Click(g, "btnDodajSt_Click");
+                g.Dispose();
                 T.Click(f, "promeniStavku_Click");
                 Assert.Equal("80.0000", Box(f, "boxCena").Text);
                 Box(f, "boxKolicina").Text = "4";
                 T.Click(f, "btnDodajSt_Click");
 
-                Assert.Equal("4.000|384.00", T.Str("select concat_ws('|', kolicina, ukupno) from stkalkulacije where idKalkulacije = @id", "@id", id));
-                Assert.Equal(4, T.Num("select _trenutnoStanje from lager where idArtikla = @a and idMag = (select idMagacina from kalkulacije where id = @id)", "@a", UnId(sifra), "@id", id));
+                Assert.Equal("4.000|384.00|120.00", T.Str("select concat_ws('|', kolicina, ukupno, mpCena) from stkalkulacije where idKalkulacije = @id", "@id", id));
+                Assert.Equal(9, T.Num("select _trenutnoStanje from lager where idArtikla = @a and idMag = (select idMagacina from kalkulacije where id = @id)", "@a", UnId(sifra), "@id", id));
                 Assert.Equal(480, T.Num("select zaduzenje from kep where _idKalkulacije = @id", "@id", id));
                 Assert.Equal("384.00", T.Str("select group_concat(duguje) from uplate where idKalkulacije = @id and potrazuje = 0", "@id", id));
+                Assert.Equal(132, T.Num("select prodajnaCenaPDV from artikli where id = @s", "@s", sifra));
+                Assert.Equal(0, T.Num("select count(*) from nivelacije where _brKalk = @id", "@id", id));
                 f.Dispose();
             });
         }

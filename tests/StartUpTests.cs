@@ -60,6 +60,17 @@ namespace serviceVehicle.Tests
                     }
                     Assert.Equal(meni.Length, f.MdiChildren.Length);
                     Assert.False(T.Ctl<ToolStripMenuItem>(f, "elektronskaArhivaToolStripMenuItem").Enabled);
+
+                    // Prozori lists the open forms; a click brings one to the front.
+                    var prozori = T.Ctl<ToolStripMenuItem>(f, "prozoriToolStripMenuItem");
+                    prozori.ShowDropDown();
+                    // Each item reads "&n title".
+                    var stavke = prozori.DropDownItems.OfType<ToolStripMenuItem>().ToDictionary(x => x.Text.Substring(x.Text.IndexOf(' ') + 1));
+                    Assert.Equal(f.MdiChildren.Select(c => c.Text).OrderBy(t => t), stavke.Keys.OrderBy(t => t));
+                    prozori.HideDropDown();
+                    var prva = f.MdiChildren[0];
+                    stavke[prva.Text].PerformClick();
+                    Assert.Same(prva, f.ActiveMdiChild);
                 }
             });
         }

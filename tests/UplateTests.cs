@@ -127,14 +127,13 @@ namespace serviceVehicle.Tests
             Assert.Contains(b.brDok, tekst);
         }
 
-        [Fact]
-        public void Ios_is_made_for_the_partner_and_the_user_told_where()
+        /// <summary>Izvod otvorenih stavki of the partner, as the ios form makes it: the text of its PDF.</summary>
+        static string Ios(string idPP)
         {
-            var d = Dokument("F", 750);
             string poruka = T.Ui(() =>
             {
                 var f = new ios();
-                T.Ctl<ComboBox>(f, "ppBox").SelectedIndex = Array.IndexOf((string[])T.Get(f, "idPartnera"), d.idPP);
+                T.Ctl<ComboBox>(f, "ppBox").SelectedIndex = Array.IndexOf((string[])T.Get(f, "idPartnera"), idPP);
                 T.Click(f, "btnIOS_Click");
                 f.Dispose();
                 return Dialogs.Last;
@@ -142,8 +141,55 @@ namespace serviceVehicle.Tests
             string fajl = poruka.Substring(poruka.IndexOf(": /") + 2);
             Assert.Contains("urađen", poruka);
             Assert.True(File.Exists(fajl), fajl);
-            Assert.Contains(d.brDok, T.PdfText(fajl));
+            string tekst = T.PdfText(fajl);
             File.Delete(fajl);
+            return tekst;
+        }
+
+        [Fact]
+        public void Ios_shows_what_is_left_open_of_an_invoice_after_a_payment()
+        {
+            var d = Dokument("F", 4800);
+            T.Ui(() =>
+            {
+                var f = Kartica(d.idPP);
+                T.Ctl<TextBox>(f, "iznosPlacanja").Text = "3000";
+                Dialogs.Answer(DialogResult.Yes);
+                T.Click(f, "btnProknjizi_Click");
+                f.Dispose();
+            });
+            string tekst = Ios(d.idPP);
+            Assert.Contains(d.brDok, tekst);
+            Assert.Contains("-1,800.00", tekst);
+            Assert.DoesNotContain("-4,800.00", tekst);
+        }
+
+        [Fact]
+        public void Goods_receipt_is_an_open_item_of_the_supplier_and_an_obligation_in_the_main_window()
+        {
+            string sifra = T.Str("insert into artikli (id, naziv, jm, idPoreskeStope, prodajnaCenaPDV, roba) values (@id, @n, 'kom', 1, 1500, 'Y'); select id from artikli where _unID = last_insert_id()",
+                "@id", T.U("K"), "@n", T.U("Ulje "));
+            double idKalk = 0;
+            T.Ui(() =>
+            {
+                var f = KalkulacijeTests.Otvori();
+                idKalk = (double)T.Get(f, "selectedRow");
+                KalkulacijeTests.Stavka(f, sifra, "10", "1000");
+                f.Dispose();
+            });
+            string idPP = T.Str("select idPP from kalkulacije where id = @id", "@id", idKalk);
+            string broj = T.Str("select brojUlDokumenta from kalkulacije where id = @id", "@id", idKalk);
+            double iznos = T.Num("select ukupnoFak from kalkulacije where id = @id", "@id", idKalk);
+            Assert.Contains(iznos.ToString("N2"), Ios(idPP));
+            bool uObavezama = T.Ui(() =>
+            {
+                using (var f = new startUp())
+                {
+                    f.Show();
+                    return T.Ctl<DataGridView>(f, "dataGridView").Rows.Cast<DataGridViewRow>().Any(r => r.Cells.Cast<DataGridViewCell>().Any(c => Equals(c.Value, broj)));
+                }
+            });
+            Assert.True(uObavezama);
         }
 
         [Fact]

@@ -178,9 +178,9 @@ namespace serviceVehicle.Tests
                 T.Click(f, "metroButton7_Click");
                 f.Dispose();
             });
-            Assert.Equal(1200, T.Num("select duguje from uplate where idDokVeze = @id and duguje > 0", "@id", id));
-            Assert.Equal("2024-05-02", T.Str("select date_format(datumKnjizenja, '%Y-%m-%d') from uplate where idDokVeze = @id and duguje > 0", "@id", id));
-            Assert.Equal(idPP, T.Id("select idPP from uplate where idDokVeze = @id and duguje > 0", "@id", id));
+            Assert.Equal(1200, T.Num("select duguje from uplate where idDokVeze = @id and tip = 'F' and duguje > 0", "@id", id));
+            Assert.Equal("2024-05-02", T.Str("select date_format(datumKnjizenja, '%Y-%m-%d') from uplate where idDokVeze = @id and tip = 'F' and duguje > 0", "@id", id));
+            Assert.Equal(idPP, T.Id("select idPP from uplate where idDokVeze = @id and tip = 'F' and duguje > 0", "@id", id));
         }
     }
 }
