@@ -15,7 +15,8 @@ namespace serviceVehicle
         /// placanja holds the amounts by the processor's payment type: 0 Other, 1 Cash, 2 Card,
         /// 3 Check, 4 WireTransfer, 5 Voucher, 6 MobileMoney.
         /// stavkeSql selects the receipt lines from the document @id, one per item and in the same
-        /// order, with the columns sifra, naziv, jm, kolicina, cena, ukupno, vrednost_stope,
+        /// order, with the columns sifra, naziv, jm, kolicina, cena (the unit price paid, which a
+        /// refund and the e-invoice multiply by the quantity), ukupno, vrednost_stope,
         /// oznaka_stope, id_art, id_poreske_stope.
         /// Returns the new racuni id, 0 when the processor gave no answer.
         /// </summary>

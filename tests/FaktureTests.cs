@@ -222,7 +222,7 @@ namespace serviceVehicle.Tests
             int idRacuna = T.Id("select id from racuni where invoiceNumber = @b and _Wire_Transfer = 4200 and ukupno = 4200 and idPP = @p", "@b", brojFI, "@p", k.id);
             Assert.Equal(2400, T.Num("select sum(ukupno) from st_racuni where id_racuna = @r and id_art = @a", "@r", idRacuna, "@a", a.idArt), 2);
             Assert.Equal("900.00 1800.00", T.Str("select concat(prodajna_cena, ' ', ukupno) from st_racuni where id_racuna = @r and id_art = @a", "@r", idRacuna, "@a", b.idArt));
-            Assert.Contains(brojFI, slip);
+            Assert.Contains(brojFI, slip.Replace(" ", ""));
 
             // The full refund gives back what was paid.
             string povrat = T.Printed(() =>
@@ -234,7 +234,7 @@ namespace serviceVehicle.Tests
                 p.Close();
             });
             Assert.Equal(4200, T.Num("select ukupno from racuni where id = (select max(id) from racuni) and transactionType = 1"), 2);
-            Assert.Contains("4200.00", povrat);
+            Assert.Contains("4200.00", povrat.Replace(" ", ""));
         }
 
         [Fact]

@@ -65,7 +65,7 @@ namespace serviceVehicle.Tests
             Assert.Equal(10, Stanje(r.a, r.mag));
             Assert.Equal(10, Stanje(r.b, r.mag));
             Assert.Contains("Укупна рефундација", slip);
-            Assert.Contains(T.Str("select invoiceNumber from racuni where id = @id", "@id", s), slip);
+            Assert.Contains(T.Str("select invoiceNumber from racuni where id = @id", "@id", s), slip.Replace(" ", ""));
         }
 
         [Fact]
@@ -102,7 +102,7 @@ namespace serviceVehicle.Tests
             Assert.Contains("КОПИЈА", slip);
             Assert.Contains("ОВО НИЈЕ ФИСКАЛНИ РАЧУН", slip);
             Assert.Equal("10:109876543", T.Str("select buyerId from racuni where id = @id", "@id", k));
-            Assert.Contains("10:109876543", slip);
+            Assert.Contains("10:109876543", slip.Replace(" ", ""));
         }
 
         [Fact]

@@ -109,7 +109,11 @@ namespace serviceVehicle.Tests
             return s;
         }
 
-        /// <summary>Runs the printing on the UI thread and gives the text of the slip it printed.</summary>
+        /// <summary>
+        /// Runs the printing on the UI thread and gives the text of the slip it printed. pdftotext
+        /// may part a number where the slip's glyphs fall into two embedded fonts: numbers are
+        /// looked for with the spaces taken out.
+        /// </summary>
         public static string Printed(Action print)
         {
             var before = new HashSet<string>(Directory.GetFiles(PrintedFolder, "*.pdf"));

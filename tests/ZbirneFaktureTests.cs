@@ -157,8 +157,8 @@ namespace serviceVehicle.Tests
             Assert.Equal(20, T.Num("select vrednost_stope from st_racuni where id_racuna = @id", "@id", idRacuna));
             Assert.Equal("Y", T.Str("select fiskal from elzbirnefakture where idFakture = @id", "@id", id));
             Assert.NotEqual("", T.Str("select brojFI from elzbirnefakture where idFakture = @id", "@id", id));
-            Assert.Contains(brojFI, slip);
-            Assert.Contains("420.00", slip);
+            Assert.Contains(brojFI, slip.Replace(" ", ""));
+            Assert.Contains("420.00", slip.Replace(" ", ""));
         }
 
         [Fact]
