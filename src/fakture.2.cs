@@ -525,8 +525,8 @@ public partial class fakture : KryptonForm
 				fiBoxPanel.Visible = true;
 				fiBoxPanel.BringToFront();
 				double ukupnoFaktura = saberiNalog();
-				// Substring(0, 10) needs the third selected cell to hold at least 10 characters.
-				labelFI.Text = "Dokument broj: " + dgPromet.SelectedCells[2].Value.ToString().Substring(0, 10) + " Vrednost: " + ukupnoFaktura.ToString("N2");
+				// The third selected cell holds the document number (dgPromet_brojDokumenta).
+				labelFI.Text = "Dokument broj: " + dgPromet.SelectedCells[2].Value.ToString() + " Vrednost: " + ukupnoFaktura.ToString("N2");
 				iznos_gotovina.Text = "";
 				iznos_kartica.Text = "";
 				iznos_virman.Text = "";

@@ -58,7 +58,8 @@ namespace serviceVehicle
 
         /// <summary>
         /// Builds the fiscal item list for the invoice in selectedRow. Quantity is rounded to 3
-        /// decimals and unit price to 2; totalAmount is passed through unrounded from ukupnoStavka.
+        /// decimals; the unit price is the price paid (ukupnoStavka / kolicina) rounded to 2, as
+        /// stavkeSql stores it; totalAmount is passed through unrounded from ukupnoStavka.
         /// </summary>
         private List<Item> invoice_item()
         {
@@ -86,7 +87,7 @@ namespace serviceVehicle
 
                     double kolicina = Math.Round(myVar.toDouble(rdr1["kolicina"].ToString()), 3);
 
-                    double cena = Math.Round(myVar.toDouble(rdr1["cena"].ToString()), 2);
+                    double cena = Math.Round(myVar.toDouble(rdr1["ukupnoStavka"].ToString()) / myVar.toDouble(rdr1["kolicina"].ToString()), 2);
 
                     // Only production mode sends the stored rate label; in any other mode every
                     // item is labelled "A" whatever its rate in the database.
@@ -445,16 +446,15 @@ namespace serviceVehicle
 
                         try
                         {
-                            // When no cash, card, cheque or mobile amount is entered, cash is
-                            // taken to equal the order total (saberiNalog), so the change comes to
-                            // 0.
-                            if (fakture_iznos_mob + fakture_iznos_cek + fakture_iznos_kartica + iznos_pazara == 0)
+                            // When no cash, card, cheque, mobile, voucher or other amount is
+                            // entered, cash is taken to equal the order total (saberiNalog), so the
+                            // change comes to 0.
+                            if (fakture_iznos_mob + fakture_iznos_cek + fakture_iznos_kartica + iznos_pazara + fakture_iznos_vaucer + fakture_iznos_ostalo == 0)
                                 iznos_pazara = saberiNalog();
 
-                            // Change = cash + card + cheque + mobile - total. For example, 1000 +
-                            // 0 + 0 + 0 - 850 gives 150.00. Voucher and other amounts are not
-                            // included.
-                            povracaj = iznos_pazara + fakture_iznos_kartica + fakture_iznos_cek + fakture_iznos_mob - saberiNalog();
+                            // Change = cash + card + cheque + mobile + voucher + other - total. For
+                            // example, 1000 + 0 + 0 + 0 + 0 + 0 - 850 gives 150.00.
+                            povracaj = iznos_pazara + fakture_iznos_kartica + fakture_iznos_cek + fakture_iznos_mob + fakture_iznos_vaucer + fakture_iznos_ostalo - saberiNalog();
 
                             ev.Graphics.DrawString(povracaj.ToString("N2"), font_normal, drawBrush, rect1, _rightoff);
                         }

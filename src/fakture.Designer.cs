@@ -724,8 +724,8 @@ namespace serviceVehicle
             // 
             this.dgPromet.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.dgPromet_id,
-            this.dgPromet_brojDokumenta,
             this.dgPromet_datumDok,
+            this.dgPromet_brojDokumenta,
             this.dgPromet_nazivfirme,
             this.dgPromet_pib,
             this.dgPromet_ukupnoDok,

@@ -357,18 +357,15 @@ namespace serviceVehicle
                                     dataOther = myVar.toDouble(reader["_Other"].ToString());
                                     dataUkupno = myVar.toDouble(reader["ukupno"].ToString());
                                 }
-                                // If the invoice shows no payment other than cash (mobile money,
-                                // voucher, check, card and other all 0), cash is taken to equal
-                                // the total. The change due then comes out 0 and not minus the
-                                // total. For example, with total 1200 and all methods 0, cash
-                                // becomes 1200 and 1200-1200 = 0.
-                                if (dataOther + dataMobileMoney +dataVoucher + dataCheck +dataCard == 0)
+                                // If the invoice shows no payment at all (all seven methods 0),
+                                // cash is taken to equal the total. The change due then comes out
+                                // 0 and not minus the total. For example, with total 1200 and all
+                                // methods 0, cash becomes 1200 and 1200-1200 = 0.
+                                if (dataCash + dataWireTransfer + dataOther + dataMobileMoney +dataVoucher + dataCheck +dataCard == 0)
                                     dataCash = dataUkupno;
                                 // Change due is the sum of the payments minus the invoice total.
                                 // With cash 1500, card 0 and total 1200, the change due is 300.00.
-                                // Wire transfer and mobile money are read from the database but
-                                // are not part of this sum.
-                                povracaj = dataCash + dataCard + dataCheck + dataVoucher + dataOther - dataUkupno;
+                                povracaj = dataCash + dataCard + dataCheck + dataWireTransfer + dataVoucher + dataMobileMoney + dataOther - dataUkupno;
                                 ev.Graphics.DrawString(povracaj.ToString("N2"), courierFont, courierBrush, rect1, drawFormatDesno);
                             }
                             catch
@@ -665,9 +662,9 @@ namespace serviceVehicle
 
         /// <summary>
         /// Prepares a full reversal of the selected invoice. It shows the invoice data, then sums
-        /// quantity times price over the grid rows and places that sum into every payment field
-        /// whose stored amount is positive. Nothing happens when no invoice is selected (selectDG
-        /// &lt;= 0).
+        /// the refunded part of each line's total over the grid rows and puts into every payment
+        /// field whose stored amount is positive that amount scaled by the refunded share (udeoStorna).
+        /// Nothing happens when no invoice is selected (selectDG &lt;= 0).
         /// </summary>
         private void storno_all_racun_Click(object sender, EventArgs e)
         {
@@ -693,15 +690,16 @@ namespace serviceVehicle
                         double kol = 0;
                         try
                         {
-                            // Cell 5 holds the quantity and cell 4 holds the price. An empty or
-                            // unparsable cell counts as 0 and the row does not stop the sum.
-                            kol = myVar.toDouble(dgItems.Rows[i].Cells[5].Value.ToString());
+                            // Cell 4 holds the quantity to refund; the line's total (cell 6) over
+                            // its quantity (cell 3) is the price paid. An empty or unparsable cell
+                            // counts as 0 and the row does not stop the sum.
+                            kol = myVar.toDouble(dgItems.Rows[i].Cells[4].Value.ToString());
                         }
                         catch { }
                         double cena = 0;
                         try
                         {
-                            cena = myVar.toDouble(dgItems.Rows[i].Cells[4].Value.ToString());
+                            cena = myVar.toDouble(dgItems.Rows[i].Cells[6].Value.ToString()) / myVar.toDouble(dgItems.Rows[i].Cells[3].Value.ToString());
                         }
                         catch { }
                         try
@@ -710,18 +708,19 @@ namespace serviceVehicle
                         }
                         catch { }
                     }
-                    // The whole grid total goes into every payment method the invoice used. An
-                    // invoice paid partly in cash and partly by card therefore ends up with the
-                    // full amount in both fields. Voucher, mobile money and other are not filled
-                    // here.
+                    // Every payment method the invoice used gets its own amount scaled by the
+                    // refunded share: cash 700 + card 500 of 1200, fully refunded, gives 700 and
+                    // 500. Voucher, mobile money and other have no field: rewrite_invoice scales
+                    // them the same way.
+                    udeoStorna = Math.Round(ukup, 2) / myVar.toDouble(reader["ukupno"].ToString());
                     if (myVar.toDouble(reader["_Cash"].ToString()) > 0)
-                        iznos_gotovina.Text = ukup.ToString();
+                        iznos_gotovina.Text = Math.Round(myVar.toDouble(reader["_Cash"].ToString()) * udeoStorna, 2).ToString();
                     if (myVar.toDouble(reader["_Card"].ToString()) > 0)
-                        iznos_kartica.Text = ukup.ToString();
+                        iznos_kartica.Text = Math.Round(myVar.toDouble(reader["_Card"].ToString()) * udeoStorna, 2).ToString();
                     if (myVar.toDouble(reader["_Check"].ToString()) > 0)
-                        iznos_cek.Text = ukup.ToString();
+                        iznos_cek.Text = Math.Round(myVar.toDouble(reader["_Check"].ToString()) * udeoStorna, 2).ToString();
                     if (myVar.toDouble(reader["_Wire_Transfer"].ToString()) > 0)
-                        iznos_virman.Text = ukup.ToString();
+                        iznos_virman.Text = Math.Round(myVar.toDouble(reader["_Wire_Transfer"].ToString()) * udeoStorna, 2).ToString();
                     reader.Close();
                     dgRacuni.Visible = false;
 

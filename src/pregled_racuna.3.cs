@@ -67,9 +67,9 @@ namespace serviceVehicle
                             insertCommand.Parameters.AddWithValue("@kolicina", quatity);
                             insertCommand.Parameters.AddWithValue("@porez", mySqlDataReader["vrednost_stope"].ToString());
                             insertCommand.Parameters.AddWithValue("@cena", mySqlDataReader["prodajna_cena"].ToString());
-                            // The line total is recomputed from the stored selling price and the
-                            // capped quantity, for example 120.5 * 2 = 241.
-                            insertCommand.Parameters.AddWithValue("@ukupno", myVar.toDouble(mySqlDataReader["prodajna_cena"].ToString()) * quatity);
+                            // The line total is the sold line's total, pro rata for the capped
+                            // quantity: 2874.56 for 7 of 7, 821.30 for 2 of 7.
+                            insertCommand.Parameters.AddWithValue("@ukupno", Math.Round(myVar.toDouble(mySqlDataReader["ukupno"].ToString()) * quatity / myVar.toDouble(mySqlDataReader["kolicina"].ToString()), 2));
                             insertCommand.Parameters.AddWithValue("@porezProc", mySqlDataReader["vrednost_stope"].ToString());
                             insertCommand.Parameters.AddWithValue("@idArt", mySqlDataReader["id_art"].ToString());
                             insertCommand.Parameters.AddWithValue("@id_p_stope", mySqlDataReader["id_poreske_stope"].ToString());

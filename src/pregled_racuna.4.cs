@@ -14,6 +14,7 @@ namespace serviceVehicle
         int selectDG = 0;
         string journal, verificationUrl;
         int tipRacuna, tmp_invoiceType;
+        double udeoStorna;
         string serverName;
         string prefix = "";
         string[] strArraylist = new string[100];
@@ -30,7 +31,7 @@ namespace serviceVehicle
             zajednicko.prikazi(dgRacuni, sql);
         }
 
-        /// <summary>Selects the clicked receipt and shows its items, the refund quantity prefilled with the quantity.</summary>
+        /// <summary>Selects the clicked receipt and shows its items, the refund quantity prefilled with the quantity, and each line's total (hidden).</summary>
         private void dgRacuni_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0) return;
@@ -39,11 +40,11 @@ namespace serviceVehicle
             using (MySqlConnection conn = new MySqlConnection(variable.connStr))
             {
                 conn.Open();
-                MySqlCommand cmd = new MySqlCommand("select id, sifra, naziv, kolicina, prodajna_cena from st_racuni where id_racuna = @id order by id", conn);
+                MySqlCommand cmd = new MySqlCommand("select id, sifra, naziv, kolicina, prodajna_cena, ukupno from st_racuni where id_racuna = @id order by id", conn);
                 cmd.Parameters.AddWithValue("@id", selectDG);
                 MySqlDataReader rd = cmd.ExecuteReader();
                 while (rd.Read())
-                    dgItems.Rows.Add(rd["id"], rd["sifra"], rd["naziv"], rd["kolicina"], rd["kolicina"], rd["prodajna_cena"]);
+                    dgItems.Rows.Add(rd["id"], rd["sifra"], rd["naziv"], rd["kolicina"], rd["kolicina"], rd["prodajna_cena"], rd["ukupno"]);
                 rd.Close();
             }
         }
@@ -72,7 +73,8 @@ namespace serviceVehicle
 
         /// <summary>
         /// Sends the cart table as a fiscal receipt of the given types, with the selected receipt as the
-        /// referent document, and prints it. The payments and the buyer ID are the boxes', for a copy the original's.
+        /// referent document, and prints it. The payments and the buyer ID are the boxes', for a copy the original's;
+        /// a refund's voucher, mobile money and other are the original's, scaled by the refunded share (udeoStorna).
         /// Returns the new racuni id, 0 when the processor gave no answer.
         /// </summary>
         private int rewrite_invoice(int invoiceType, int transactionType)
@@ -93,6 +95,12 @@ namespace serviceVehicle
                     buyerId = rd["buyerId"].ToString();
                     placanja = new double[] { myVar.toDouble(rd["_Other"].ToString()), myVar.toDouble(rd["_Cash"].ToString()), myVar.toDouble(rd["_Card"].ToString()),
                         myVar.toDouble(rd["_Check"].ToString()), myVar.toDouble(rd["_Wire_Transfer"].ToString()), myVar.toDouble(rd["_Voucher"].ToString()), myVar.toDouble(rd["_Mobile_Money"].ToString()) };
+                }
+                else if (transactionType == 1)
+                {
+                    placanja[0] = Math.Round(myVar.toDouble(rd["_Other"].ToString()) * udeoStorna, 2);
+                    placanja[5] = Math.Round(myVar.toDouble(rd["_Voucher"].ToString()) * udeoStorna, 2);
+                    placanja[6] = Math.Round(myVar.toDouble(rd["_Mobile_Money"].ToString()) * udeoStorna, 2);
                 }
                 rd.Close();
             }

@@ -16,6 +16,7 @@ namespace serviceVehicle
             this.colKolicina = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colStorno = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.colCena = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colUkupno = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.labelRacun = new System.Windows.Forms.Label();
             this.labelBroj = new System.Windows.Forms.Label();
             this.labelIznos = new System.Windows.Forms.Label();
@@ -205,6 +206,13 @@ namespace serviceVehicle
             this.colCena.Name = "colCena";
             this.colCena.ReadOnly = true;
             // 
+            // colUkupno
+            // 
+            this.colUkupno.HeaderText = "Ukupno";
+            this.colUkupno.Name = "colUkupno";
+            this.colUkupno.ReadOnly = true;
+            this.colUkupno.Visible = false;
+            // 
             // dgItems
             // 
             this.dgItems.AllowUserToAddRows = false;
@@ -215,7 +223,8 @@ namespace serviceVehicle
             this.colNaziv,
             this.colKolicina,
             this.colStorno,
-            this.colCena});
+            this.colCena,
+            this.colUkupno});
             this.dgItems.Location = new System.Drawing.Point(12, 320);
             this.dgItems.MultiSelect = false;
             this.dgItems.Name = "dgItems";
@@ -311,6 +320,7 @@ namespace serviceVehicle
         private System.Windows.Forms.DataGridViewTextBoxColumn colKolicina;
         private System.Windows.Forms.DataGridViewTextBoxColumn colStorno;
         private System.Windows.Forms.DataGridViewTextBoxColumn colCena;
+        private System.Windows.Forms.DataGridViewTextBoxColumn colUkupno;
         private System.Windows.Forms.Label labelRacun;
         private System.Windows.Forms.Label labelBroj;
         private System.Windows.Forms.Label labelIznos;

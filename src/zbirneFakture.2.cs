@@ -32,7 +32,7 @@ namespace serviceVehicle
         /// <summary>
         /// Loads the line items of the collective invoice whose id is in selectedRow. It returns an
         /// empty list when no rows match. Each row becomes one Item, with its tax label converted
-        /// to Serbian Cyrillic.
+        /// to Serbian Cyrillic and the unit price paid (ukupnoStavka / kolicina, rounded to 2).
         /// </summary>
         private List<Item> invoice_item()
         {
@@ -55,7 +55,7 @@ namespace serviceVehicle
                     // The quantity is rounded to three decimals before it becomes a string. For
                     // example, 1.23456 is stored as "1.235".
                     double refund = Math.Round(myVar.toDouble(myReader["kolicina"].ToString()), 3);
-                    list.Add(new Item() { name = myReader["naziv"].ToString(), quantity = refund.ToString(), labels = new string[] { vera }, unitPrice = myReader["cena"].ToString(), totalAmount = myReader["ukupnoStavka"].ToString()});
+                    list.Add(new Item() { name = myReader["naziv"].ToString(), quantity = refund.ToString(), labels = new string[] { vera }, unitPrice = Math.Round(myVar.toDouble(myReader["ukupnoStavka"].ToString()) / myVar.toDouble(myReader["kolicina"].ToString()), 2).ToString(), totalAmount = myReader["ukupnoStavka"].ToString()});
                 }
 
                 myReader.Close();
@@ -378,13 +378,14 @@ namespace serviceVehicle
                         try
                         {
                            
-                            // If no cash, card, cheque or mobile amount was entered, the cash is
-                            // treated as equal to saberiNalog(), so the change comes out as 0.00.
-                            if ((sendMob + sendCaak + sendKcard + sendGotovina) == 0) sendGotovina = saberiNalog();
+                            // If no cash, card, cheque, mobile, voucher or other amount was
+                            // entered, the cash is treated as equal to saberiNalog(), so the
+                            // change comes out as 0.00.
+                            if ((sendMob + sendCaak + sendKcard + sendGotovina + sendVaucher + sendOstalo) == 0) sendGotovina = saberiNalog();
 
-                            // Voucher and other amounts are not part of the change. For example,
+                            // Voucher and other amounts are part of the change. For example,
                             // 1000 in cash against a saberiNalog() of 850 prints 150.00.
-                            refund = sendGotovina + sendKcard + sendCaak + sendMob - saberiNalog();
+                            refund = sendGotovina + sendKcard + sendCaak + sendMob + sendVaucher + sendOstalo - saberiNalog();
                             ev.Graphics.DrawString(refund.ToString("N2"), noteType, drawBrush, rect, printRight);
                         }
                         catch

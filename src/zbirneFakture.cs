@@ -326,9 +326,9 @@ namespace serviceVehicle
             if (myVar.toInt(selectedRow) > 0)
             {
                 fiBoxPanel.Visible = true;
-                // Cells 1 and 5 of the selected row in dgStavke are shown as the document number
+                // The collective invoice's number and its total are shown as the document number
                 // and its value.
-                labelFI.Text = "Dokument broj: " + dgStavke.SelectedCells[1].Value.ToString() + " Vrednost: " + dgStavke.SelectedCells[5].Value.ToString();
+                labelFI.Text = "Dokument broj: " + getBrojFak.Text + " Vrednost: " + saberiNalog().ToString("N2");
             }
         }
 

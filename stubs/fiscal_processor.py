@@ -19,8 +19,8 @@ PIN = sys.argv[2] if len(sys.argv) > 2 else os.environ.get("FISCAL_PIN", "1234")
 STATE = sys.argv[3] if len(sys.argv) > 3 else os.environ.get("FISCAL_STATE", "")
 PIN_PATH, API_PATH = "/api/v3/pin", "/api/v3/invoices"
 PREFIX = "ABCD1234-ABCD1234-"  # exactly 18 characters; the program takes invoiceNumber.Substring(18)
-SHOP = [("ПИБ:", "100000001"), ("Предузеће:", "Сервис Тест"), ("Место продаје:", "Сервис 1"),
-        ("Адреса:", "Улица 1"), ("Општина:", "Београд"), ("Касир:", "Касир")]
+# Journal lines 1-6, plain lines as a processor's journal has them: PIB, company, shop, address, district, cashier.
+SHOP = ["100000001", "Сервис Тест", "Сервис 1", "Улица 1", "Београд", "Касир: Касир"]
 TAX = {"Ђ": ("О-ПДВ", 20), "Е": ("П-ПДВ", 10), "Г": ("ОБ", 0), "А": ("Н-П", 0),
        "A": ("Н-П", 0)}  # label -> (one-word category name, rate %); Latin "A" is what the program sends in test mode
 INV = ["ПРОМЕТ", "ПРЕДРАЧУН", "КОПИЈА", "ОБУКА", "АВАНС"]
@@ -52,7 +52,7 @@ def journal(req, items, taxes, total, pays, number, counter, now):
     it, tt = req["invoiceType"], req["transactionType"]
     fiscal = it in (0, 4)
     title = " ФИСКАЛНИ РАЧУН " if fiscal else " ОВО НИЈЕ ФИСКАЛНИ РАЧУН "
-    L = [title.center(W, "=")] + [row(a, b) for a, b in SHOP]
+    L = [title.center(W, "=")] + [one(s).center(W).rstrip() for s in SHOP]
     if req.get("buyerId"):
         L.append(row("ИД купца:", req["buyerId"]))
     L += [row("ЕСИР број:", "13/2.0"), row("ЕСИР време:", now.strftime("%d.%m.%Y. %H:%M:%S"))]
@@ -119,8 +119,8 @@ def invoice(req):
                 PORT, base64.b64encode(number.encode()).decode()),
             "journal": journal(req, items, taxes, total, pays, number, counter, now), "messages": "Success",
             "totalCounter": n, "transactionTypeCounter": k, "totalAmount": total,
-            "businessName": SHOP[1][1], "tin": SHOP[0][1], "locationName": SHOP[2][1],
-            "address": SHOP[3][1], "district": SHOP[4][1]}
+            "businessName": SHOP[1], "tin": SHOP[0], "locationName": SHOP[2],
+            "address": SHOP[3], "district": SHOP[4]}
 
 
 class Handler(BaseHTTPRequestHandler):

@@ -200,15 +200,20 @@ namespace serviceVehicle.Tests
             var a = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 1200, 10);
             var b = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 1000, 10, a.idMag);
             int id = Faktura(k.id, a.idMag, a.idArt);
-            // 1000 × 2 with 10 % rabat: 1800.
-            T.Sql("insert into elfakture (idFakture, idArt, cena, kolicina, rabat, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka) values (@f, @a, 1000, 2, 10, 1, 20, 1500, 300, 1800)",
+            string broj = T.Str("select brojDokumenta from fakture where id = @id", "@id", id);
+            // 440 × 7 with 6.67 % rabat: 2874.56, paid 410.65 a piece.
+            T.Sql("insert into elfakture (idFakture, idArt, cena, kolicina, rabat, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka) values (@f, @a, 440, 7, 6.67, 1, 20, 2395.47, 479.09, 2874.56)",
                 "@f", id, "@a", b.idArt);
             string slip = T.Printed(() =>
             {
                 var f = Otvori();
                 Izaberi(f, id);
                 T.Click(f, "stampaFI_Click");
-                Assert.Equal("4200", T.Ctl<TextBox>(f, "iznos_virman").Text);
+                Assert.Equal("Dokument broj: " + broj + " Vrednost: 5,274.56", T.Ctl<Label>(f, "labelFI").Text);
+                Assert.Equal("5274.56", T.Ctl<TextBox>(f, "iznos_virman").Text);
+                T.Ctl<TextBox>(f, "iznos_virman").Text = "";
+                T.Ctl<TextBox>(f, "iznos_gotovina").Text = "3774.56";
+                T.Ctl<TextBox>(f, "iznos_vaucer").Text = "1500";
                 Dialogs.Answer(DialogResult.No);
                 T.Click(f, "prnFI_Click");
                 Assert.Equal("", T.Str("select brojFI from fakture where id = @id", "@id", id));
@@ -219,22 +224,27 @@ namespace serviceVehicle.Tests
             });
             string brojFI = T.Str("select brojFI from fakture where id = @id and fiskal = 'Y'", "@id", id);
             Assert.True(brojFI.Length >= 18);
-            int idRacuna = T.Id("select id from racuni where invoiceNumber = @b and _Wire_Transfer = 4200 and ukupno = 4200 and idPP = @p", "@b", brojFI, "@p", k.id);
+            int idRacuna = T.Id("select id from racuni where invoiceNumber = @b and _Cash = 3774.56 and _Voucher = 1500 and ukupno = 5274.56 and idPP = @p", "@b", brojFI, "@p", k.id);
             Assert.Equal(2400, T.Num("select sum(ukupno) from st_racuni where id_racuna = @r and id_art = @a", "@r", idRacuna, "@a", a.idArt), 2);
-            Assert.Equal("900.00 1800.00", T.Str("select concat(prodajna_cena, ' ', ukupno) from st_racuni where id_racuna = @r and id_art = @a", "@r", idRacuna, "@a", b.idArt));
-            Assert.Contains(brojFI, slip.Replace(" ", ""));
+            Assert.Equal("410.65 2874.56", T.Str("select concat(prodajna_cena, ' ', ukupno) from st_racuni where id_racuna = @r and id_art = @a", "@r", idRacuna, "@a", b.idArt));
+            slip = slip.Replace(" ", "");
+            Assert.Contains(brojFI, slip);
+            Assert.Contains("410.657.0002874.56", slip);
+            Assert.Contains("Повраћај:0.00", slip);
+            Assert.Contains("100000001", slip);
 
-            // The full refund gives back what was paid.
+            // The full refund gives back what was paid, each way as it was paid.
             string povrat = T.Printed(() =>
             {
                 var p = PregledRacunaTests.Otvori(idRacuna);
                 T.Click(p, "storno_all_racun_Click");
+                Assert.Equal("3774.56", T.Ctl<TextBox>(p, "iznos_gotovina").Text);
                 Dialogs.Answer(DialogResult.Yes);
                 T.Click(p, "storniraj_Click");
                 p.Close();
             });
-            Assert.Equal(4200, T.Num("select ukupno from racuni where id = (select max(id) from racuni) and transactionType = 1"), 2);
-            Assert.Contains("4200.00", povrat.Replace(" ", ""));
+            Assert.Equal("5274.56 3774.56 1500.00", T.Str("select concat_ws(' ', ukupno, _Cash, _Voucher) from racuni where id = (select max(id) from racuni) and transactionType = 1"));
+            Assert.Contains("5274.56", povrat.Replace(" ", ""));
         }
 
         [Fact]

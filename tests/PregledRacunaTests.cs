@@ -13,7 +13,7 @@ namespace serviceVehicle.Tests
     public class PregledRacunaTests
     {
         /// <summary>A cash receipt: 2 × 600 of article a (20%), 1 × 330 of article b (10%), both from 10 in stock.</summary>
-        static (long id, string mag, string a, string b) Racun(string idPP = null, string idKupca = "")
+        static (long id, string mag, string a, string b) Racun(string idPP = null, string idKupca = "", double[] placanja = null)
         {
             var a = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 600, 10);
             var b = FiskalTests.ArtikalNaStanju(T.U("Filter "), 2, 330, 10, a.idMag);
@@ -25,7 +25,7 @@ namespace serviceVehicle.Tests
             string sql = ("select a.id sifra, a.naziv, a.jm, if(a._unID = @a, 2, 1) kolicina, if(a._unID = @a, 600, 330) cena, if(a._unID = @a, 1200, 330) ukupno, " +
                 "p.t_proc vrednost_stope, p.t_name oznaka_stope, a._unID id_art, a.idPoreskeStope id_poreske_stope from artikli a join poreskestope p on p.t_id = a.idPoreskeStope " +
                 "where a._unID in (@a, @id) order by a._unID").Replace("@a", a.idArt);
-            long id = T.Ui(() => new variable().fiskalniRacun(items, new double[] { 0, 1530, 0, 0, 0, 0, 0 }, idKupca, 0, 0, 0, idPP, a.idMag, sql, b.idArt,
+            long id = T.Ui(() => new variable().fiskalniRacun(items, placanja ?? new double[] { 0, 1530, 0, 0, 0, 0, 0 }, idKupca, 0, 0, 0, idPP, a.idMag, sql, b.idArt,
                 out _, out _, out _));
             return (id, a.idMag, a.idArt, b.idArt);
         }
@@ -93,16 +93,19 @@ namespace serviceVehicle.Tests
         [Fact]
         public void Copy_is_stored_as_copy_with_the_original_payments_and_buyer_and_leaves_stock()
         {
-            var r = Racun(idKupca: "10:109876543");
+            // Paid 1000 in cash and 600 by mobile money: 70.00 change.
+            var r = Racun(idKupca: "10:109876543", placanja: new double[] { 0, 1000, 0, 0, 0, 0, 600 });
             string slip = T.Printed(() => { var f = Otvori(r.id); T.Click(f, "makeCopy_Click"); f.Close(); });
             long k = Poslednji();
-            Assert.Equal("2 0 1530.00 1530.00", T.Str("select concat(invoiceType, ' ', transactionType, ' ', ukupno, ' ', _Cash) from racuni where id = @id", "@id", k));
+            Assert.Equal("2 0 1530.00 1000.00 600.00", T.Str("select concat_ws(' ', invoiceType, transactionType, ukupno, _Cash, _Mobile_Money) from racuni where id = @id", "@id", k));
             Assert.Equal(2, T.Num("select count(*) from st_racuni where id_racuna = @id", "@id", k));
             Assert.Equal(8, Stanje(r.a, r.mag));
             Assert.Contains("КОПИЈА", slip);
             Assert.Contains("ОВО НИЈЕ ФИСКАЛНИ РАЧУН", slip);
             Assert.Equal("10:109876543", T.Str("select buyerId from racuni where id = @id", "@id", k));
             Assert.Contains("10:109876543", slip.Replace(" ", ""));
+            Assert.Contains("Повраћај:70.00", slip.Replace(" ", ""));
+            Assert.Contains("100000001", slip.Replace(" ", ""));
         }
 
         [Fact]

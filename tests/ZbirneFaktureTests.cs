@@ -141,7 +141,9 @@ namespace serviceVehicle.Tests
                 Assert.False(T.Ctl<Panel>(f, "fiBoxPanel").Visible);
                 T.Click(f, "stampaFI_Click");
                 Assert.True(T.Ctl<Panel>(f, "fiBoxPanel").Visible);
-                T.Ctl<TextBox>(f, "iznos_gotovina").Text = "1500";
+                Assert.Equal("Dokument broj: " + T.Ctl<TextBox>(f, "getBrojFak").Text + " Vrednost: 1,080.00", T.Ctl<Label>(f, "labelFI").Text);
+                T.Ctl<TextBox>(f, "iznos_gotovina").Text = "1000";
+                T.Ctl<TextBox>(f, "iznos_vaucer").Text = "500";
                 Dialogs.Answer(DialogResult.Yes);
                 T.Click(f, "prnFI_Click");
                 Assert.False(T.Ctl<Panel>(f, "fiBoxPanel").Visible);
@@ -151,14 +153,15 @@ namespace serviceVehicle.Tests
             Assert.True(brojFI.Length >= 18);
             int idRacuna = T.Id("select id from racuni where invoiceNumber = @b", "@b", brojFI);
             Assert.Equal(1080, T.Num("select ukupno from racuni where id = @id", "@id", idRacuna));
-            Assert.Equal(1500, T.Num("select _Cash from racuni where id = @id", "@id", idRacuna));
+            Assert.Equal(1500, T.Num("select _Cash + _Voucher from racuni where id = @id", "@id", idRacuna));
             Assert.Equal(idPP, T.Id("select idPP from racuni where id = @id", "@id", idRacuna));
             Assert.Equal(rn.idArt + " 540.00", T.Str("select concat(id_art, ' ', prodajna_cena) from st_racuni where id_racuna = @id", "@id", idRacuna));
             Assert.Equal(20, T.Num("select vrednost_stope from st_racuni where id_racuna = @id", "@id", idRacuna));
             Assert.Equal("Y", T.Str("select fiskal from elzbirnefakture where idFakture = @id", "@id", id));
             Assert.NotEqual("", T.Str("select brojFI from elzbirnefakture where idFakture = @id", "@id", id));
             Assert.Contains(brojFI, slip.Replace(" ", ""));
-            Assert.Contains("420.00", slip.Replace(" ", ""));
+            Assert.Contains("540.002.0001080.00", slip.Replace(" ", ""));
+            Assert.Contains("Повраћај:420.00", slip.Replace(" ", ""));
         }
 
         [Fact]
