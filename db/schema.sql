@@ -319,7 +319,7 @@ CREATE TABLE uplate (
   idKalkulacije       INT NULL,
   datumDokumenta      DATE NULL,
   datumKnjizenja      DATE NULL,
-  datumDospecaObaveze DATE NULL DEFAULT (CURDATE()),  -- the day the row is written, unless the insert names it
+  datumDospecaObaveze DATE NULL,                      -- NULL on payment rows
   opisDokumenta       VARCHAR(300) NOT NULL DEFAULT '',
   duguje              DECIMAL(15,2) NOT NULL DEFAULT 0,
   potrazuje           DECIMAL(15,2) NOT NULL DEFAULT 0,

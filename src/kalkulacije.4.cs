@@ -229,7 +229,7 @@ namespace serviceVehicle
                 cmd.Parameters.AddWithValue("@id", selectedRow);
                 if (cmd.ExecuteNonQuery() == 0)
                 {
-                    cmd.CommandText = "insert into uplate (idPP, datumDokumenta, datumKnjizenja, opisDokumenta, brDokVeze, idDokVeze, duguje, potrazuje, tip, idKalkulacije) select idPP, datumUlDok, datumDok, concat('Prijemni dokument broj ', brojUlDokumenta), brojUlDokumenta, id, ukupnoFak, 0, 'K', id from kalkulacije where id = @id";
+                    cmd.CommandText = "insert into uplate (idPP, datumDokumenta, datumKnjizenja, datumDospecaObaveze, opisDokumenta, brDokVeze, idDokVeze, duguje, potrazuje, tip, idKalkulacije) select idPP, datumUlDok, datumDok, datumUlDok, concat('Prijemni dokument broj ', brojUlDokumenta), brojUlDokumenta, id, ukupnoFak, 0, 'K', id from kalkulacije where id = @id";
                     cmd.ExecuteNonQuery();
                 }
                 con.Close();

@@ -497,22 +497,18 @@ namespace serviceVehicle
 
                     }
 
-                    // This closing row shows only the sums of the last, partial page, not the
-                    // cumulative figures. For example, with 10 invoices after the last break it
-                    // covers just those 10.
+                    // The last partial page is added into the running totals first, so the closing
+                    // row, like the page-break rows, and the "Ukupno" row below show the total for
+                    // the whole range.
+                    ukupanPromet = ukupanPromet + dotadasnjiPromet;
+                    ukupanPrometUsluge = ukupanPrometUsluge + dotadasnjuUsluge;
                     row = table.AddRow();
                     row.Format.Font.Bold = true;
                     row.Cells[0].AddParagraph();
                     row.Cells[1].AddParagraph("\r\nSvega za prenos");
-                    row.Cells[2].AddParagraph("\r\n" + dotadasnjiPromet.ToString("N2"));
-                    row.Cells[3].AddParagraph("\r\n" + dotadasnjuUsluge.ToString("N2"));
-                    row.Cells[4].AddParagraph("\r\n" + (dotadasnjiPromet + dotadasnjuUsluge).ToString("N2"));
-
-                    // The last partial page is added into the running totals only here, after its
-                    // row was printed. The "Ukupno" row below is therefore the total for the whole
-                    // range.
-                    ukupanPromet = ukupanPromet + dotadasnjiPromet;
-                    ukupanPrometUsluge = ukupanPrometUsluge + dotadasnjuUsluge;
+                    row.Cells[2].AddParagraph("\r\n" + ukupanPromet.ToString("N2"));
+                    row.Cells[3].AddParagraph("\r\n" + ukupanPrometUsluge.ToString("N2"));
+                    row.Cells[4].AddParagraph("\r\n" + (ukupanPromet + ukupanPrometUsluge).ToString("N2"));
 
                     row = table.AddRow();
                     row.Format.Font.Bold = true;

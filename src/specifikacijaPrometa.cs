@@ -109,7 +109,7 @@ namespace serviceVehicle
                     com.Parameters.AddWithValue("@doD", dDoInt);
                     dr = com.ExecuteReader();
 
-                    while (dr.Read()) { if (dr["roba"].ToString() == "Y") { } }
+                    while (dr.Read()) { if (dr["roba"].ToString() == "Y") { duguje = duguje + (myVar.toDouble(dr["ukupno"].ToString())); } else { rs = rs + (myVar.toDouble(dr["ukupno"].ToString())); } }
 
                     dr.Close();
 

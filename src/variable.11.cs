@@ -254,15 +254,16 @@ namespace serviceVehicle
                 // The partner reader is closed only after its fields have been copied into id_robe
                 // and upit_pre, and before the item query opens its own reader.
                 reader.Close();
-                // Open items are grouped per linked document (brDokVeze) for this partner, and
-                // only documents already due by now are included. The having clause keeps a
-                // document only while its total debit differs from its total credit. For example,
+                // Open items are grouped per linked document (brDokVeze) for this partner. The
+                // having clause keeps a document only while its total debit differs from its
+                // total credit, and only once the document's own due date has come (payment rows
+                // carry no due date, so the group's latest one is the document's). For example,
                 // a debit of 1,000.00 with a payment of 400.00 gives one row with a balance of
                 // 600.00.
                 sql = "select *, sum(duguje) as _duguje, sum(potrazuje) as _potrazuje " +
-                    "from uplateview where datumDospecaObaveze <= now() and idPP = @idPP" +
+                    "from uplateview where idPP = @idPP" +
                 " GROUP BY brDokVeze, idPP " +
-                "having _duguje != _potrazuje ";
+                "having _duguje != _potrazuje and max(datumDospecaObaveze) <= now() ";
                 cmd = new MySqlCommand(sql, conn);
                 cmd.Parameters.AddWithValue("@idPP", idPP);
                 reader = cmd.ExecuteReader();

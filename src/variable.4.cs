@@ -115,9 +115,9 @@ namespace serviceVehicle
                     __dok1 = "Predračun izdao";
                 }
                 string __broj = msSQLdr["brojDokumenta"].ToString();
-                // The shown document number is brojFI, while the payment reference printed near
-                // the end uses brojDokumenta.
-                __dok += msSQLdr["brojFI"].ToString() + "\r\n";
+                // The shown document number is brojFI; a pro-forma, which has none, shows its own
+                // brojDokumenta, the number the payment reference near the end uses.
+                __dok += (msSQLdr["tipDok"].ToString() == "P" ? __broj : msSQLdr["brojFI"].ToString()) + "\r\n";
                 string __komentar = "";
                 string __nap = msSQLdr["napomena"].ToString();
                 DateTime __datumDok;
@@ -382,10 +382,9 @@ namespace serviceVehicle
                             rabat = toDouble(msSQLdr["kolicina"].ToString()) * (toDouble(msSQLdr["rabat"].ToString()) / 100 * toDouble(msSQLdr["cena"].ToString()));
                             ukRabat += rabat;
                         }
-                        __cena = (toDouble(msSQLdr["ukupnoStavka"].ToString()) / toDouble(msSQLdr["kolicina"].ToString()));
-                        // The "Ukupno" column shows the same per-unit value as "Cena", only in
-                        // Serbian number format: dot for thousands and comma for decimals.
-                        row_.Cells[7].AddParagraph(string.Format(serbianCulture, "{0:N}", __cena));
+                        // The "Ukupno" column shows the line's net total (without tax), in Serbian
+                        // number format: dot for thousands and comma for decimals.
+                        row_.Cells[7].AddParagraph(string.Format(serbianCulture, "{0:N}", toDouble(msSQLdr["ukupno"].ToString())));
                         row_.Cells[8].AddParagraph(string.Format(serbianCulture, "{0:N}", toDouble(msSQLdr["ukupnoStavka"].ToString())));
 
                         ukups = ukups + toDouble(msSQLdr["ukupnoStavka"].ToString());

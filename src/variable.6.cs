@@ -408,9 +408,10 @@ namespace serviceVehicle
                     }
                 }
                 reader.Close();
+                // The closing totals get a row of their own, as at a partner break.
+                red = tabela.AddRow();
+                red.Format.Font.Bold = true;
                 red.Format.Font.Name = "Blogger Sans";
-                // The closing totals go into the last row added. With no rows at all that is the
-                // header row, so "0.00" appears under the Duguje and Potražuje headings.
                 red.Cells[5].AddParagraph(duguje.ToString("0.00"));
                 red.Cells[6].AddParagraph(potrazuje.ToString("0.00"));
                 red = tabela.AddRow();

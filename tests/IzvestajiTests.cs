@@ -166,6 +166,8 @@ namespace serviceVehicle.Tests
             DateTime dan = SlobodanDan();
             long id = Racun(1200, 1200, 0, dan);
             long sutra = Racun(300, 300, 0, dan.AddDays(1));
+            long povrat = Racun(550, 550, 0, dan), kopija = Racun(1200, 1200, 0, dan);
+            T.Sql("update racuni set transactionType = 1 where id = @p; update racuni set invoiceType = 2 where id = @k", "@p", povrat, "@k", kopija);
             T.Ui(() =>
             {
                 var f = new dnevni_kep();
@@ -178,6 +180,7 @@ namespace serviceVehicle.Tests
             });
             Assert.Equal(1200, T.Num("select razduzenje from kep where _idFakture = @id and datumKnjizenja = @d", "@id", id, "@d", dan));
             Assert.Equal(0, T.Num("select count(*) from kep where _idFakture = @id", "@id", sutra));
+            Assert.Equal(650, T.Num("select sum(razduzenje) from kep where _idFakture in (@id, @p, @k)", "@id", id, "@p", povrat, "@k", kopija));
         }
 
         [Fact]

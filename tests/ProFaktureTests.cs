@@ -144,6 +144,8 @@ namespace serviceVehicle.Tests
             });
             string pdf = T.PdfText(T.LastOpened());
             Assert.Contains("Predračun broj:", pdf);
+            Assert.Contains("Predračun broj: " + T.Str("select brojDokumenta from fakture where id = @id", "@id", id), pdf);
+            Assert.Contains("2.000,00", pdf);
             Assert.Contains("pozvati se na broj " + T.Str("select brojDokumenta from fakture where id = @id", "@id", id), pdf);
             Assert.Contains(naziv, pdf);
         }

@@ -95,6 +95,8 @@ namespace serviceVehicle.Tests
         {
             var d = Dokument("F", 1234.5);
             var drugi = Dokument("F", 99);
+            T.Sql("insert into uplate (idPP, tip, brDokVeze, datumKnjizenja, duguje) values (@p, 'F', @b, curdate(), 400); " +
+                  "update uplate set opisDokumenta = 'Uplata po izvodu banke broj 123 za dokument iz ovog perioda' where idPP = @p", "@p", d.idPP, "@b", d.brDok);
             string tekst = T.Ui(() =>
             {
                 var f = Kartica(d.idPP);
@@ -105,6 +107,7 @@ namespace serviceVehicle.Tests
             Assert.Contains(d.naziv, tekst);
             Assert.Contains(d.brDok, tekst);
             Assert.DoesNotContain(drugi.brDok, tekst);
+            Assert.Matches(@"\n\s*400\.00\s+1234\.50\s*\n", tekst);
         }
 
         [Fact]
@@ -150,6 +153,9 @@ namespace serviceVehicle.Tests
         public void Ios_shows_what_is_left_open_of_an_invoice_after_a_payment()
         {
             var d = Dokument("F", 4800);
+            string nedospeo = T.U("D-");
+            T.Sql("update uplate set datumDospecaObaveze = curdate() - interval 10 day where brDokVeze = @b; insert into uplate (idPP, tip, brDokVeze, datumDospecaObaveze, potrazuje) " +
+                  "values (@p, 'F', @n, curdate() + interval 15 day, 1000); insert into uplate (idPP, tip, brDokVeze, duguje) values (@p, 'F', @n, 400)", "@b", d.brDok, "@p", d.idPP, "@n", nedospeo);
             T.Ui(() =>
             {
                 var f = Kartica(d.idPP);
@@ -162,6 +168,8 @@ namespace serviceVehicle.Tests
             Assert.Contains(d.brDok, tekst);
             Assert.Contains("-1,800.00", tekst);
             Assert.DoesNotContain("-4,800.00", tekst);
+            Assert.DoesNotContain(nedospeo, tekst);
+            Assert.Equal(DateTime.Today.AddDays(-10), Convert.ToDateTime(T.Sql("select datumDospecaObaveze from uplateviewsintetika where brDokVeze = @b", "@b", d.brDok)));
         }
 
         [Fact]

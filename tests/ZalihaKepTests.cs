@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Invoice;
 using Xunit;
@@ -60,6 +61,9 @@ namespace serviceVehicle.Tests
         {
             var a = FiskalTests.ArtikalNaStanju(T.U("Svecica "), 1, 450, 5);
             long id = Racun(a, 450, "10.02.2025");
+            for (int i = 0; i < 34; i++)
+                T.Sql("insert into racuni (datum, invoiceNumber, id_magacina) select datum, invoiceNumber, id_magacina from racuni where id = @id; " +
+                      "insert into st_racuni (id_racuna, ukupno, id_art) select last_insert_id(), ukupno, id_art from st_racuni where id_racuna = @id", "@id", id);
             string broj = T.Str("select invoiceNumber from racuni where id = @id", "@id", id);
             T.Ui(() =>
             {
@@ -76,6 +80,7 @@ namespace serviceVehicle.Tests
             string pdf = T.PdfText(T.LastOpened());
             Assert.Contains(broj, pdf);
             Assert.Contains("450.00", pdf);
+            Assert.Contains("15,750.00", pdf.Split('\n').Last(l => l.Contains("Svega za prenos")));
         }
 
         [Fact]
@@ -86,6 +91,7 @@ namespace serviceVehicle.Tests
             T.Sql("delete from racuni where date(datum) = '2024-01-17'");
             Racun(roba, 120, "17.01.2024");
             Racun((roba.idMag, usluga), 300, "17.01.2024");
+            T.Sql("update racuni set transactionType = 1, InvoiceID = '7' where id = @id", "@id", Racun(roba, 120, "17.01.2024"));
             string text = T.Ui(() =>
             {
                 var f = new specifikacijaPrometa();
