@@ -147,24 +147,21 @@ namespace serviceVehicle
                 double kolicinaUnos = 1;
                 try
                 {
-                    // The quantity is parsed with the invariant culture here, but re-parsed below
-                    // with the current culture. A comma decimal can therefore give different
-                    // quantities in the two places.
-                    kolicinaUnos = Math.Round(Convert.ToDouble(boxKolicina.Text, CultureInfo.InvariantCulture), 3);
+                    if (boxKolicina.Text.Trim().Length > 0) kolicinaUnos = Math.Round(myVar.toDouble(boxKolicina.Text), 3);
                 }
                 catch
                 {
                 }
 
-                double rabatR = Math.Round(Convert.ToDouble(rabat.Text, CultureInfo.InvariantCulture), 2);
-                double rabatGrupaArtikla = Math.Round(Convert.ToDouble(rabat1.Text, CultureInfo.InvariantCulture), 2);
-                double rabatArtikla = Math.Round(Convert.ToDouble(rabat2.Text, CultureInfo.InvariantCulture), 2);
+                double rabatR = Math.Round(myVar.toDouble(rabat.Text), 2);
+                double rabatGrupaArtikla = Math.Round(myVar.toDouble(rabat1.Text), 2);
+                double rabatArtikla = Math.Round(myVar.toDouble(rabat2.Text), 2);
 
 
                 double cena = 1;
                 try
                 {
-                    cena = Math.Round(Convert.ToDouble(boxCena.Text, CultureInfo.InvariantCulture), 2);
+                    if (boxCena.Text.Trim().Length > 0) cena = Math.Round(myVar.toDouble(boxCena.Text), 2);
                     // A zero purchase price is forced to 1 so the margin division below can't
                     // divide by zero.
                     if (cena == 0)
@@ -226,8 +223,8 @@ namespace serviceVehicle
                 porOsnovica.Text = Math.Round((mpCena - (mpCena * PDVstopa)), variable._zaokruzenje).ToString();
                 obrPDV.Text = Math.Round(mpCena * PDVstopa, variable._zaokruzenje).ToString();
 
-                // Falls back to quantity 1 when the box is empty or can't be parsed.
-                try { kolicina = Convert.ToDouble(boxKolicina.Text); } catch { }
+                // Falls back to quantity 1 when the box is empty.
+                if (boxKolicina.Text.Trim().Length > 0) kolicina = myVar.toDouble(boxKolicina.Text);
                 mpVrednostBox.Text = Math.Round(mpCena * kolicina, variable._zaokruzenje).ToString();
 
 
@@ -266,11 +263,11 @@ namespace serviceVehicle
                     try
                     {
                         string barkod = boxBarCode.Text.Trim();
-                        double kolicina = Math.Round(Convert.ToDouble(boxKolicina.Text, CultureInfo.InvariantCulture), 3);
-                        double rabatR = Math.Round(Convert.ToDouble(rabat.Text, CultureInfo.InvariantCulture), 2);
-                        double rabatGrupaArtikla = Math.Round(Convert.ToDouble(rabat1.Text, CultureInfo.InvariantCulture), 2);
-                        double rabatArtikla = Math.Round(Convert.ToDouble(rabat2.Text, CultureInfo.InvariantCulture), 2);
-                        double cena = Math.Round(Convert.ToDouble(boxCena.Text, CultureInfo.InvariantCulture), 2);
+                        double kolicina = Math.Round(myVar.toDouble(boxKolicina.Text), 3);
+                        double rabatR = Math.Round(myVar.toDouble(rabat.Text), 2);
+                        double rabatGrupaArtikla = Math.Round(myVar.toDouble(rabat1.Text), 2);
+                        double rabatArtikla = Math.Round(myVar.toDouble(rabat2.Text), 2);
+                        double cena = Math.Round(myVar.toDouble(boxCena.Text), 2);
                         double cenaSaRabatom1 = 0;
                         double predhodniPDV = 0;
                         double izPDV = 0;

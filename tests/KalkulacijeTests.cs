@@ -109,7 +109,8 @@ namespace serviceVehicle.Tests
             {
                 var f = Otvori();
                 double id = Kalk(f);
-                Stavka(f, sifra, "10", "80");
+                Stavka(f, sifra, "10", "80,5");
+                Assert.Equal("966.00", T.Str("select duguje from uplate where idKalkulacije = @id and potrazuje = 0", "@id", id));
                 // A later calculation raises the retail price to 132.
                 var g = Otvori(T.Str("select idMagacina from kalkulacije where id = @id", "@id", id));
                 Unesi(g, sifra, "5", "80");
@@ -117,14 +118,14 @@ namespace serviceVehicle.Tests
                 T.Click(g, "btnDodajSt_Click");
                 g.Dispose();
                 T.Click(f, "promeniStavku_Click");
-                Assert.Equal("80.0000", Box(f, "boxCena").Text);
-                Box(f, "boxKolicina").Text = "4";
+                Assert.Equal("80.5000", Box(f, "boxCena").Text);
+                Box(f, "boxKolicina").Text = "2,5";
                 T.Click(f, "btnDodajSt_Click");
 
-                Assert.Equal("4.000|384.00|120.00", T.Str("select concat_ws('|', kolicina, ukupno, mpCena) from stkalkulacije where idKalkulacije = @id", "@id", id));
-                Assert.Equal(9, T.Num("select _trenutnoStanje from lager where idArtikla = @a and idMag = (select idMagacina from kalkulacije where id = @id)", "@a", UnId(sifra), "@id", id));
-                Assert.Equal(480, T.Num("select zaduzenje from kep where _idKalkulacije = @id", "@id", id));
-                Assert.Equal("384.00", T.Str("select group_concat(duguje) from uplate where idKalkulacije = @id and potrazuje = 0", "@id", id));
+                Assert.Equal("2.500|241.50|120.00|300.00", T.Str("select concat_ws('|', kolicina, ukupno, mpCena, mpVrednost) from stkalkulacije where idKalkulacije = @id", "@id", id));
+                Assert.Equal(7.5, T.Num("select _trenutnoStanje from lager where idArtikla = @a and idMag = (select idMagacina from kalkulacije where id = @id)", "@a", UnId(sifra), "@id", id));
+                Assert.Equal(300, T.Num("select zaduzenje from kep where _idKalkulacije = @id", "@id", id));
+                Assert.Equal("241.50", T.Str("select group_concat(duguje) from uplate where idKalkulacije = @id and potrazuje = 0", "@id", id));
                 Assert.Equal(132, T.Num("select prodajnaCenaPDV from artikli where id = @s", "@s", sifra));
                 Assert.Equal(0, T.Num("select count(*) from nivelacije where _brKalk = @id", "@id", id));
                 f.Dispose();
@@ -140,7 +141,7 @@ namespace serviceVehicle.Tests
             {
                 var f = Otvori(idMag);
                 double id = Kalk(f);
-                Unesi(f, sifra, "3", "80");
+                Unesi(f, sifra, "2,5", "80");
                 var proc = T.Ctl<RadioButton>(f, "m_u_Proc");
                 proc.Checked = true;
                 T.Click(f, "m_u_Proc_Click");
@@ -152,7 +153,7 @@ namespace serviceVehicle.Tests
 
                 Assert.Equal(120, T.Num("select prodajnaCenaPDV from artikli where _unID = @a", "@a", unId));
                 Assert.Equal("5.000|100.00|120.00|100.00", T.Str("select concat_ws('|', s.kolicina, s.stCena, s.nMPCena, s.razMPVrednosti) from stnivelacije s join nivelacije n on n.id = s.idNivelacije where n._brKalk = @id", "@id", id));
-                Assert.Equal("120.00|360.00", T.Str("select concat_ws('|', mpCena, mpVrednost) from stkalkulacije where idKalkulacije = @id", "@id", id));
+                Assert.Equal("120.00|300.00", T.Str("select concat_ws('|', mpCena, mpVrednost) from stkalkulacije where idKalkulacije = @id", "@id", id));
                 f.Dispose();
             });
         }
