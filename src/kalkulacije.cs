@@ -45,11 +45,10 @@ namespace serviceVehicle
 
                 while (r.Read())
                 {
-                    // The line total minus input tax is treated as the invoice value. The tax
-                    // itself is multiplied by quantity here, while ukupno and mpVrednost are
-                    // summed as line totals. This means the view stores tax and base per unit but
-                    // values per line.
-                    fakturnaVrednost = fakturnaVrednost + (Convert.ToDouble(r["ukupno"].ToString()) - Convert.ToDouble(r["predhodniPDV"].ToString()));
+                    // The invoice value is the line total minus the input tax of the line. The view
+                    // stores tax and base per unit but values per line, so the tax is multiplied by
+                    // quantity, while ukupno and mpVrednost are summed as line totals.
+                    fakturnaVrednost = fakturnaVrednost + (Convert.ToDouble(r["ukupno"].ToString()) - Convert.ToDouble(r["predhodniPDV"].ToString()) * Convert.ToDouble(r["kolicina"].ToString()));
                     ukupnoFak = ukupnoFak + (Convert.ToDouble(r["ukupno"].ToString()));
                     fakPDV = fakPDV + Convert.ToDouble(r["predhodniPDV"].ToString()) * Convert.ToDouble(r["kolicina"].ToString());
                     obrVrednost = obrVrednost + Convert.ToDouble(r["poreskaOsnovica"].ToString()) * Convert.ToDouble(r["kolicina"].ToString());

@@ -91,7 +91,7 @@ namespace serviceVehicle.Tests
                 // 100 less 10% and 5% = 85.50 net, +20% input VAT 17.10; retail 120 holds 100 base and 20 VAT.
                 string red = "select concat_ws('|', kolicina, jedCena, rabat1, rabat2, rabat3, predhodniPDV, RUC, poreskaOsnovica, obracunatiPDV, mpCena, mpVrednost, ukupno) from stkalkulacije where idKalkulacije = @id";
                 Assert.Equal("10.000|100.0000|10.000|5.000|0.000|17.1000|16.9600|100.0000|20.0000|120.00|1200.00|1026.00", T.Str(red, "@id", id));
-                Assert.Equal("1026.00|1200.00", T.Str("select concat_ws('|', ukupnoFak, obrUkupno) from kalkulacije where id = @id", "@id", id));
+                Assert.Equal("855.00|1026.00|1200.00", T.Str("select concat_ws('|', fakturnaVrednost, ukupnoFak, obrUkupno) from kalkulacije where id = @id", "@id", id));
                 Assert.Equal(10, T.Num("select _trenutnoStanje from lager where idArtikla = @a and idMag = (select idMagacina from kalkulacije where id = @id)", "@a", UnId(sifra), "@id", id));
                 Assert.Equal(1200, T.Num("select zaduzenje from kep where _idKalkulacije = @id", "@id", id));
                 Assert.Equal(1026, T.Num("select duguje from uplate where idKalkulacije = @id and tip = 'K' and potrazuje = 0", "@id", id));
