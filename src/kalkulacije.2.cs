@@ -284,10 +284,11 @@ namespace serviceVehicle
                             row.Cells[7].AddParagraph("");
                             row.Cells[7].AddParagraph(Math.Round(rd.GetDouble(7) * rd.GetDouble(5), 2).ToString("0.00"));
 
-                            // Markup percent is the tax base over the discounted net price. For
-                            // example, a base of 120 and a net of 100 give (120 / 100 - 1) * 100 =
-                            // 20%. It is rounded to variable._zaokruzenje decimals.
-                            tmpX = Math.Round((rd.GetDouble(14) / ucena - 1) * 100, variable._zaokruzenje);
+                            // Markup percent is the tax base less the per-unit cost over the
+                            // discounted net price, as the form shows it. For example, a base of 124,
+                            // a cost of 4 and a net of 100 give ((124 - 4) / 100 - 1) * 100 = 20%. It
+                            // is rounded to variable._zaokruzenje decimals.
+                            tmpX = Math.Round(((rd.GetDouble(14) - rd.GetDouble(9)) / ucena - 1) * 100, variable._zaokruzenje);
                             row.Cells[8].AddParagraph(tmpX.ToString("0.00") + "%");
 
                             // Margin per unit is the tax base minus the net price minus the
@@ -319,7 +320,7 @@ namespace serviceVehicle
                             row.Cells[13].AddParagraph(Math.Round(rd.GetDouble(17), 2).ToString("0.00"));
 
                             // The VAT summary is indexed by the integer VAT rate. Slot 0 holds the
-                            // rate itself so the summary loop can tell used slots apart. Columns 1
+                            // rate itself (0 for a 0% line, so that slot is told used by its net value). Columns 1
                             // to 4 accumulate net value, input VAT, tax base and computed VAT
                             // across all items with that rate.
                             Pdf[rd.GetInt32(3), 0] = rd.GetInt32(3);
@@ -404,10 +405,10 @@ namespace serviceVehicle
                         double ukpor_z = 0;
                         i = 0;
                         // Scans every slot, so summary rows come out in ascending rate order. Only
-                        // slots whose stored rate is above zero get a row.
+                        // slots that hold a rate above zero or a net value (a 0% line) get a row.
                         while (i < 99)
                         {
-                            if (Pdf[i, 0] > 0)
+                            if (Pdf[i, 0] > 0 || Pdf[i, 1] != 0)
                             {
                                 try
                                 {

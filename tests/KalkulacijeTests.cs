@@ -10,10 +10,10 @@ namespace serviceVehicle.Tests
         static TextBox Box(kalkulacije f, string name) => T.Ctl<TextBox>(f, name);
         static double Kalk(kalkulacije f) => (double)T.Get(f, "selectedRow");
 
-        /// <summary>A goods article at 20% VAT with the given retail price; returns its code.</summary>
-        static string Artikal(string naziv, double mp) =>
-            T.Str("insert into artikli (id, naziv, jm, idPoreskeStope, prodajnaCenaPDV, roba) values (@id, @n, 'kom', 1, @c, 'Y'); select id from artikli where _unID = last_insert_id()",
-                "@id", T.U("K"), "@n", naziv, "@c", mp);
+        /// <summary>A goods article at 20% VAT (or the given rate id) with the given retail price; returns its code.</summary>
+        static string Artikal(string naziv, double mp, string stopa = "1") =>
+            T.Str("insert into artikli (id, naziv, jm, idPoreskeStope, prodajnaCenaPDV, roba) values (@id, @n, 'kom', @p, @c, 'Y'); select id from artikli where _unID = last_insert_id()",
+                "@id", T.U("K"), "@n", naziv, "@p", stopa, "@c", mp);
 
         static string UnId(string sifra) => T.Str("select _unID from artikli where id = @s", "@s", sifra);
 
@@ -231,10 +231,17 @@ namespace serviceVehicle.Tests
         {
             string naziv = T.U("Remen ");
             string sifra = Artikal(naziv, 120);
+            string nula = Artikal(T.U("Aditiv "), 120, T.Str("select min(t_id) from poreskestope where t_proc = 0 and t_allowed = 'Y'"));
             T.Ui(() =>
             {
                 var f = Otvori();
                 Stavka(f, sifra, "2", "80");
+                // A 0% line at price 100 with a handling cost of 4: the form's margin is (120 - 4) / 100 - 1 = 16%.
+                Unesi(f, nula, "1", "100");
+                Box(f, "manTroskovi").Text = "4";
+                T.Call(f, "mpCenaBox_Leave", f, EventArgs.Empty);
+                Assert.Equal("16", Box(f, "rucBox").Text);
+                T.Click(f, "btnDodajSt_Click");
                 DateTime od = DateTime.Now;
                 Dialogs.Answer(DialogResult.Yes);
                 T.Click(f, "printN_Click");
@@ -243,6 +250,11 @@ namespace serviceVehicle.Tests
                 Assert.Contains("Kalkulacija broj " + T.Str("select number from kalkulacije where id = @id", "@id", Kalk(f)), pdf);
                 Assert.Contains("Dobavljač: Dobavljač", pdf);
                 Assert.Contains(naziv, pdf);
+                Assert.Contains("16.00%", pdf);
+                // VAT summary: the 20% row (net 160, input VAT 32, base 200, VAT 40), the 0% row and their total.
+                string red = System.Text.RegularExpressions.Regex.Replace(pdf, " +", " ");
+                Assert.Contains("0% 100 0 120 0", red);
+                Assert.Contains("Ukupno: 260 32 320 40", red);
                 Assert.True(pdf.Contains("Štampano " + od.ToString("dd.MM.yyyy HH:mm")) || pdf.Contains("Štampano " + DateTime.Now.ToString("dd.MM.yyyy HH:mm")), pdf);
                 f.Dispose();
             });
