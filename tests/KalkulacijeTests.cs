@@ -10,10 +10,10 @@ namespace serviceVehicle.Tests
         static TextBox Box(kalkulacije f, string name) => T.Ctl<TextBox>(f, name);
         static double Kalk(kalkulacije f) => (double)T.Get(f, "selectedRow");
 
-        /// <summary>A goods article at 20% VAT with the given retail price; returns its code.</summary>
-        static string Artikal(string naziv, double mp) =>
-            T.Str("insert into artikli (id, naziv, jm, idPoreskeStope, prodajnaCenaPDV, roba) values (@id, @n, 'kom', 1, @c, 'Y'); select id from artikli where _unID = last_insert_id()",
-                "@id", T.U("K"), "@n", naziv, "@c", mp);
+        /// <summary>A goods article at 20% VAT (or the given rate id) with the given retail price; returns its code.</summary>
+        static string Artikal(string naziv, double mp, string stopa = "1") =>
+            T.Str("insert into artikli (id, naziv, jm, idPoreskeStope, prodajnaCenaPDV, roba) values (@id, @n, 'kom', @p, @c, 'Y'); select id from artikli where _unID = last_insert_id()",
+                "@id", T.U("K"), "@n", naziv, "@p", stopa, "@c", mp);
 
         static string UnId(string sifra) => T.Str("select _unID from artikli where id = @s", "@s", sifra);
 
@@ -91,7 +91,7 @@ namespace serviceVehicle.Tests
                 // 100 less 10% and 5% = 85.50 net, +20% input VAT 17.10; retail 120 holds 100 base and 20 VAT.
                 string red = "select concat_ws('|', kolicina, jedCena, rabat1, rabat2, rabat3, predhodniPDV, RUC, poreskaOsnovica, obracunatiPDV, mpCena, mpVrednost, ukupno) from stkalkulacije where idKalkulacije = @id";
                 Assert.Equal("10.000|100.0000|10.000|5.000|0.000|17.1000|16.9600|100.0000|20.0000|120.00|1200.00|1026.00", T.Str(red, "@id", id));
-                Assert.Equal("1026.00|1200.00", T.Str("select concat_ws('|', ukupnoFak, obrUkupno) from kalkulacije where id = @id", "@id", id));
+                Assert.Equal("855.00|1026.00|1200.00", T.Str("select concat_ws('|', fakturnaVrednost, ukupnoFak, obrUkupno) from kalkulacije where id = @id", "@id", id));
                 Assert.Equal(10, T.Num("select _trenutnoStanje from lager where idArtikla = @a and idMag = (select idMagacina from kalkulacije where id = @id)", "@a", UnId(sifra), "@id", id));
                 Assert.Equal(1200, T.Num("select zaduzenje from kep where _idKalkulacije = @id", "@id", id));
                 Assert.Equal(1026, T.Num("select duguje from uplate where idKalkulacije = @id and tip = 'K' and potrazuje = 0", "@id", id));
@@ -109,7 +109,8 @@ namespace serviceVehicle.Tests
             {
                 var f = Otvori();
                 double id = Kalk(f);
-                Stavka(f, sifra, "10", "80");
+                Stavka(f, sifra, "10", "80,5");
+                Assert.Equal("966.00", T.Str("select duguje from uplate where idKalkulacije = @id and potrazuje = 0", "@id", id));
                 // A later calculation raises the retail price to 132.
                 var g = Otvori(T.Str("select idMagacina from kalkulacije where id = @id", "@id", id));
                 Unesi(g, sifra, "5", "80");
@@ -117,14 +118,14 @@ namespace serviceVehicle.Tests
                 T.Click(g, "btnDodajSt_Click");
                 g.Dispose();
                 T.Click(f, "promeniStavku_Click");
-                Assert.Equal("80.0000", Box(f, "boxCena").Text);
-                Box(f, "boxKolicina").Text = "4";
+                Assert.Equal("80.5000", Box(f, "boxCena").Text);
+                Box(f, "boxKolicina").Text = "2,5";
                 T.Click(f, "btnDodajSt_Click");
 
-                Assert.Equal("4.000|384.00|120.00", T.Str("select concat_ws('|', kolicina, ukupno, mpCena) from stkalkulacije where idKalkulacije = @id", "@id", id));
-                Assert.Equal(9, T.Num("select _trenutnoStanje from lager where idArtikla = @a and idMag = (select idMagacina from kalkulacije where id = @id)", "@a", UnId(sifra), "@id", id));
-                Assert.Equal(480, T.Num("select zaduzenje from kep where _idKalkulacije = @id", "@id", id));
-                Assert.Equal("384.00", T.Str("select group_concat(duguje) from uplate where idKalkulacije = @id and potrazuje = 0", "@id", id));
+                Assert.Equal("2.500|241.50|120.00|300.00", T.Str("select concat_ws('|', kolicina, ukupno, mpCena, mpVrednost) from stkalkulacije where idKalkulacije = @id", "@id", id));
+                Assert.Equal(7.5, T.Num("select _trenutnoStanje from lager where idArtikla = @a and idMag = (select idMagacina from kalkulacije where id = @id)", "@a", UnId(sifra), "@id", id));
+                Assert.Equal(300, T.Num("select zaduzenje from kep where _idKalkulacije = @id", "@id", id));
+                Assert.Equal("241.50", T.Str("select group_concat(duguje) from uplate where idKalkulacije = @id and potrazuje = 0", "@id", id));
                 Assert.Equal(132, T.Num("select prodajnaCenaPDV from artikli where id = @s", "@s", sifra));
                 Assert.Equal(0, T.Num("select count(*) from nivelacije where _brKalk = @id", "@id", id));
                 f.Dispose();
@@ -140,7 +141,7 @@ namespace serviceVehicle.Tests
             {
                 var f = Otvori(idMag);
                 double id = Kalk(f);
-                Unesi(f, sifra, "3", "80");
+                Unesi(f, sifra, "2,5", "80");
                 var proc = T.Ctl<RadioButton>(f, "m_u_Proc");
                 proc.Checked = true;
                 T.Click(f, "m_u_Proc_Click");
@@ -152,7 +153,7 @@ namespace serviceVehicle.Tests
 
                 Assert.Equal(120, T.Num("select prodajnaCenaPDV from artikli where _unID = @a", "@a", unId));
                 Assert.Equal("5.000|100.00|120.00|100.00", T.Str("select concat_ws('|', s.kolicina, s.stCena, s.nMPCena, s.razMPVrednosti) from stnivelacije s join nivelacije n on n.id = s.idNivelacije where n._brKalk = @id", "@id", id));
-                Assert.Equal("120.00|360.00", T.Str("select concat_ws('|', mpCena, mpVrednost) from stkalkulacije where idKalkulacije = @id", "@id", id));
+                Assert.Equal("120.00|300.00", T.Str("select concat_ws('|', mpCena, mpVrednost) from stkalkulacije where idKalkulacije = @id", "@id", id));
                 f.Dispose();
             });
         }
@@ -230,10 +231,17 @@ namespace serviceVehicle.Tests
         {
             string naziv = T.U("Remen ");
             string sifra = Artikal(naziv, 120);
+            string nula = Artikal(T.U("Aditiv "), 120, T.Str("select min(t_id) from poreskestope where t_proc = 0 and t_allowed = 'Y'"));
             T.Ui(() =>
             {
                 var f = Otvori();
                 Stavka(f, sifra, "2", "80");
+                // A 0% line at price 100 with a handling cost of 4: the form's margin is (120 - 4) / 100 - 1 = 16%.
+                Unesi(f, nula, "1", "100");
+                Box(f, "manTroskovi").Text = "4";
+                T.Call(f, "mpCenaBox_Leave", f, EventArgs.Empty);
+                Assert.Equal("16", Box(f, "rucBox").Text);
+                T.Click(f, "btnDodajSt_Click");
                 DateTime od = DateTime.Now;
                 Dialogs.Answer(DialogResult.Yes);
                 T.Click(f, "printN_Click");
@@ -242,6 +250,11 @@ namespace serviceVehicle.Tests
                 Assert.Contains("Kalkulacija broj " + T.Str("select number from kalkulacije where id = @id", "@id", Kalk(f)), pdf);
                 Assert.Contains("Dobavljač: Dobavljač", pdf);
                 Assert.Contains(naziv, pdf);
+                Assert.Contains("16.00%", pdf);
+                // VAT summary: the 20% row (net 160, input VAT 32, base 200, VAT 40), the 0% row and their total.
+                string red = System.Text.RegularExpressions.Regex.Replace(pdf, " +", " ");
+                Assert.Contains("0% 100 0 120 0", red);
+                Assert.Contains("Ukupno: 260 32 320 40", red);
                 Assert.True(pdf.Contains("Štampano " + od.ToString("dd.MM.yyyy HH:mm")) || pdf.Contains("Štampano " + DateTime.Now.ToString("dd.MM.yyyy HH:mm")), pdf);
                 f.Dispose();
             });
