@@ -137,7 +137,7 @@ namespace serviceVehicle
                 double PDVstopa = (100 * _procenatPoreza / (100 + _procenatPoreza)) / 100;
                 try
                 {
-                    manT = Convert.ToDouble(manTroskovi.Text);
+                    manT = myVar.toDouble(manTroskovi.Text);
                 }
                 catch { }
 

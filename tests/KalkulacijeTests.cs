@@ -238,7 +238,7 @@ namespace serviceVehicle.Tests
                 Stavka(f, sifra, "2", "80");
                 // A 0% line at price 100 with a handling cost of 4: the form's margin is (120 - 4) / 100 - 1 = 16%.
                 Unesi(f, nula, "1", "100");
-                Box(f, "manTroskovi").Text = "4";
+                Box(f, "manTroskovi").Text = "4,00";
                 T.Call(f, "mpCenaBox_Leave", f, EventArgs.Empty);
                 Assert.Equal("16", Box(f, "rucBox").Text);
                 T.Click(f, "btnDodajSt_Click");
