@@ -5,7 +5,7 @@
 -- Column order matters where the code reads by position (noted as "pos N").
 --
 -- Tax labels (poreskestope.t_name) are the Cyrillic letters the fiscal processor answers in
--- taxItems.label: t_id 1 'Ђ' 20 %, 2 'Е' 10 %, 3 'Г' 0 %, 0 'А' 0 % (not in the VAT system,
+-- taxItems.label: t_id 1 'Ђ' 20 %, 2 'Г' 0 %, 3 'Е' 10 %, 0 'А' 0 % (not in the VAT system,
 -- t_allowed 'N'; kalkulacije refuses rate id 0 for new articles anyway). The views' oznaka_stope
 -- is t_name itself: the code passes it through ToSerbianCyrilic, which leaves Cyrillic as it is,
 -- so the label sent, the label answered, taxItems.label and t_name are one and the same string.
@@ -603,8 +603,8 @@ VALUES ('test-api-key', 'http://127.0.0.1:8112/api/publicApi/', 0, '160-00000000
 INSERT INTO poreskestope (t_id, t_name, t_proc, t_allowed) VALUES
   (0, 'А', 0, 'N'),     -- Cyrillic A: not in the VAT system
   (1, 'Ђ', 20, 'Y'),    -- general rate
-  (2, 'Е', 10, 'Y'),    -- reduced rate (Cyrillic Ie)
-  (3, 'Г', 0, 'Y');     -- exempt
+  (2, 'Г', 0, 'Y'),     -- exempt (the code stores a foreign customer's lines under id 2)
+  (3, 'Е', 10, 'Y');    -- reduced rate (Cyrillic Ie)
 
 INSERT INTO drzave (id, naziv, oznaka) VALUES (1, 'Srbija', 'RS');
 

@@ -131,7 +131,7 @@ public partial class fakture : KryptonForm
 		myReader.Close();
 		// The delete must come before the insert in the same batch, otherwise the old entry would
 		// remain next to the new total.
-		stm = string.Format("delete from uplate where tip = 'F' and idDokVeze='{0}' and idPP = @idPP and idFakture = {0}; ", selectedRow);
+		stm = string.Format("delete from uplate where tip = 'F' and idDokVeze='{0}' and idFakture = {0}; ", selectedRow);
 		// The invoice total goes into duguje and potrazuje is 0. The dates are sent as dd.MM.yyyy
 		// and parsed with the EUR format, which matches that pattern.
 		stm += string.Format("Insert into uplate ( idPP, datumDokumenta, datumKnjizenja,opisDokumenta, brDokVeze,idDokVeze,duguje, potrazuje, napomena, datumDospecaObaveze, tip, idFakture ) Values (@idPP, STR_TO_DATE(@datumDok, GET_FORMAT(DATE,'EUR')), STR_TO_DATE(@izdavanjeDok, GET_FORMAT(DATE,'EUR')), @opisDokumenta, @brojDok, {0}, {1}, {2}, '{3}', STR_TO_DATE(@valutaDok, GET_FORMAT(DATE,'EUR')), '{4}', {5} )", selectedRow, 0, ukupnoNalog, "", "F", selectedRow);
@@ -227,7 +227,7 @@ public partial class fakture : KryptonForm
 					priceMPC[1] = 0.0;
 					vtaStope[0] = 2.0;
 					vtaStope[1] = 0.0;
-					price = priceMPC[0];
+					priceMPC[0] = price;
 				}
 				double ukupnoStavka = priceMPC[0] * discount * quantity;
 				double ukupnoStavkaPdv = 0.0;

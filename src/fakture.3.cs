@@ -217,8 +217,8 @@ namespace serviceVehicle
                 rnShow(null);
 
 
-                // Prepares the specification for email; sendDocToEmail below is called only on Yes
-                // and with an address.
+                // Opens the specification; the emailed one below, with the seller block, is made
+                // only on Yes and with an address.
                 var f = myVar.printFak(selectedRow.ToString(), true, false);
                 result1 = MessageBox.Show("Da li želite specifikaciju računa da posaljete na email kupca?",
                     "Service 2024", buttons, icon);
@@ -245,7 +245,7 @@ namespace serviceVehicle
                     }
 
                     if (to.Length > 0)
-                        myVar.sendDocToEmail(f, subject, to, faknum);
+                        myVar.sendDocToEmail(myVar.printFak(selectedRow.ToString(), false, true), subject, to, faknum);
                 }
             }
         }

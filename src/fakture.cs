@@ -214,15 +214,13 @@ namespace serviceVehicle
                 string myQueryDAN; string qqqq = "";
                 if (roba.Checked)
                 {
-                    // The last number is the row with the highest id this year, not the largest
-                    // number. A manually entered number inserted later sets the base for the next
-                    // one.
-                    myQueryDAN = "Select * from fakture where tip = 'F' and  YEAR(datumDok) = YEAR(NOW()) order by id desc limit 1";
+                    // The last number is the largest number of the series this year.
+                    myQueryDAN = "Select * from fakture where tip = 'F' and  YEAR(datumDok) = YEAR(NOW()) order by CAST(SUBSTRING(brojDokumenta, 3) AS UNSIGNED) desc limit 1";
                     qqqq = "F.";
                 }
                 else
                 {
-                    myQueryDAN = "Select * from fakture where tip = 'G' and  YEAR(datumDok) = YEAR(NOW()) order by id desc limit 1";
+                    myQueryDAN = "Select * from fakture where tip = 'G' and  YEAR(datumDok) = YEAR(NOW()) order by CAST(SUBSTRING(brojDokumenta, 3) AS UNSIGNED) desc limit 1";
                     qqqq = "G.";
                 }
 
@@ -443,6 +441,7 @@ namespace serviceVehicle
                         myReader = myCommand.ExecuteReader();
                         myCommand = null;
                         myReader.Close();
+                        odradiZaduzenjePP();
                         odustaniNalog_Click(null, null);
                         MessageBox.Show(string.Format("Podaci fakture broj {0} su uspešno izmenjeni.", brDok), "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }

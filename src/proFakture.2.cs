@@ -274,13 +274,13 @@ namespace serviceVehicle
 				string text = "";
 				if (this.roba.Checked)
 				{
-					cmdText = "Select * from fakture where tip = 'F' order by id desc limit 1;";
+					cmdText = "Select * from fakture where tip = 'F' order by CAST(SUBSTRING(brojDokumenta, 3) AS UNSIGNED) desc limit 1;";
 					text = "F.";
 				}
 				else
 				{
-					cmdText = "Select * from fakture where tip = 'G' order by id desc limit 1;";
-					text = "Gr.";
+					cmdText = "Select * from fakture where tip = 'G' order by CAST(SUBSTRING(brojDokumenta, 3) AS UNSIGNED) desc limit 1;";
+					text = "G.";
 				}
 				mySqlConnection.Open();
 				MySql.Data.MySqlClient.MySqlCommand mySqlCommand = new MySql.Data.MySqlClient.MySqlCommand(cmdText, mySqlConnection);
@@ -296,7 +296,7 @@ namespace serviceVehicle
 					}
 					else
 					{
-						text2 = mySqlDataReader["brojDokumenta"].ToString().Substring(3);
+						text2 = mySqlDataReader["brojDokumenta"].ToString().Substring(2);
 					}
 				}
 				catch

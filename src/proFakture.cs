@@ -253,9 +253,9 @@ namespace serviceVehicle
                 {
                     using (MySql.Data.MySqlClient.MySqlConnection myConnection = new MySql.Data.MySqlClient.MySqlConnection(variable.connStr))
                     {
-                        // Updates the invoice currently selected in the list (selectedRow). The
-                        // document type is forced back to 'P'.
-                        string mySql = string.Format("update  fakture set idMagacin = @idMagacin, idPP = @idPP, brojFI = @brojFI, datumDok = STR_TO_DATE(@datumDok, GET_FORMAT(DATE, 'EUR')), datumIzdavanja = STR_TO_DATE(@datumIzdavanja, GET_FORMAT(DATE, 'EUR')), datumPrometa = STR_TO_DATE(@datumPrometa, GET_FORMAT(DATE, 'EUR')), datumValute = STR_TO_DATE(@datumValute, GET_FORMAT(DATE, 'EUR')), brojDokumenta = @brojDokumenta, mestoIzdavanja = @mestoIzdavanja, napomena = @napomena,idMarke = @idMarke, tipVozila = @tipVozila, brojSasije = @brojSasije, brojMotora = @brojMotora, reg = @reg, vozac = @vozac, tip = @tip where id = {0} ", selectedRow);
+                        // Updates the invoice currently selected in the list (selectedRow) while it
+                        // is still a pro-forma; a converted document is left as it is.
+                        string mySql = string.Format("update  fakture set idMagacin = @idMagacin, idPP = @idPP, brojFI = @brojFI, datumDok = STR_TO_DATE(@datumDok, GET_FORMAT(DATE, 'EUR')), datumIzdavanja = STR_TO_DATE(@datumIzdavanja, GET_FORMAT(DATE, 'EUR')), datumPrometa = STR_TO_DATE(@datumPrometa, GET_FORMAT(DATE, 'EUR')), datumValute = STR_TO_DATE(@datumValute, GET_FORMAT(DATE, 'EUR')), brojDokumenta = @brojDokumenta, mestoIzdavanja = @mestoIzdavanja, napomena = @napomena,idMarke = @idMarke, tipVozila = @tipVozila, brojSasije = @brojSasije, brojMotora = @brojMotora, reg = @reg, vozac = @vozac, tip = @tip where id = {0} and tip = 'P' ", selectedRow);
 
                         myConnection.Open();
                         MySql.Data.MySqlClient.MySqlCommand myCommand = new MySql.Data.MySqlClient.MySqlCommand(mySql, myConnection);

@@ -65,6 +65,7 @@ namespace serviceVehicle
 
 
                         reader.Close();
+                        odradiZaduzenjePP();
                         // Resetting the form after saving clears the edited header fields.
                         odustaniNalog_Click(null, null);
 
@@ -183,7 +184,7 @@ namespace serviceVehicle
 
                 // The ledger entry for this invoice is deleted and inserted again in one batch, so
                 // each recalculation replaces the previous amount instead of adding a second row.
-                sql = "delete from uplate where tip = 'F' and idDokVeze=@id and idPP = @idPP and idFakture = @id; ";
+                sql = "delete from uplate where tip = 'F' and idDokVeze=@id and idFakture = @id; ";
 
                 // The document date goes to datumDokumenta, the issue date to datumKnjizenja and
                 // the currency date to datumDospecaObaveze. The total is booked in potrazuje with

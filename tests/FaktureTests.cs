@@ -29,6 +29,24 @@ namespace serviceVehicle.Tests
             return id;
         }
 
+        /// <summary>Two numbers of the series, the larger one saved first; gives the number that must follow them.</summary>
+        internal static string SledeciBroj(string tip)
+        {
+            int n = T.Id("select coalesce(max(cast(substring(brojDokumenta, 3) as unsigned)), 0) from fakture where tip = @t", "@t", tip);
+            T.Sql("insert into fakture (brojDokumenta, tip, datumDok) values (@a, @t, curdate()), (@b, @t, curdate())", "@a", $"{tip}.{n + 2}", "@b", $"{tip}.{n + 1}", "@t", tip);
+            return $"{tip}.{n + 3}";
+        }
+
+        /// <summary>The mail sent to the address and the text of its PDF attachment.</summary>
+        static (string mail, string pdf) Mail(string email)
+        {
+            string mail = null, pdf = Path.GetTempFileName();
+            for (int i = 0; i < 40 && mail == null; i++, Thread.Sleep(250))
+                mail = Directory.Exists("/var/lib/servis/mail/new") ? Directory.GetFiles("/var/lib/servis/mail/new").Select(File.ReadAllText).FirstOrDefault(m => m.Contains(email)) : null;
+            File.WriteAllBytes(pdf, Convert.FromBase64String(mail.Substring(mail.IndexOf("\n\n", mail.IndexOf("application/pdf"))).Split('-')[0]));
+            return (mail, T.PdfText(pdf));
+        }
+
         static fakture Otvori()
         {
             var f = new fakture();
@@ -58,7 +76,7 @@ namespace serviceVehicle.Tests
             var k = Kupac();
             string mag = T.U("Magacin ");
             int idMag = T.Id("insert into mag (naziv, lokacija) values (@n, 'Novi Sad'); select last_insert_id()", "@n", mag);
-            string napomena = T.U("Nova "), broj = null;
+            string napomena = T.U("Nova "), broj = null, sledeci = SledeciBroj("F");
             T.Ui(() =>
             {
                 var f = Otvori();
@@ -75,7 +93,7 @@ namespace serviceVehicle.Tests
                 T.Click(f, "otvoriNalog_Click");
                 f.Dispose();
             });
-            Assert.StartsWith("F.", broj);
+            Assert.Equal(sledeci, broj);
             Assert.Equal(1, T.Num("select count(*) from fakture where napomena = @n", "@n", napomena));
             Assert.Equal(k.id, T.Id("select idPP from fakture where napomena = @n", "@n", napomena));
             Assert.Equal(idMag, T.Id("select idMagacin from fakture where napomena = @n and tip = 'F' and reg = 'NS123AB' and brojFI = '' and datumDok = curdate() and brojDokumenta = @b",
@@ -90,7 +108,7 @@ namespace serviceVehicle.Tests
             int idMarke = T.Id("insert into markevozila (naziv) values (@n); select last_insert_id()", "@n", T.U("Marka "));
             string tip = T.U("Tip ");
             int idTipa = T.Id("insert into tipovivozila (idMarke, Naziv) values (@m, @n); select last_insert_id()", "@m", idMarke, "@n", tip);
-            int id = Faktura(k.id, a.idMag);
+            int id = Faktura(k.id, a.idMag, a.idArt);
             T.Sql("update fakture set idMarke = @m, tipVozila = @t where id = @id", "@m", idMarke, "@t", idTipa, "@id", id);
             T.Ui(() =>
             {
@@ -107,6 +125,21 @@ namespace serviceVehicle.Tests
             });
             Assert.Equal("izmenjeno", T.Str("select napomena from fakture where id = @id", "@id", id));
             Assert.Equal($"{k.id} {a.idMag} {idMarke} {idTipa}", T.Str("select concat_ws(' ', idPP, idMagacin, idMarke, tipVozila) from fakture where id = @id", "@id", id));
+
+            // Another customer and number: the invoice's one ledger row follows them.
+            var b = Kupac();
+            string broj = T.U("F.");
+            T.Ui(() =>
+            {
+                var f = Otvori();
+                Izaberi(f, id, "dgPromet_CellDoubleClick");
+                Combo(f, "fldPP", b.naziv);
+                T.Ctl<TextBox>(f, "getBrojFak").Text = broj;
+                Dialogs.Answer(DialogResult.Yes);
+                T.Click(f, "izmeniNalog_Click");
+                f.Dispose();
+            });
+            Assert.Equal($"{b.id} {broj} 2400.00", T.Str("select group_concat(concat_ws(' ', idPP, brDokVeze, potrazuje)) from uplate where idFakture = @id", "@id", id));
         }
 
         [Fact]
@@ -144,7 +177,7 @@ namespace serviceVehicle.Tests
             int id = Faktura(k.id, a.idMag, a.idArt);
             T.Sql("update fakture set datumDok = '2001-02-03' where id = @id", "@id", id);
             int pre = Dialogs.Shown.Count;
-            T.Ui(() =>
+            void Izmeni() => T.Ui(() =>
             {
                 var f = Otvori();
                 Izaberi(f, id);
@@ -157,8 +190,15 @@ namespace serviceVehicle.Tests
                 T.Click(f, "izmeniStavku_Click");
                 f.Dispose();
             });
+            Izmeni();
             Assert.Equal(3600, T.Num("select ukupnoStavka from elfakture where idFakture = @id and kolicina = 3", "@id", id), 2);
             Assert.Equal(new[] { "Service 2024: Da li se odobrava upis?", "Service 2024: Stavka uspešno zamenjena u fakturi." }, Dialogs.Shown.Skip(pre));
+
+            // A foreign customer's line holds the net price under rate id 2, exempt: 3 × 1000.
+            T.Sql("insert into drzave (naziv, oznaka) values ('Nemačka', 'DE'); insert into mesta (t_NazivMesta, idDrzave) values ('Berlin', last_insert_id()); update pp set idMesta = last_insert_id() where id = @p; " +
+                  "update elfakture set cena = 1000, idPoreskeStope = 2, procStope = 0, ukupno = 2000, ukupnoPDV = 0, ukupnoStavka = 2000 where idFakture = @f", "@p", k.id, "@f", id);
+            Izmeni();
+            Assert.Equal("3000.00 0.00 0", T.Str("select concat_ws(' ', ukupnoStavka, ukupnoPDV, t_proc) from elfakture join poreskestope on t_id = idPoreskeStope where idFakture = @f", "@f", id));
         }
 
         [Fact]
@@ -212,13 +252,14 @@ namespace serviceVehicle.Tests
                 Dialogs.Answer(DialogResult.No);
                 T.Click(f, "prnFI_Click");
                 Assert.Equal("", T.Str("select brojFI from fakture where id = @id", "@id", id));
-                Dialogs.Answer(DialogResult.Yes);
+                Dialogs.Answer(DialogResult.Yes, DialogResult.No, DialogResult.No, DialogResult.Yes);
                 T.Click(f, "prnFI_Click");
                 Assert.False(T.Ctl<Panel>(f, "fiBoxPanel").Visible);
                 f.Dispose();
             });
             string brojFI = T.Str("select brojFI from fakture where id = @id and fiskal = 'Y'", "@id", id);
             Assert.True(brojFI.Length >= 18);
+            Assert.Contains("Bulevar 1", Mail(k.email).pdf);
             int idRacuna = T.Id("select id from racuni where invoiceNumber = @b and _Wire_Transfer = 4200 and ukupno = 4200 and idPP = @p", "@b", brojFI, "@p", k.id);
             Assert.Equal(2400, T.Num("select sum(ukupno) from st_racuni where id_racuna = @r and id_art = @a", "@r", idRacuna, "@a", a.idArt), 2);
             Assert.Equal("900.00 1800.00", T.Str("select concat(prodajna_cena, ' ', ukupno) from st_racuni where id_racuna = @r and id_art = @a", "@r", idRacuna, "@a", b.idArt));
@@ -258,10 +299,7 @@ namespace serviceVehicle.Tests
             string pdf = T.PdfText(T.LastOpened());
             Assert.Contains(broj, pdf);
             Assert.Contains(naziv, pdf);
-            string mail = null;
-            for (int i = 0; i < 40 && mail == null; i++, Thread.Sleep(250))
-                mail = Directory.Exists("/var/lib/servis/mail/new") ? Directory.GetFiles("/var/lib/servis/mail/new").Select(File.ReadAllText).FirstOrDefault(m => m.Contains(k.email)) : null;
-            Assert.NotNull(mail);
+            string mail = Mail(k.email).mail;
             Assert.Contains("Specifikacija=20fiskalnog", mail);
             Assert.Contains("content-type: application/pdf", mail);
         }

@@ -23,7 +23,7 @@ namespace serviceVehicle.Tests
         public void Receipt_of_two_rates_paid_cash_and_card_is_stored_and_lowers_stock()
         {
             var a = ArtikalNaStanju(T.U("Ulje "), 1, 1200, 10);
-            var b = ArtikalNaStanju(T.U("Filter "), 2, 330, 5, a.idMag);
+            var b = ArtikalNaStanju(T.U("Filter "), 3, 330, 5, a.idMag);
             var items = new List<Item>
             {
                 new Item { name = "Ulje", quantity = "2", unitPrice = "600", totalAmount = "1200", labels = new[] { "Ђ" } },

@@ -15,7 +15,7 @@ namespace serviceVehicle.Tests
             T.Sql("delete t from taxItems t join racuni r on r.id = t.id_racuna where date(r.datum) = curdate(); " +
                   "delete s from st_racuni s join racuni r on r.id = s.id_racuna where date(r.datum) = curdate(); delete from racuni where date(datum) = curdate()");
             var a = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 1200, 10);
-            var b = FiskalTests.ArtikalNaStanju(T.U("Filter "), 2, 330, 5, a.idMag);
+            var b = FiskalTests.ArtikalNaStanju(T.U("Filter "), 3, 330, 5, a.idMag);
             string sql = "select a.id sifra, a.naziv, a.jm, 1 kolicina, a.prodajnaCenaPDV cena, a.prodajnaCenaPDV ukupno, p.t_proc vrednost_stope, p.t_name oznaka_stope, " +
                          "a._unID id_art, a.idPoreskeStope id_poreske_stope from artikli a join poreskestope p on p.t_id = a.idPoreskeStope where a._unID in (" + a.idArt + ", @id)";
             var v = new variable();

@@ -193,12 +193,12 @@ namespace serviceVehicle.Tests
                 string sifra = Box(f, "boxBarCode").Text;
                 Assert.True(T.Ctl<SplitContainer>(f, "splitContainer5").Panel2.Enabled);
                 Box(f, "naziv").Text = naziv;
-                T.Ctl<ComboBox>(f, "ps").SelectedIndex = Array.IndexOf((string[])T.Get(f, "arrayPStope"), "2");
+                T.Ctl<ComboBox>(f, "ps").SelectedIndex = Array.IndexOf((string[])T.Get(f, "arrayPStope"), "3");
                 T.Ctl<ComboBox>(f, "boxGrupe").SelectedIndex = Array.IndexOf((string[])T.Get(f, "arrayGrpArt"), idGrupe.ToString());
                 Dialogs.Answer(DialogResult.Yes);
                 T.Click(f, "upisiArt_Click");
 
-                Assert.Equal(naziv + "|2|" + idGrupe, T.Str("select concat_ws('|', naziv, idPoreskeStope, idGrupe) from artikli where id = @s", "@s", sifra));
+                Assert.Equal(naziv + "|3|" + idGrupe, T.Str("select concat_ws('|', naziv, idPoreskeStope, idGrupe) from artikli where id = @s", "@s", sifra));
                 Assert.Equal(naziv, Box(f, "boxNazivArt").Text);
                 Assert.Equal("Е-10%", Box(f, "boxPStopa").Text);
                 f.Dispose();

@@ -16,7 +16,7 @@ namespace serviceVehicle.Tests
         static (long id, string mag, string a, string b) Racun(string idPP = null, string idKupca = "")
         {
             var a = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 600, 10);
-            var b = FiskalTests.ArtikalNaStanju(T.U("Filter "), 2, 330, 10, a.idMag);
+            var b = FiskalTests.ArtikalNaStanju(T.U("Filter "), 3, 330, 10, a.idMag);
             var items = new List<Item>
             {
                 new Item { name = "Ulje", quantity = "2", unitPrice = "600", totalAmount = "1200", labels = new[] { "Ђ" } },

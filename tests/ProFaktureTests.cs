@@ -153,7 +153,7 @@ namespace serviceVehicle.Tests
         {
             var a = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 1200, 10);
             int idF = Profaktura(a.idMag, a.idArt, 2), idG = Profaktura(a.idMag, a.idArt, 1);
-            string brojF = null, brojG = null;
+            string brojF = null, brojG = null, sledeciF = FaktureTests.SledeciBroj("F"), sledeciG = FaktureTests.SledeciBroj("G");
             T.Ui(() =>
             {
                 using var f = Otvori(idF);
@@ -165,6 +165,9 @@ namespace serviceVehicle.Tests
                 T.Ctl<DateTimePicker>(f, "__datumIzdavanja").Text = "15.03.2022";
                 Dialogs.Answer(DialogResult.Yes);
                 T.Click(f, "metroButton4_Click_1");
+                // Saving the header of the converted document leaves it an invoice.
+                Dialogs.Answer(DialogResult.Yes);
+                T.Click(f, "izmeniNalog_Click");
 
                 using var f2 = Otvori(idG);
                 T.Click(f2, "napraviFak_Click");
@@ -173,14 +176,14 @@ namespace serviceVehicle.Tests
                 Dialogs.Answer(DialogResult.Yes);
                 T.Click(f2, "metroButton4_Click_1");
             });
-            Assert.StartsWith("F.", brojF);
+            Assert.Equal(sledeciF, brojF);
             Assert.Equal("F", T.Str("select tip from fakture where id = @id", "@id", idF));
             Assert.Equal(brojF, T.Str("select brojDokumenta from fakture where id = @id", "@id", idF));
             Assert.Equal("2022-03-15", T.Str("select date_format(datumDok, '%Y-%m-%d') from fakture where id = @id", "@id", idF));
             Assert.Equal(2400, T.Num("select potrazuje from uplate where tip = 'F' and idFakture = @id and idPP = (select idPP from fakture where id = @id)", "@id", idF));
             Assert.Equal(8, T.Num("select _trenutnoStanje from lager where idArtikla = @a and idMag = @m", "@a", a.idArt, "@m", a.idMag));
 
-            Assert.StartsWith("Gr.", brojG);
+            Assert.Equal(sledeciG, brojG);
             Assert.Equal("G", T.Str("select tip from fakture where id = @id", "@id", idG));
             Assert.Equal(brojG, T.Str("select brojDokumenta from fakture where id = @id", "@id", idG));
             Assert.Equal(1200, T.Num("select potrazuje from uplate where tip = 'F' and idFakture = @id", "@id", idG));

@@ -45,7 +45,7 @@ namespace serviceVehicle.Tests
         public void Order_with_two_lines_reserves_stock_is_closed_for_the_invoice_and_printed()
         {
             var a = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 1200, 10);
-            var b = FiskalTests.ArtikalNaStanju(T.U("Filter "), 2, 330, 5, a.idMag);
+            var b = FiskalTests.ArtikalNaStanju(T.U("Filter "), 3, 330, 5, a.idMag);
             string kupac = T.U("Kupac RN ");
             int idPP = T.Id("insert into pp (nazivfirme, pib, tip) values (@n, '101', 'K'); select max(id) from pp", "@n", kupac);
             const string fakture = "select count(*) from rn where idPP = @p and status = 'N' and stanjeNaloga = 'Z'";
@@ -68,7 +68,7 @@ namespace serviceVehicle.Tests
             Assert.Equal(a.idMag, T.Str("select idMagacin from rn where id = @id", "@id", id));
             // 1200 with 20% VAT: 1000 + 200 a piece; 330 with 10%: 300 + 30, less 10%.
             Assert.Equal("2000.00 400.00 2400.00 1 20.00", T.Str("select concat_ws(' ', ukupno, ukupnoPDV, ukupnoStavka, idPoreskeStope, procStope) from rnelm where idRN = @id and idArt = @a", "@id", id, "@a", a.idArt));
-            Assert.Equal("270.00 27.00 297.00 2 10.00", T.Str("select concat_ws(' ', ukupno, ukupnoPDV, ukupnoStavka, idPoreskeStope, procStope) from rnelm where idRN = @id and idArt = @a", "@id", id, "@a", b.idArt));
+            Assert.Equal("270.00 27.00 297.00 3 10.00", T.Str("select concat_ws(' ', ukupno, ukupnoPDV, ukupnoStavka, idPoreskeStope, procStope) from rnelm where idRN = @id and idArt = @a", "@id", id, "@a", b.idArt));
             Assert.Equal("2270.00 427.00 2697.00", T.Str("select concat_ws(' ', ukupno, ukupnoPDV, ukupnoZaNalog) from rn where id = @id", "@id", id));
             Assert.Equal("2.000 8.000", T.Str("select concat_ws(' ', _rezervisano, _trenutnoStanje) from lager where idArtikla = @a and idMag = @m", "@a", a.idArt, "@m", a.idMag));
             Assert.Equal("1.000 4.000", T.Str("select concat_ws(' ', _rezervisano, _trenutnoStanje) from lager where idArtikla = @a and idMag = @m", "@a", b.idArt, "@m", a.idMag));

@@ -66,7 +66,7 @@ namespace serviceVehicle.Tests
             string grupa = T.U("Grupa ");
             int idGrupe = T.Id("insert into artgroup (naziv) values (@n); select max(id) from artgroup", "@n", grupa);
             DodajIzmeniObrisi(() => new artikli(), "artikli", "naziv", T.U("Svecica "), ("id", T.U("S"), null), ("jm", "kom", null),
-                ("idPoreskeStope", "Е  10%", 2), ("idGrupe", grupa, idGrupe), ("prodajnaCenaPDV", "1500,50", 1500.50), ("roba", "Roba", "Y"));
+                ("idPoreskeStope", "Е  10%", 3), ("idGrupe", grupa, idGrupe), ("prodajnaCenaPDV", "1500,50", 1500.50), ("roba", "Roba", "Y"));
         }
 
         [Fact]

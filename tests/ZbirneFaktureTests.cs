@@ -76,7 +76,7 @@ namespace serviceVehicle.Tests
         {
             int idPP = Kupac();
             var rn = ZatvorenNalog(idPP);
-            int id = Faktura(idPP, T.U("Z."));
+            int id = Faktura(idPP, T.U("Z.")), drugi = Kupac();
             T.Ui(() =>
             {
                 var f = Otvori(id);
@@ -86,6 +86,13 @@ namespace serviceVehicle.Tests
                 Assert.Equal(1200, T.Num("select potrazuje from uplate where idFakture = @id and tip = 'F'", "@id", id));
                 Assert.Equal("Z", T.Str("select status from rn where id = @id", "@id", rn.idRN));
                 Assert.Equal(rn.brojRN, T.Ctl<DataGridView>(f, "dgStavke").Rows[0].Cells[1].Value);
+
+                // Another customer saved on the header takes over the invoice's one ledger row.
+                var pp = T.Ctl<ComboBox>(f, "fldPP");
+                pp.SelectedIndex = pp.FindString(T.Str("select nazivfirme from pp where id = @id", "@id", drugi) + " - ");
+                Dialogs.Answer(DialogResult.Yes);
+                T.Click(f, "izmeniNalog_Click");
+                Assert.Equal($"{drugi} 1200.00", T.Str("select group_concat(concat_ws(' ', idPP, potrazuje)) from uplate where idFakture = @id", "@id", id));
 
                 // An invoice with work orders is not deleted.
                 T.Click(f, "obrisiNalog_Click");
