@@ -65,7 +65,7 @@ namespace serviceVehicle.Tests
             Assert.Equal(10, Stanje(r.a, r.mag));
             Assert.Equal(10, Stanje(r.b, r.mag));
             Assert.Contains("Укупна рефундација", slip);
-            Assert.Contains(T.Str("select invoiceNumber from racuni where id = @id", "@id", s), slip.Replace(" ", ""));
+            Assert.Contains(T.Str("select invoiceNumber from racuni where id = @id", "@id", s).Replace("-", ""), slip.Replace(" ", "").Replace("-", ""));
         }
 
         [Fact]

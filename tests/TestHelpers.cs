@@ -111,8 +111,8 @@ namespace serviceVehicle.Tests
 
         /// <summary>
         /// Runs the printing on the UI thread and gives the text of the slip it printed. pdftotext
-        /// may part a number where the slip's glyphs fall into two embedded fonts: numbers are
-        /// looked for with the spaces taken out.
+        /// may part a number where the slip's glyphs fall into two embedded fonts, and may lose a
+        /// receipt number's hyphens: numbers are looked for with the spaces (and those hyphens) taken out.
         /// </summary>
         public static string Printed(Action print)
         {

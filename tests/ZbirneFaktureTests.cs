@@ -166,7 +166,7 @@ namespace serviceVehicle.Tests
             Assert.Equal(20, T.Num("select vrednost_stope from st_racuni where id_racuna = @id", "@id", idRacuna));
             Assert.Equal("Y", T.Str("select fiskal from elzbirnefakture where idFakture = @id", "@id", id));
             Assert.NotEqual("", T.Str("select brojFI from elzbirnefakture where idFakture = @id", "@id", id));
-            Assert.Contains(brojFI, slip.Replace(" ", ""));
+            Assert.Contains(brojFI.Replace("-", ""), slip.Replace(" ", "").Replace("-", ""));
             Assert.Contains("540.002.0001080.00", slip.Replace(" ", ""));
             Assert.Contains("Повраћај:420.00", slip.Replace(" ", ""));
         }
