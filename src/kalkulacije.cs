@@ -303,8 +303,8 @@ namespace serviceVehicle
                             }
                         }
 
-                        double ruc = Convert.ToDouble(rucBox.Text, CultureInfo.InvariantCulture);
-                        double man = Convert.ToDouble(manTroskovi.Text, CultureInfo.InvariantCulture);
+                        double ruc = myVar.toDouble(rucBox.Text);
+                        double man = myVar.toDouble(manTroskovi.Text);
 
 
                         double vrednost = cenaSaRabatom1;

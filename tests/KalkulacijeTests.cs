@@ -146,7 +146,7 @@ namespace serviceVehicle.Tests
                 proc.Checked = true;
                 T.Click(f, "m_u_Proc_Click");
                 Assert.False(Box(f, "rucBox").ReadOnly);
-                Box(f, "rucBox").Text = "25";
+                Box(f, "rucBox").Text = "25,0";
                 T.Call(f, "rucBox_Leave", f, EventArgs.Empty);
                 Assert.Equal("120", Box(f, "mpCenaBox").Text);
                 T.Click(f, "btnDodajSt_Click");
