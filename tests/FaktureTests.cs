@@ -269,9 +269,9 @@ namespace serviceVehicle.Tests
             Assert.Equal(2400, T.Num("select sum(ukupno) from st_racuni where id_racuna = @r and id_art = @a", "@r", idRacuna, "@a", a.idArt), 2);
             Assert.Equal("410.65 2874.56", T.Str("select concat(prodajna_cena, ' ', ukupno) from st_racuni where id_racuna = @r and id_art = @a", "@r", idRacuna, "@a", b.idArt));
             slip = slip.Replace(" ", "");
-            Assert.Contains(brojFI.Replace("-", ""), slip.Replace("-", ""));
+            Assert.Contains(T.SlovaICifre(brojFI), T.SlovaICifre(slip));
             Assert.Contains("410.657.0002874.56", slip);
-            Assert.Contains("Повраћај:0.00", slip);
+            Assert.Matches(@"Пов\D*0\.00", slip);
             Assert.Contains("100000001", slip);
 
             // The full refund gives back what was paid, each way as it was paid.

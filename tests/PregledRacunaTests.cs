@@ -65,7 +65,7 @@ namespace serviceVehicle.Tests
             Assert.Equal(10, Stanje(r.a, r.mag));
             Assert.Equal(10, Stanje(r.b, r.mag));
             Assert.Contains("Укупна рефундација", slip);
-            Assert.Contains(T.Str("select invoiceNumber from racuni where id = @id", "@id", s).Replace("-", ""), slip.Replace(" ", "").Replace("-", ""));
+            Assert.Contains(T.SlovaICifre(T.Str("select invoiceNumber from racuni where id = @id", "@id", s)), T.SlovaICifre(slip));
         }
 
         [Fact]
@@ -104,7 +104,7 @@ namespace serviceVehicle.Tests
             Assert.Contains("ОВО НИЈЕ ФИСКАЛНИ РАЧУН", slip);
             Assert.Equal("10:109876543", T.Str("select buyerId from racuni where id = @id", "@id", k));
             Assert.Contains("10:109876543", slip.Replace(" ", ""));
-            Assert.Contains("Повраћај:70.00", slip.Replace(" ", ""));
+            Assert.Matches(@"Пов\D*70\.00", slip.Replace(" ", ""));
             Assert.Contains("100000001", slip.Replace(" ", ""));
         }
 

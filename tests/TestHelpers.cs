@@ -112,7 +112,8 @@ namespace serviceVehicle.Tests
         /// <summary>
         /// Runs the printing on the UI thread and gives the text of the slip it printed. pdftotext
         /// may part a number where the slip's glyphs fall into two embedded fonts, and may lose a
-        /// receipt number's hyphens: numbers are looked for with the spaces (and those hyphens) taken out.
+        /// letter or read a hyphen as a control character: numbers are looked for with the spaces
+        /// taken out, receipt numbers through SlovaICifre, a labelled amount by the label's start.
         /// </summary>
         public static string Printed(Action print)
         {
@@ -126,6 +127,9 @@ namespace serviceVehicle.Tests
             }
             return null;
         }
+
+        /// <summary>Letters and digits alone: pdftotext may read a slip's hyphen as a control character.</summary>
+        public static string SlovaICifre(string s) => System.Text.RegularExpressions.Regex.Replace(s, @"[^\p{L}\p{N}]", "");
 
         /// <summary>Where CUPS-PDF writes the printed slips.</summary>
         public static string PrintedFolder => Environment.GetEnvironmentVariable("CUPS_PDF_OUT") ?? "/var/spool/cups-pdf/out";

@@ -166,9 +166,9 @@ namespace serviceVehicle.Tests
             Assert.Equal(20, T.Num("select vrednost_stope from st_racuni where id_racuna = @id", "@id", idRacuna));
             Assert.Equal("Y", T.Str("select fiskal from elzbirnefakture where idFakture = @id", "@id", id));
             Assert.NotEqual("", T.Str("select brojFI from elzbirnefakture where idFakture = @id", "@id", id));
-            Assert.Contains(brojFI.Replace("-", ""), slip.Replace(" ", "").Replace("-", ""));
+            Assert.Contains(T.SlovaICifre(brojFI), T.SlovaICifre(slip));
             Assert.Contains("540.002.0001080.00", slip.Replace(" ", ""));
-            Assert.Contains("Повраћај:420.00", slip.Replace(" ", ""));
+            Assert.Matches(@"Пов\D*420\.00", slip.Replace(" ", ""));
         }
 
         [Fact]
