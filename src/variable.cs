@@ -545,6 +545,7 @@ namespace serviceVehicle
                             _magacin = rdr["id_magacina"].ToString();
                             _godina = _datum.Substring(6, 4);
                             _idPP = rdr["idPP"].ToString();
+                            bool povrat = rdr["transactionType"].ToString() == "1";
                             rdr.Close();
 
                             // Only lines marked as goods (roba = 'Y') count towards the amount the
@@ -556,6 +557,8 @@ namespace serviceVehicle
                             rdr.Read();
                             param = rdr["ukupno"].ToString();
                             rdr.Close();
+                            // A refund lowers the razduzenje by its amount.
+                            if (povrat) param = (-toDouble(param)).ToString();
 
                             _q = "select * from kep where _idFakture = @idDoc and id_magacina = @magacin";
                             cmd = new MySqlCommand(_q, conn);
