@@ -714,13 +714,13 @@ namespace serviceVehicle
                     // them the same way.
                     udeoStorna = Math.Round(ukup, 2) / myVar.toDouble(reader["ukupno"].ToString());
                     if (myVar.toDouble(reader["_Cash"].ToString()) > 0)
-                        iznos_gotovina.Text = Math.Round(myVar.toDouble(reader["_Cash"].ToString()) * udeoStorna, 2).ToString();
+                        iznos_gotovina.Text = deoStorna(reader, "_Cash").ToString();
                     if (myVar.toDouble(reader["_Card"].ToString()) > 0)
-                        iznos_kartica.Text = Math.Round(myVar.toDouble(reader["_Card"].ToString()) * udeoStorna, 2).ToString();
+                        iznos_kartica.Text = deoStorna(reader, "_Card").ToString();
                     if (myVar.toDouble(reader["_Check"].ToString()) > 0)
-                        iznos_cek.Text = Math.Round(myVar.toDouble(reader["_Check"].ToString()) * udeoStorna, 2).ToString();
+                        iznos_cek.Text = deoStorna(reader, "_Check").ToString();
                     if (myVar.toDouble(reader["_Wire_Transfer"].ToString()) > 0)
-                        iznos_virman.Text = Math.Round(myVar.toDouble(reader["_Wire_Transfer"].ToString()) * udeoStorna, 2).ToString();
+                        iznos_virman.Text = deoStorna(reader, "_Wire_Transfer").ToString();
                     reader.Close();
                     dgRacuni.Visible = false;
 

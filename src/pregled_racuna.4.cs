@@ -62,6 +62,9 @@ namespace serviceVehicle
             }
         }
 
+        /// <summary>The original receipt's amount in the payment column, scaled by the refunded share (udeoStorna).</summary>
+        private double deoStorna(MySqlDataReader rd, string kolona) => Math.Round(myVar.toDouble(rd[kolona].ToString()) * udeoStorna, 2);
+
         private void obrisiTempTabelu()
         {
             using (MySqlConnection conn = new MySqlConnection(variable.connStr))
@@ -98,9 +101,9 @@ namespace serviceVehicle
                 }
                 else if (transactionType == 1)
                 {
-                    placanja[0] = Math.Round(myVar.toDouble(rd["_Other"].ToString()) * udeoStorna, 2);
-                    placanja[5] = Math.Round(myVar.toDouble(rd["_Voucher"].ToString()) * udeoStorna, 2);
-                    placanja[6] = Math.Round(myVar.toDouble(rd["_Mobile_Money"].ToString()) * udeoStorna, 2);
+                    placanja[0] = deoStorna(rd, "_Other");
+                    placanja[5] = deoStorna(rd, "_Voucher");
+                    placanja[6] = deoStorna(rd, "_Mobile_Money");
                 }
                 rd.Close();
             }
