@@ -227,7 +227,10 @@ public partial class fakture : KryptonForm
 					priceMPC[1] = 0.0;
 					vtaStope[0] = 2.0;
 					vtaStope[1] = 0.0;
-					priceMPC[0] = price;
+					// While the box holds the line's stored net price it stays; a price the article
+					// code box refilled (VAT included), or one typed over it, loses its VAT as on a new line.
+					if (price == __oldCena) priceMPC[0] = price;
+					else price = priceMPC[0];
 				}
 				double ukupnoStavka = priceMPC[0] * discount * quantity;
 				double ukupnoStavkaPdv = 0.0;
@@ -516,6 +519,7 @@ public partial class fakture : KryptonForm
 			myReader.Read();
 			string tip = myReader["tip"].ToString();
 			string fiValue = myReader["brojFI"].ToString();
+			string brojDok = myReader["brojDokumenta"].ToString();
 			myReader.Close();
 			connection.Close();
 			// A fiscal receipt may be prepared only while brojFI is empty, so each document is
@@ -525,8 +529,8 @@ public partial class fakture : KryptonForm
 				fiBoxPanel.Visible = true;
 				fiBoxPanel.BringToFront();
 				double ukupnoFaktura = saberiNalog();
-				// The third selected cell holds the document number (dgPromet_brojDokumenta).
-				labelFI.Text = "Dokument broj: " + dgPromet.SelectedCells[2].Value.ToString() + " Vrednost: " + ukupnoFaktura.ToString("N2");
+				// saberiNalog reloads the list, so the number is the invoice's own, read above.
+				labelFI.Text = "Dokument broj: " + brojDok + " Vrednost: " + ukupnoFaktura.ToString("N2");
 				iznos_gotovina.Text = "";
 				iznos_kartica.Text = "";
 				iznos_virman.Text = "";

@@ -19,6 +19,8 @@ namespace serviceVehicle
         string __idMag = "";
         string __oldBarCode;
         double __oldKolicina;
+        // The stored price the line edit put into getCena (a foreign customer's is net).
+        double __oldCena;
         // Ids parallel to the items of fldPP, magBox, fldMarkaVozila, rnBox and fldTipVozila.
         string[] strArraylist, strArrayMag, strArrayMarke, strArrayRN, strArrayTipovi;
         // Set by the fiscal receipt, read by printInvoice.

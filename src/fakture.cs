@@ -72,6 +72,7 @@ namespace serviceVehicle
                                 getKolicina.Text = myDataReaderN["kolicina"].ToString();
                                 __oldKolicina = myVar.toDouble(getKolicina.Text);
                                 getCena.Text = myDataReaderN["cena"].ToString();
+                                __oldCena = myVar.toDouble(getCena.Text);
                                 getRabat.Text = myDataReaderN["rabat"].ToString();
                                 dodajStavku.Visible = false;
                                 izmeniStavku.Visible = true;

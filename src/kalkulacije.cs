@@ -126,7 +126,9 @@ namespace serviceVehicle
 
             try
             {
-                double mpCena = Math.Round(Convert.ToDouble(mpCenaBox.Text), 2);
+                // An empty retail price box computes nothing.
+                if (mpCenaBox.Text.Trim().Length == 0) return;
+                double mpCena = Math.Round(myVar.toDouble(mpCenaBox.Text), 2);
 
                 double manT = 0;
                 double rucne = 0;

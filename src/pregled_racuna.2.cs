@@ -663,7 +663,7 @@ namespace serviceVehicle
         /// <summary>
         /// Prepares a full reversal of the selected invoice. It shows the invoice data, then sums
         /// the refunded part of each line's total over the grid rows and puts into every payment
-        /// field whose stored amount is positive that amount scaled by the refunded share (udeoStorna).
+        /// field the stored amount scaled by the refunded share (udeoStorna).
         /// Nothing happens when no invoice is selected (selectDG &lt;= 0).
         /// </summary>
         private void storno_all_racun_Click(object sender, EventArgs e)
@@ -690,10 +690,11 @@ namespace serviceVehicle
                         double kol = 0;
                         try
                         {
-                            // Cell 4 holds the quantity to refund; the line's total (cell 6) over
-                            // its quantity (cell 3) is the price paid. An empty or unparsable cell
-                            // counts as 0 and the row does not stop the sum.
-                            kol = myVar.toDouble(dgItems.Rows[i].Cells[4].Value.ToString());
+                            // Cell 4 holds the quantity to refund, capped at the quantity sold
+                            // (cell 3) as the refund caps it; the line's total (cell 6) over cell 3
+                            // is the price paid. An empty or unparsable cell counts as 0 and the
+                            // row does not stop the sum.
+                            kol = Math.Min(myVar.toDouble(dgItems.Rows[i].Cells[4].Value.ToString()), myVar.toDouble(dgItems.Rows[i].Cells[3].Value.ToString()));
                         }
                         catch { }
                         double cena = 0;
@@ -708,19 +709,15 @@ namespace serviceVehicle
                         }
                         catch { }
                     }
-                    // Every payment method the invoice used gets its own amount scaled by the
-                    // refunded share: cash 700 + card 500 of 1200, fully refunded, gives 700 and
-                    // 500. Voucher, mobile money and other have no field: rewrite_invoice scales
-                    // them the same way.
+                    // Every payment box gets the original's amount in that method scaled by the
+                    // refunded share, 0 for a method it did not use: cash 700 + card 500 of 1200,
+                    // fully refunded, gives 700 and 500. Voucher, mobile money and other have no
+                    // field: rewrite_invoice scales them by the share of the lines it sends.
                     udeoStorna = Math.Round(ukup, 2) / myVar.toDouble(reader["ukupno"].ToString());
-                    if (myVar.toDouble(reader["_Cash"].ToString()) > 0)
-                        iznos_gotovina.Text = deoStorna(reader, "_Cash").ToString();
-                    if (myVar.toDouble(reader["_Card"].ToString()) > 0)
-                        iznos_kartica.Text = deoStorna(reader, "_Card").ToString();
-                    if (myVar.toDouble(reader["_Check"].ToString()) > 0)
-                        iznos_cek.Text = deoStorna(reader, "_Check").ToString();
-                    if (myVar.toDouble(reader["_Wire_Transfer"].ToString()) > 0)
-                        iznos_virman.Text = deoStorna(reader, "_Wire_Transfer").ToString();
+                    iznos_gotovina.Text = deoStorna(reader, "_Cash").ToString();
+                    iznos_kartica.Text = deoStorna(reader, "_Card").ToString();
+                    iznos_cek.Text = deoStorna(reader, "_Check").ToString();
+                    iznos_virman.Text = deoStorna(reader, "_Wire_Transfer").ToString();
                     reader.Close();
                     dgRacuni.Visible = false;
 

@@ -62,8 +62,22 @@ namespace serviceVehicle
             }
         }
 
-        /// <summary>The original receipt's amount in the payment column, scaled by the refunded share (udeoStorna).</summary>
-        private double deoStorna(MySqlDataReader rd, string kolona) => Math.Round(myVar.toDouble(rd[kolona].ToString()) * udeoStorna, 2);
+        /// <summary>
+        /// The original receipt's amount in the payment column, scaled by the refunded share (udeoStorna).
+        /// The stored amounts are the tendered ones: the change handed back comes off the cash first.
+        /// </summary>
+        private double deoStorna(MySqlDataReader rd, string kolona)
+        {
+            double iznos = myVar.toDouble(rd[kolona].ToString());
+            if (kolona == "_Cash")
+            {
+                double uplaceno = 0;
+                foreach (string k in new[] { "_Other", "_Cash", "_Card", "_Check", "_Wire_Transfer", "_Voucher", "_Mobile_Money" })
+                    uplaceno += myVar.toDouble(rd[k].ToString());
+                iznos -= Math.Max(0, uplaceno - myVar.toDouble(rd["ukupno"].ToString()));
+            }
+            return Math.Round(iznos * udeoStorna, 2);
+        }
 
         private void obrisiTempTabelu()
         {
@@ -77,7 +91,7 @@ namespace serviceVehicle
         /// <summary>
         /// Sends the cart table as a fiscal receipt of the given types, with the selected receipt as the
         /// referent document, and prints it. The payments and the buyer ID are the boxes', for a copy the original's;
-        /// a refund's voucher, mobile money and other are the original's, scaled by the refunded share (udeoStorna).
+        /// a refund's voucher, mobile money and other are the original's, scaled by the share of the cart's total in the original's.
         /// Returns the new racuni id, 0 when the processor gave no answer.
         /// </summary>
         private int rewrite_invoice(int invoiceType, int transactionType)
@@ -87,7 +101,7 @@ namespace serviceVehicle
             using (MySqlConnection conn = new MySqlConnection(variable.connStr))
             {
                 conn.Open();
-                MySqlCommand cmd = new MySqlCommand("select * from racuni where id = @id", conn);
+                MySqlCommand cmd = new MySqlCommand(string.Format("select r.*, (select sum(ukupno) from {0}) vraceno from racuni r where r.id = @id", serverName), conn);
                 cmd.Parameters.AddWithValue("@id", selectDG);
                 MySqlDataReader rd = cmd.ExecuteReader();
                 rd.Read();
@@ -101,6 +115,7 @@ namespace serviceVehicle
                 }
                 else if (transactionType == 1)
                 {
+                    udeoStorna = myVar.toDouble(rd["vraceno"].ToString()) / myVar.toDouble(rd["ukupno"].ToString());
                     placanja[0] = deoStorna(rd, "_Other");
                     placanja[5] = deoStorna(rd, "_Voucher");
                     placanja[6] = deoStorna(rd, "_Mobile_Money");

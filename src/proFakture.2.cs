@@ -274,12 +274,12 @@ namespace serviceVehicle
 				string text = "";
 				if (this.roba.Checked)
 				{
-					cmdText = "Select * from fakture where tip = 'F' order by CAST(SUBSTRING(brojDokumenta, 3) AS UNSIGNED) desc limit 1;";
+					cmdText = "Select * from fakture where tip = 'F' and YEAR(datumDok) = YEAR(NOW()) order by CAST(SUBSTRING(brojDokumenta, 3) AS UNSIGNED) desc limit 1;";
 					text = "F.";
 				}
 				else
 				{
-					cmdText = "Select * from fakture where tip = 'G' order by CAST(SUBSTRING(brojDokumenta, 3) AS UNSIGNED) desc limit 1;";
+					cmdText = "Select * from fakture where tip = 'G' and YEAR(datumDok) = YEAR(NOW()) order by CAST(SUBSTRING(brojDokumenta, 3) AS UNSIGNED) desc limit 1;";
 					text = "G.";
 				}
 				mySqlConnection.Open();

@@ -257,10 +257,12 @@ namespace serviceVehicle
                 // Open items are grouped per linked document (brDokVeze) for this partner. The
                 // having clause keeps a document only while its total debit differs from its
                 // total credit, and only once the document's own due date has come (payment rows
-                // carry no due date, so the group's latest one is the document's). For example,
+                // carry no due date, so the group's latest one is the document's, and the document
+                // date is the one of the row with a due date). For example,
                 // a debit of 1,000.00 with a payment of 400.00 gives one row with a balance of
                 // 600.00.
-                sql = "select *, sum(duguje) as _duguje, sum(potrazuje) as _potrazuje " +
+                sql = "select *, sum(duguje) as _duguje, sum(potrazuje) as _potrazuje, max(datumDospecaObaveze) as _datumDospeca, " +
+                    "max(if(datumDospecaObaveze is null, null, datumDokumenta)) as _datumDokumenta " +
                     "from uplateview where idPP = @idPP" +
                 " GROUP BY brDokVeze, idPP " +
                 "having _duguje != _potrazuje and max(datumDospecaObaveze) <= now() ";
@@ -280,14 +282,14 @@ namespace serviceVehicle
                     // printed with its amounts.
                     try
                     {
-                        DateTime dt = Convert.ToDateTime(reader["datumDokumenta"].ToString());
+                        DateTime dt = Convert.ToDateTime(reader["_datumDokumenta"].ToString());
                         row.Cells[2].AddParagraph(dt.ToString("dd.MM.yyyy"));
                     }
                     catch (Exception e)
                     { }
                     try
                     {
-                        DateTime dt = Convert.ToDateTime(reader["datumDospecaObaveze"].ToString());
+                        DateTime dt = Convert.ToDateTime(reader["_datumDospeca"].ToString());
                         row.Cells[3].AddParagraph(dt.ToString("dd.MM.yyyy"));
                     }
                     catch (Exception e)

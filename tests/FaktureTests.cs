@@ -177,7 +177,7 @@ namespace serviceVehicle.Tests
             int id = Faktura(k.id, a.idMag, a.idArt);
             T.Sql("update fakture set datumDok = '2001-02-03' where id = @id", "@id", id);
             int pre = Dialogs.Shown.Count;
-            void Izmeni() => T.Ui(() =>
+            void Izmeni(string kolicina = "3", bool sifraNapustena = false) => T.Ui(() =>
             {
                 var f = Otvori();
                 Izaberi(f, id);
@@ -185,7 +185,8 @@ namespace serviceVehicle.Tests
                 g.CurrentCell = g.Rows[0].Cells[0];
                 T.Call(f, "dgStavke_CellClick", g, new DataGridViewCellEventArgs(0, 0));
                 T.Call(f, "dgStavke_CellDoubleClick", g, new DataGridViewCellEventArgs(0, 0));
-                T.Ctl<TextBox>(f, "getKolicina").Text = "3";
+                if (sifraNapustena) T.Call(f, "boxBarCode_Leave", null, null);
+                T.Ctl<TextBox>(f, "getKolicina").Text = kolicina;
                 Dialogs.Answer(DialogResult.Yes);
                 T.Click(f, "izmeniStavku_Click");
                 f.Dispose();
@@ -199,6 +200,9 @@ namespace serviceVehicle.Tests
                   "update elfakture set cena = 1000, idPoreskeStope = 2, procStope = 0, ukupno = 2000, ukupnoPDV = 0, ukupnoStavka = 2000 where idFakture = @f", "@p", k.id, "@f", id);
             Izmeni();
             Assert.Equal("3000.00 0.00 0", T.Str("select concat_ws(' ', ukupnoStavka, ukupnoPDV, t_proc) from elfakture join poreskestope on t_id = idPoreskeStope where idFakture = @f", "@f", id));
+            // Leaving the article code refills the price with the catalogue's 1200 incl. VAT: the line is still 1000 net a piece.
+            Izmeni("2", true);
+            Assert.Equal("1000.0000 2000.00 0", T.Str("select concat_ws(' ', cena, ukupnoStavka, t_proc) from elfakture join poreskestope on t_id = idPoreskeStope where idFakture = @f", "@f", id));
         }
 
         [Fact]
@@ -241,6 +245,7 @@ namespace serviceVehicle.Tests
             var b = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 1000, 10, a.idMag);
             int id = Faktura(k.id, a.idMag, a.idArt);
             string broj = T.Str("select brojDokumenta from fakture where id = @id", "@id", id);
+            Faktura(k.id, a.idMag); // a later invoice heads the list
             // 440 × 7 with 6.67 % rabat: 2874.56, paid 410.65 a piece.
             T.Sql("insert into elfakture (idFakture, idArt, cena, kolicina, rabat, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka) values (@f, @a, 440, 7, 6.67, 1, 20, 2395.47, 479.09, 2874.56)",
                 "@f", id, "@a", b.idArt);

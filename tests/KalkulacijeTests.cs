@@ -111,11 +111,12 @@ namespace serviceVehicle.Tests
                 double id = Kalk(f);
                 Stavka(f, sifra, "10", "80,5");
                 Assert.Equal("966.00", T.Str("select duguje from uplate where idKalkulacije = @id and potrazuje = 0", "@id", id));
-                // A later calculation raises the retail price to 132.
+                // A later calculation raises the retail price to 132,5.
                 var g = Otvori(T.Str("select idMagacina from kalkulacije where id = @id", "@id", id));
                 Unesi(g, sifra, "5", "80");
-                Box(g, "mpCenaBox").Text = "132";
+                Box(g, "mpCenaBox").Text = "132,5";
                 T.Click(g, "btnDodajSt_Click");
+                Assert.Equal("132.50|662.50", T.Str("select concat_ws('|', mpCena, mpVrednost) from stkalkulacije where idKalkulacije = @id", "@id", Kalk(g)));
                 g.Dispose();
                 T.Click(f, "promeniStavku_Click");
                 Assert.Equal("80.5000", Box(f, "boxCena").Text);
@@ -126,7 +127,7 @@ namespace serviceVehicle.Tests
                 Assert.Equal(7.5, T.Num("select _trenutnoStanje from lager where idArtikla = @a and idMag = (select idMagacina from kalkulacije where id = @id)", "@a", UnId(sifra), "@id", id));
                 Assert.Equal(300, T.Num("select zaduzenje from kep where _idKalkulacije = @id", "@id", id));
                 Assert.Equal("241.50", T.Str("select group_concat(duguje) from uplate where idKalkulacije = @id and potrazuje = 0", "@id", id));
-                Assert.Equal(132, T.Num("select prodajnaCenaPDV from artikli where id = @s", "@s", sifra));
+                Assert.Equal(132.5, T.Num("select prodajnaCenaPDV from artikli where id = @s", "@s", sifra));
                 Assert.Equal(0, T.Num("select count(*) from nivelacije where _brKalk = @id", "@id", id));
                 f.Dispose();
             });

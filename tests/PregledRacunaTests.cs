@@ -47,12 +47,15 @@ namespace serviceVehicle.Tests
         [Fact]
         public void Full_refund_is_stored_as_refund_of_the_receipt_printed_and_stock_is_back()
         {
-            var r = Racun();
+            // Paid 2000 in cash: the 470 change was handed back, the refund gives back 1530; no card.
+            var r = Racun(placanja: new double[] { 0, 2000, 0, 0, 0, 0, 0 });
             string slip = T.Printed(() =>
             {
                 var f = Otvori(r.id);
+                T.Ctl<TextBox>(f, "iznos_kartica").Text = "900";
                 T.Click(f, "storno_all_racun_Click");
                 Assert.Equal("1530", T.Ctl<TextBox>(f, "iznos_gotovina").Text);
+                Assert.Equal("0", T.Ctl<TextBox>(f, "iznos_kartica").Text);
                 Dialogs.Answer(DialogResult.Yes);
                 T.Click(f, "storniraj_Click");
                 f.Close();
@@ -71,22 +74,27 @@ namespace serviceVehicle.Tests
         [Fact]
         public void Partial_refund_takes_the_typed_quantities_capped_at_the_sold_ones()
         {
-            var r = Racun();
+            // Paid 1000 in cash and 530 by voucher; the voucher comes back in the share of the lines refunded.
+            var r = Racun(placanja: new double[] { 0, 1000, 0, 0, 0, 530, 0 });
             T.Ui(() =>
             {
                 var f = Otvori(r.id);
                 var g = T.Ctl<DataGridView>(f, "dgItems");
-                T.Click(f, "storno_all_racun_Click");
                 g.Rows[0].Cells[4].Value = "1";
                 g.Rows[1].Cells[4].Value = "5";
-                T.Ctl<TextBox>(f, "iznos_gotovina").Text = "930";
+                T.Click(f, "storno_all_racun_Click");
+                // 600 + 330 (capped) of 1530.
+                Assert.Equal("607.84", T.Ctl<TextBox>(f, "iznos_gotovina").Text);
+                // Then only the filter, capped at the 1 sold: 330.
+                g.Rows[0].Cells[4].Value = "0";
+                T.Ctl<TextBox>(f, "iznos_gotovina").Text = "215.69";
                 Dialogs.Answer(DialogResult.Yes);
                 T.Click(f, "storniraj_Click");
                 f.Close();
             });
             long s = Poslednji();
-            Assert.Equal("1 930.00", T.Str("select concat(transactionType, ' ', ukupno) from racuni where id = @id", "@id", s));
-            Assert.Equal(9, Stanje(r.a, r.mag));
+            Assert.Equal("1 330.00 215.69 114.31", T.Str("select concat_ws(' ', transactionType, ukupno, _Cash, _Voucher) from racuni where id = @id", "@id", s));
+            Assert.Equal(8, Stanje(r.a, r.mag));
             Assert.Equal(10, Stanje(r.b, r.mag));
         }
 

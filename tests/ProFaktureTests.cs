@@ -156,6 +156,8 @@ namespace serviceVehicle.Tests
             var a = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 1200, 10);
             int idF = Profaktura(a.idMag, a.idArt, 2), idG = Profaktura(a.idMag, a.idArt, 1);
             string brojF = null, brojG = null, sledeciF = FaktureTests.SledeciBroj("F"), sledeciG = FaktureTests.SledeciBroj("G");
+            // Last year's series went further; this year's goes on from its own.
+            T.Sql("insert into fakture (brojDokumenta, tip, datumDok) values (@b, 'F', curdate() - interval 1 year)", "@b", "F." + (int.Parse(sledeciF.Substring(2)) + 40));
             T.Ui(() =>
             {
                 using var f = Otvori(idF);

@@ -154,7 +154,7 @@ namespace serviceVehicle.Tests
         {
             var d = Dokument("F", 4800);
             string nedospeo = T.U("D-");
-            T.Sql("update uplate set datumDospecaObaveze = curdate() - interval 10 day where brDokVeze = @b; insert into uplate (idPP, tip, brDokVeze, datumDospecaObaveze, potrazuje) " +
+            T.Sql("update uplate set datumDokumenta = curdate() - interval 20 day, datumDospecaObaveze = curdate() - interval 10 day where brDokVeze = @b; insert into uplate (idPP, tip, brDokVeze, datumDospecaObaveze, potrazuje) " +
                   "values (@p, 'F', @n, curdate() + interval 15 day, 1000); insert into uplate (idPP, tip, brDokVeze, duguje) values (@p, 'F', @n, 400)", "@b", d.brDok, "@p", d.idPP, "@n", nedospeo);
             T.Ui(() =>
             {
@@ -164,8 +164,12 @@ namespace serviceVehicle.Tests
                 T.Click(f, "btnProknjizi_Click");
                 f.Dispose();
             });
+            // The invoice saved again: its ledger row is written anew, after the payment.
+            T.Sql("insert into uplate (idPP, tip, brDokVeze, datumDokumenta, datumDospecaObaveze, potrazuje) select idPP, tip, brDokVeze, datumDokumenta, datumDospecaObaveze, potrazuje " +
+                  "from uplate where brDokVeze = @b and potrazuje > 0; delete from uplate where brDokVeze = @b and potrazuje > 0 and id < last_insert_id()", "@b", d.brDok);
             string tekst = Ios(d.idPP);
             Assert.Contains(d.brDok, tekst);
+            Assert.Contains(DateTime.Today.AddDays(-20).ToString("dd.MM.yyyy") + DateTime.Today.AddDays(-10).ToString("dd.MM.yyyy"), tekst.Replace(" ", ""));
             Assert.Contains("-1,800.00", tekst);
             Assert.DoesNotContain("-4,800.00", tekst);
             Assert.DoesNotContain(nedospeo, tekst);
