@@ -663,7 +663,7 @@ namespace serviceVehicle
         /// <summary>
         /// Prepares a full reversal of the selected invoice. It shows the invoice data, then sums
         /// the refunded part of each line's total over the grid rows and puts into every payment
-        /// field the stored amount scaled by the refunded share (udeoStorna).
+        /// field the stored amount scaled by the refunded share.
         /// Nothing happens when no invoice is selected (selectDG &lt;= 0).
         /// </summary>
         private void storno_all_racun_Click(object sender, EventArgs e)
@@ -713,11 +713,11 @@ namespace serviceVehicle
                     // refunded share, 0 for a method it did not use: cash 700 + card 500 of 1200,
                     // fully refunded, gives 700 and 500. Voucher, mobile money and other have no
                     // field: rewrite_invoice scales them by the share of the lines it sends.
-                    udeoStorna = Math.Round(ukup, 2) / myVar.toDouble(reader["ukupno"].ToString());
-                    iznos_gotovina.Text = deoStorna(reader, "_Cash").ToString();
-                    iznos_kartica.Text = deoStorna(reader, "_Card").ToString();
-                    iznos_cek.Text = deoStorna(reader, "_Check").ToString();
-                    iznos_virman.Text = deoStorna(reader, "_Wire_Transfer").ToString();
+                    double udeo = Math.Round(ukup, 2) / myVar.toDouble(reader["ukupno"].ToString());
+                    iznos_gotovina.Text = deoStorna(reader, "_Cash", udeo).ToString();
+                    iznos_kartica.Text = deoStorna(reader, "_Card", udeo).ToString();
+                    iznos_cek.Text = deoStorna(reader, "_Check", udeo).ToString();
+                    iznos_virman.Text = deoStorna(reader, "_Wire_Transfer", udeo).ToString();
                     reader.Close();
                     dgRacuni.Visible = false;
 

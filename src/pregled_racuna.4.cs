@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing.Printing;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
@@ -14,7 +15,8 @@ namespace serviceVehicle
         int selectDG = 0;
         string journal, verificationUrl;
         int tipRacuna, tmp_invoiceType;
-        double udeoStorna;
+        // The racuni payment columns in the order of the fiscal paymentType 0..6.
+        static readonly string[] placanjaKolone = { "_Other", "_Cash", "_Card", "_Check", "_Wire_Transfer", "_Voucher", "_Mobile_Money" };
         string serverName;
         string prefix = "";
         string[] strArraylist = new string[100];
@@ -63,20 +65,15 @@ namespace serviceVehicle
         }
 
         /// <summary>
-        /// The original receipt's amount in the payment column, scaled by the refunded share (udeoStorna).
+        /// The original receipt's amount in the payment column, scaled by the refunded share (udeo).
         /// The stored amounts are the tendered ones: the change handed back comes off the cash first.
         /// </summary>
-        private double deoStorna(MySqlDataReader rd, string kolona)
+        private double deoStorna(MySqlDataReader rd, string kolona, double udeo)
         {
             double iznos = myVar.toDouble(rd[kolona].ToString());
             if (kolona == "_Cash")
-            {
-                double uplaceno = 0;
-                foreach (string k in new[] { "_Other", "_Cash", "_Card", "_Check", "_Wire_Transfer", "_Voucher", "_Mobile_Money" })
-                    uplaceno += myVar.toDouble(rd[k].ToString());
-                iznos -= Math.Max(0, uplaceno - myVar.toDouble(rd["ukupno"].ToString()));
-            }
-            return Math.Round(iznos * udeoStorna, 2);
+                iznos -= Math.Max(0, placanjaKolone.Sum(k => myVar.toDouble(rd[k].ToString())) - myVar.toDouble(rd["ukupno"].ToString()));
+            return Math.Round(iznos * udeo, 2);
         }
 
         private void obrisiTempTabelu()
@@ -110,15 +107,14 @@ namespace serviceVehicle
                 if (invoiceType == 2)
                 {
                     buyerId = rd["buyerId"].ToString();
-                    placanja = new double[] { myVar.toDouble(rd["_Other"].ToString()), myVar.toDouble(rd["_Cash"].ToString()), myVar.toDouble(rd["_Card"].ToString()),
-                        myVar.toDouble(rd["_Check"].ToString()), myVar.toDouble(rd["_Wire_Transfer"].ToString()), myVar.toDouble(rd["_Voucher"].ToString()), myVar.toDouble(rd["_Mobile_Money"].ToString()) };
+                    placanja = Array.ConvertAll(placanjaKolone, k => myVar.toDouble(rd[k].ToString()));
                 }
                 else if (transactionType == 1)
                 {
-                    udeoStorna = myVar.toDouble(rd["vraceno"].ToString()) / myVar.toDouble(rd["ukupno"].ToString());
-                    placanja[0] = deoStorna(rd, "_Other");
-                    placanja[5] = deoStorna(rd, "_Voucher");
-                    placanja[6] = deoStorna(rd, "_Mobile_Money");
+                    double udeo = myVar.toDouble(rd["vraceno"].ToString()) / myVar.toDouble(rd["ukupno"].ToString());
+                    placanja[0] = deoStorna(rd, "_Other", udeo);
+                    placanja[5] = deoStorna(rd, "_Voucher", udeo);
+                    placanja[6] = deoStorna(rd, "_Mobile_Money", udeo);
                 }
                 rd.Close();
             }

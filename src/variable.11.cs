@@ -265,7 +265,7 @@ namespace serviceVehicle
                     "max(if(datumDospecaObaveze is null, null, datumDokumenta)) as _datumDokumenta " +
                     "from uplateview where idPP = @idPP" +
                 " GROUP BY brDokVeze, idPP " +
-                "having _duguje != _potrazuje and max(datumDospecaObaveze) <= now() ";
+                "having _duguje != _potrazuje and _datumDospeca <= now() ";
                 cmd = new MySqlCommand(sql, conn);
                 cmd.Parameters.AddWithValue("@idPP", idPP);
                 reader = cmd.ExecuteReader();
