@@ -691,21 +691,15 @@ namespace serviceVehicle
                         try
                         {
                             // Cell 4 holds the quantity to refund, capped at the quantity sold
-                            // (cell 3) as the refund caps it; the line's total (cell 6) over cell 3
-                            // is the price paid. An empty or unparsable cell counts as 0 and the
-                            // row does not stop the sum.
+                            // (cell 3) as the refund caps it; the line's total (cell 6) pro rata
+                            // for it, rounded to the cent, is the total the refund writes. An empty
+                            // or unparsable cell counts as 0 and the row does not stop the sum.
                             kol = Math.Min(myVar.toDouble(dgItems.Rows[i].Cells[4].Value.ToString()), myVar.toDouble(dgItems.Rows[i].Cells[3].Value.ToString()));
                         }
                         catch { }
-                        double cena = 0;
                         try
                         {
-                            cena = myVar.toDouble(dgItems.Rows[i].Cells[6].Value.ToString()) / myVar.toDouble(dgItems.Rows[i].Cells[3].Value.ToString());
-                        }
-                        catch { }
-                        try
-                        {
-                            ukup += kol * cena;
+                            ukup += Math.Round(myVar.toDouble(dgItems.Rows[i].Cells[6].Value.ToString()) * kol / myVar.toDouble(dgItems.Rows[i].Cells[3].Value.ToString()), 2);
                         }
                         catch { }
                     }

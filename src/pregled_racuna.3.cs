@@ -122,8 +122,11 @@ namespace serviceVehicle
         private void odustani_Click(object sender, EventArgs e)
         {
             // Resetting selectDG to 0 means the copy and e-invoice actions need a fresh selection
-            // after any action.
+            // after any action. The list and Kopija računa are shown and Storniraj hidden again,
+            // as the form opened.
             dgRacuni.Visible = true;
+            storniraj.Visible = false;
+            makeCopy.Visible = true;
             selectDG = 0;
             racuniShow(" select * from racuni_view  order by  id desc");
         }

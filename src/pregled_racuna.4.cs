@@ -67,13 +67,15 @@ namespace serviceVehicle
         /// <summary>
         /// The original receipt's amount in the payment column, scaled by the refunded share (udeo).
         /// The stored amounts are the tendered ones: the change handed back comes off the cash first.
+        /// Each column gets the rounded share of the running sum in placanjaKolone order less the one
+        /// before it, so the seven add up to the rounded share of the whole, to the cent.
         /// </summary>
         private double deoStorna(MySqlDataReader rd, string kolona, double udeo)
         {
-            double iznos = myVar.toDouble(rd[kolona].ToString());
-            if (kolona == "_Cash")
-                iznos -= Math.Max(0, placanjaKolone.Sum(k => myVar.toDouble(rd[k].ToString())) - myVar.toDouble(rd["ukupno"].ToString()));
-            return Math.Round(iznos * udeo, 2);
+            double kusur = Math.Max(0, placanjaKolone.Sum(k => myVar.toDouble(rd[k].ToString())) - myVar.toDouble(rd["ukupno"].ToString()));
+            Func<int, double> deoZbira = n => Math.Round((placanjaKolone.Take(n).Sum(k => myVar.toDouble(rd[k].ToString())) - (n > 1 ? kusur : 0)) * udeo, 2);
+            int i = Array.IndexOf(placanjaKolone, kolona);
+            return Math.Round(deoZbira(i + 1) - deoZbira(i), 2);
         }
 
         private void obrisiTempTabelu()

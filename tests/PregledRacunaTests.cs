@@ -99,6 +99,27 @@ namespace serviceVehicle.Tests
         }
 
         [Fact]
+        public void Refund_payments_add_up_to_its_total_to_the_cent_and_the_form_is_back_as_it_opened()
+        {
+            // Paid other 530, cash 600 and voucher 500: 100 change. The oil's 1200 of 1530 comes back.
+            var r = Racun(placanja: new double[] { 530, 600, 0, 0, 0, 500, 0 });
+            T.Ui(() =>
+            {
+                var f = Otvori(r.id);
+                T.Ctl<DataGridView>(f, "dgItems").Rows[1].Cells[4].Value = "0";
+                T.Click(f, "storno_all_racun_Click");
+                // 415.69 for the other, 807.84 for it and the cash: the cash is 392.15, not 392.16.
+                Assert.Equal("392.15", T.Ctl<TextBox>(f, "iznos_gotovina").Text);
+                Dialogs.Answer(DialogResult.Yes);
+                T.Click(f, "storniraj_Click");
+                Assert.False(T.Ctl<Button>(f, "storniraj").Visible);
+                Assert.True(T.Ctl<Button>(f, "makeCopy").Visible);
+                f.Close();
+            });
+            Assert.Equal("1200.00 415.69 392.15 392.16 1200.00", T.Str("select concat_ws(' ', ukupno, _Other, _Cash, _Voucher, _Other + _Cash + _Voucher) from racuni where id = @id", "@id", Poslednji()));
+        }
+
+        [Fact]
         public void Copy_is_stored_as_copy_with_the_original_payments_and_buyer_and_leaves_stock()
         {
             // Paid 1000 in cash and 600 by mobile money: 70.00 change.
