@@ -93,7 +93,7 @@ public partial class fakture : KryptonForm
 	}
 
 	/// <summary>
-	/// Rebuilds the customer's ledger debit for this invoice. The existing 'F' entry is deleted and
+	/// Rebuilds the customer's ledger entry for this invoice. The existing 'F' entry is deleted and
 	/// a new one is inserted for the full current invoice total, so repeated calls leave exactly
 	/// one entry instead of adding more.
 	/// </summary>
@@ -132,8 +132,9 @@ public partial class fakture : KryptonForm
 		// The delete must come before the insert in the same batch, otherwise the old entry would
 		// remain next to the new total.
 		stm = string.Format("delete from uplate where tip = 'F' and idDokVeze='{0}' and idFakture = {0}; ", selectedRow);
-		// The invoice total goes into duguje and potrazuje is 0. The dates are sent as dd.MM.yyyy
-		// and parsed with the EUR format, which matches that pattern.
+		// The invoice total goes into potrazuje and duguje is 0, the side on which proFakture and
+		// zbirneFakture book an invoice, payments go into duguje and the reports read the ledger.
+		// The dates are sent as dd.MM.yyyy and parsed with the EUR format, which matches that pattern.
 		stm += string.Format("Insert into uplate ( idPP, datumDokumenta, datumKnjizenja,opisDokumenta, brDokVeze,idDokVeze,duguje, potrazuje, napomena, datumDospecaObaveze, tip, idFakture ) Values (@idPP, STR_TO_DATE(@datumDok, GET_FORMAT(DATE,'EUR')), STR_TO_DATE(@izdavanjeDok, GET_FORMAT(DATE,'EUR')), @opisDokumenta, @brojDok, {0}, {1}, {2}, '{3}', STR_TO_DATE(@valutaDok, GET_FORMAT(DATE,'EUR')), '{4}', {5} )", selectedRow, 0, ukupnoNalog, "", "F", selectedRow);
 		myCommand = null;
 		myCommand = new MySqlCommand(stm, connection);

@@ -138,9 +138,9 @@ namespace serviceVehicle
             // line endings or everything ends up in element 0.
             fistLines = Regex.Split(journal, "\r\n");
 
-            Font font_normal = new Font("Couriel New", 8);
-            Font font_bold = new Font("Couriel New", 10);
-            SolidBrush drawBrush = new SolidBrush(Color.Black);
+            using Font font_normal = new Font("Courier New", 8);
+            using Font font_bold = new Font("Courier New", 10);
+            using SolidBrush drawBrush = new SolidBrush(Color.Black);
 
             // Printable width in pixels: 275 for 80 mm paper, 192 for any other paperSize.
             float Wpx = 0;
@@ -174,7 +174,7 @@ namespace serviceVehicle
                 ev.Graphics.DrawImage(headerLogo, 2, 16, 200, 30);
             }
 
-            StringFormat _left = new StringFormat();
+            using StringFormat _left = new StringFormat();
             _left.FormatFlags = StringFormatFlags.DirectionRightToLeft;
 
             fistLines[0] = fistLines[0].Replace("=", "");
@@ -182,15 +182,15 @@ namespace serviceVehicle
             // mm paper gives a width of 34.
             fistLines[0] = myVar.centeredString(fistLines[0], (variable.paperSize / 2) - 6, '=');
 
-            StringFormat gore = new StringFormat();
+            using StringFormat gore = new StringFormat();
             gore.LineAlignment = StringAlignment.Center;
             gore.Alignment = StringAlignment.Center;
             RectangleF rect1 = new RectangleF(pocetakX, pocetakY, Wpx, HPx);
 
             ev.Graphics.DrawString(fistLines[0], font_normal, drawBrush, rect1, gore);
 
-            StringFormat _lefto = new StringFormat() { Alignment = StringAlignment.Near };
-            StringFormat _rightoff = new StringFormat() { Alignment = StringAlignment.Far };
+            using StringFormat _lefto = new StringFormat() { Alignment = StringAlignment.Near };
+            using StringFormat _rightoff = new StringFormat() { Alignment = StringAlignment.Far };
 
             pocetakY += 15;
 
@@ -664,13 +664,13 @@ namespace serviceVehicle
             rect1 = new RectangleF(pocetakX, pocetakY, Wpx, HPx);
             ev.Graphics.DrawString(fistLines[artikli_end], font_normal, drawBrush, rect1, _lefto);
 
-            QRCodeGenerator qrGenerator = new QRCodeGenerator();
-            QRCodeData qrCodeData = qrGenerator.CreateQrCode(verificationUrl, QRCodeGenerator.ECCLevel.Q);
-            QRCode qrCode = new QRCode(qrCodeData);
+            using QRCodeGenerator qrGenerator = new QRCodeGenerator();
+            using QRCodeData qrCodeData = qrGenerator.CreateQrCode(verificationUrl, QRCodeGenerator.ECCLevel.Q);
+            using QRCode qrCode = new QRCode(qrCodeData);
 
-            Bitmap qrCodeImage = qrCode.GetGraphic(20);
+            using Bitmap qrCodeImage = qrCode.GetGraphic(20);
 
-            Image ResultImage = (Bitmap)qrCodeImage.Clone();
+            using Image ResultImage = (Bitmap)qrCodeImage.Clone();
 
             if (variable.paperSize == 80)
             {

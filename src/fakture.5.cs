@@ -23,9 +23,9 @@ namespace serviceVehicle {
             // Each element of lines is one journal line without its CRLF ending. Every later
             // index, such as artOfset or counter, points into this array.
             lines = System.Text.RegularExpressions.Regex.Split(journal, "\r\n");
-            System.Drawing.Font field = new System.Drawing.Font("Couriel New", 8);
+            System.Drawing.Font field = new System.Drawing.Font("Courier New", 8);
             System.Drawing.SolidBrush blackBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-            System.Drawing.Font field1 = new System.Drawing.Font("Couriel New", 8);
+            System.Drawing.Font field1 = new System.Drawing.Font("Courier New", 8);
 
             //57mm => 192px
             //80mm => 275px

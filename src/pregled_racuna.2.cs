@@ -29,11 +29,11 @@ namespace serviceVehicle
             // 9999-slot array allocated just above is replaced here, so lines.Count() is the real
             // number of journal lines.
             lines = Regex.Split(journal, "\r\n");
-            Font courierFont = new Font("Couriel New", 8);
+            Font courierFont = new Font("Courier New", 8);
             System.Drawing.SolidBrush courierBrush = new System.Drawing.SolidBrush(Color.Black);
-            Font tippFont = new Font("Couriel New", 10);
+            Font tippFont = new Font("Courier New", 10);
             System.Drawing.SolidBrush tippBrush = new System.Drawing.SolidBrush(Color.Black);
-            Font robotoLight = new Font("Couriel New", 8);
+            Font robotoLight = new Font("Courier New", 8);
             float lineWidth = 0;
             // The 80 mm width is 275 and every other paper size uses 192. All the column
             // rectangles below follow the same two-way split, so any third paper size would fall

@@ -134,6 +134,8 @@ namespace serviceVehicle
         #region === KOPIRAJ RAČUN ===
         private void makeCopy_Click(object sender, EventArgs e)
         {
+            // 0 means no selection (as after any action): there is nothing to copy.
+            if (selectDG <= 0) return;
             // The copy fills the temporary table with all items of the selected invoice before the
             // new invoice is written from it.
             kreirajTempTabelu();

@@ -28,9 +28,9 @@ namespace serviceVehicle
       // The journal must use "\r\n" line endings. A journal with bare "\n" comes out as a single
       // line.
       racunl = System.Text.RegularExpressions.Regex.Split(journal, "\r\n");
-      System.Drawing.Font normalStandard = new System.Drawing.Font("Couriel New", 8);
-      System.Drawing.Font fb = new System.Drawing.Font("Couriel New", 10);
-      System.Drawing.SolidBrush drawBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
+      using System.Drawing.Font normalStandard = new System.Drawing.Font("Courier New", 8);
+      using System.Drawing.Font fb = new System.Drawing.Font("Courier New", 10);
+      using System.Drawing.SolidBrush drawBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
       
       // These widths are in printer units for 80 mm and 58 mm paper. Any paper size other than 80
       // falls into the 58 mm layout.
@@ -57,24 +57,24 @@ namespace serviceVehicle
       {
         ev.Graphics.DrawImage(imgLogo, 2, 16, 200, 30);
       }
-      StringFormat grileva = new StringFormat(); //leva
+      using StringFormat grileva = new StringFormat(); //leva
       grileva.FormatFlags = StringFormatFlags.DirectionRightToLeft;
       // The first line's own "=" padding is stripped and rebuilt so it fits this paper width:
       // paperSize / 2 - 6 gives 34 for 80 mm and 23 for 58 mm.
       racunl[0] = racunl[0].Replace("=", "");
       racunl[0] = myVar.centeredString(racunl[0], variable.paperSize / 2 - 6, '=');
-      StringFormat sredina = new StringFormat
+      using StringFormat sredina = new StringFormat
       {
         LineAlignment = StringAlignment.Center,
         Alignment = StringAlignment.Center
       };
       RectangleF rect = new RectangleF(textLeft, textTop, width, fontHeight);
       ev.Graphics.DrawString(racunl[0], normalStandard, drawBrush, rect, sredina);
-      StringFormat srecEle = new StringFormat
+      using StringFormat srecEle = new StringFormat
       {
         Alignment = StringAlignment.Near
       };
-      StringFormat desnaele = new StringFormat
+      using StringFormat desnaele = new StringFormat
       {
         Alignment = StringAlignment.Far
       };

@@ -124,8 +124,10 @@ namespace serviceVehicle.Tests
         {
             // Paid 1000 in cash and 600 by mobile money: 70.00 change.
             var r = Racun(idKupca: "10:109876543", placanja: new double[] { 0, 1000, 0, 0, 0, 0, 600 });
-            string slip = T.Printed(() => { var f = Otvori(r.id); T.Click(f, "makeCopy_Click"); f.Close(); });
+            // The copy clears the selection: a second click has nothing to copy and writes nothing.
+            string slip = T.Printed(() => { var f = Otvori(r.id); T.Click(f, "makeCopy_Click"); T.Click(f, "makeCopy_Click"); f.Close(); });
             long k = Poslednji();
+            Assert.Equal(1, T.Num("select count(*) from racuni where id > @id", "@id", r.id));
             Assert.Equal("2 0 1530.00 1000.00 600.00", T.Str("select concat_ws(' ', invoiceType, transactionType, ukupno, _Cash, _Mobile_Money) from racuni where id = @id", "@id", k));
             Assert.Equal(2, T.Num("select count(*) from st_racuni where id_racuna = @id", "@id", k));
             Assert.Equal(8, Stanje(r.a, r.mag));
