@@ -242,10 +242,10 @@ namespace serviceVehicle
                             row.Cells[6].AddParagraph(rd["rabat1"].ToString() + "%");
                             row.Cells[6].AddParagraph(rd["rabat2"].ToString() + "%");
                             row.Cells[6].AddParagraph(rd["rabat3"].ToString() + "%");
-                            // Reset per item so the discount chain starts fresh. Otherwise the
-                            // previous item's net price would leak in if the first discount read
-                            // fails.
-                            ucena = 0;
+                            // Reset per item to the invoice price so the discount chain starts
+                            // fresh. A first discount that cannot be read then leaves the price
+                            // undiscounted, not 0.
+                            ucena = rd.GetDouble(6);
                             // Discounts compound rather than add. For example, a price of 100 with
                             // rabat 10% and 5% gives 100 * 0.90 * 0.95 = 85.50, not 85.00. Each
                             // step sits in its own try, so a value that cannot be read as a double
@@ -331,8 +331,10 @@ namespace serviceVehicle
                         }
 
                         // The header row is read again here because its totals (columns 8, 9, 11
-                        // and 12) are needed after the item reader has been consumed.
+                        // and 12) are needed after the item reader has been consumed. The first
+                        // connection (and its reader) is closed before conn takes the new one.
                         cmdText = @"Select * from kalkulacijeview where id = @id";
+                        conn.Close();
                         conn = new MySql.Data.MySqlClient.MySqlConnection(variable.connStr);
                         conn.Open();
                         cmd = new MySql.Data.MySqlClient.MySqlCommand(cmdText, conn); // SQL izraz

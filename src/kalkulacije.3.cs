@@ -106,10 +106,11 @@ namespace serviceVehicle
                             MyLogCommand.Parameters.AddWithValue("@prodajnaCenaPDV", prodajnaCenaPdv);
                             MyLogCommand.Parameters.AddWithValue("@roba", roba);
                             // ExecuteReader runs the insert. The success message appears only if
-                            // no exception occurred, but the form is reset below either way.
+                            // no exception occurred; a failed insert is shown and the form keeps
+                            // what was entered.
                             MySqlDataReader MyLog = MyLogCommand.ExecuteReader(); MessageBox.Show("Uspešno upisan slog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
-                        catch { }
+                        catch (Exception ex) { MessageBox.Show(ex.Message, "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
                         con.Close();
                         splitContainer5.Panel2.Enabled = false;
                         this.naziv.Text = "";
@@ -153,9 +154,9 @@ namespace serviceVehicle
                 while (MyLog.Read())
                 {
                     stopa = MyLog.GetDouble(0);
-                    // ident and gr both come from column 1, so every list entry shows the same
-                    // text twice around the dash.
-                    ident = MyLog.GetString(1).Trim();
+                    // Each list entry shows the group name (column 1) and its id (column 0)
+                    // around the dash.
+                    ident = MyLog.GetString(0).Trim();
                     gr = MyLog.GetString(1).Trim();
                     arrayGrpArt[i++] = stopa.ToString();
                     boxGrupe.Items.Add(gr + " - " + ident);
@@ -271,7 +272,7 @@ namespace serviceVehicle
                         cmd.Parameters.AddWithValue("@opisDokumenta", "Uplata po prijemnom dokumentu broj " + brojUlDokumenta);
                         cmd.Parameters.AddWithValue("@brDokVeze", brojUlDokumenta);
                         cmd.Parameters.AddWithValue("@idDokVeze", selectedRow);
-                        cmd.Parameters.AddWithValue("@potrazuje", iznos);
+                        cmd.Parameters.AddWithValue("@potrazuje", myVar.toDouble(iznos));
                         cmd.Parameters.AddWithValue("@idKalkulacije", selectedRow);
                         cmd.Parameters.AddWithValue("@broj_izvoda", broj_izvoda);
                         cmd.Parameters.AddWithValue("@datum_izvoda", datum_izvoda);

@@ -52,7 +52,7 @@ namespace serviceVehicle
         private void ok_Click(object sender, EventArgs e)
         {
             // Each click opens its own connection, and the using block closes it even when the
-            // empty catch swallows an error.
+            // catch shows an error.
             using (MySqlConnection conn = new MySqlConnection(variable.connStr))
             {
                 try
@@ -84,9 +84,9 @@ namespace serviceVehicle
 
                     while (dr.Read())
                     {
-                        // Each roba group comes back as one row, so each total is set once. If a
-                        // group has no sales, its total stays at 0.
-                        if (dr["roba"].ToString() == "Y") { duguje = (myVar.toDouble(dr["ukupno"].ToString())); } else { rs = (myVar.toDouble(dr["ukupno"].ToString())); }
+                        // Goods come back as one row; every other roba value (and NULL) is a
+                        // group of its own, so the services add up. A total without sales stays 0.
+                        if (dr["roba"].ToString() == "Y") { duguje = (myVar.toDouble(dr["ukupno"].ToString())); } else { rs = rs + (myVar.toDouble(dr["ukupno"].ToString())); }
                     }
 
                     dr.Close();
@@ -119,7 +119,10 @@ namespace serviceVehicle
                     result.Text += "Usluga: " + string.Format(culture, "{0:C}", (rs.ToString("N2"))) + "\r\n";
                     result.Text += "\r\nUkupno: " + string.Format(culture, "{0:C}", ((rs + duguje).ToString("N2"))) + "\r\n";
                 }
-                catch { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
             }
         }
 

@@ -214,14 +214,15 @@ namespace serviceVehicle.Tests
             {
                 var f = Otvori();
                 double id = Kalk(f);
-                T.Sql("update kalkulacije set ukupnoFak = 750 where id = @id", "@id", id);
+                T.Sql("update kalkulacije set ukupnoFak = 750.5 where id = @id", "@id", id);
                 T.Click(f, "button2_Click");
-                Assert.Equal("750.00", Box(f, "iznosPlacanja").Text);
+                Assert.Equal("750.50", Box(f, "iznosPlacanja").Text);
+                Box(f, "iznosPlacanja").Text = "750,50";
                 Box(f, "broj_izvoda").Text = "12";
                 Dialogs.Answer(DialogResult.Yes);
                 T.Click(f, "metroButton7_Click");
 
-                Assert.Equal("750.00|0.00|12|K", T.Str("select concat_ws('|', potrazuje, duguje, broj_izvoda, tip) from uplate where idKalkulacije = @id", "@id", id));
+                Assert.Equal("750.50|0.00|12|K", T.Str("select concat_ws('|', potrazuje, duguje, broj_izvoda, tip) from uplate where idKalkulacije = @id", "@id", id));
                 Assert.Equal(0, T.Num("select razlika from kalkulacijeview where id = @id", "@id", id));
                 f.Dispose();
             });

@@ -92,6 +92,8 @@ namespace serviceVehicle.Tests
             Racun(roba, 120, "17.01.2024");
             Racun((roba.idMag, usluga), 300, "17.01.2024");
             T.Sql("update racuni set transactionType = 1, InvoiceID = '7' where id = @id", "@id", Racun(roba, 120, "17.01.2024"));
+            // A service line with no article (roba NULL) is a second services group.
+            T.Sql("update st_racuni set id_art = null where id_racuna = @id", "@id", Racun((roba.idMag, usluga), 300, "17.01.2024"));
             string text = T.Ui(() =>
             {
                 var f = new specifikacijaPrometa();
@@ -104,8 +106,8 @@ namespace serviceVehicle.Tests
                 return s;
             });
             Assert.Contains("Roba: 120.00", text);
-            Assert.Contains("Usluga: 300.00", text);
-            Assert.Contains("Ukupno: 420.00", text);
+            Assert.Contains("Usluga: 600.00", text);
+            Assert.Contains("Ukupno: 720.00", text);
         }
 
         [Fact]
