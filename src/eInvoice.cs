@@ -7,6 +7,8 @@ using MsgBox;
 using System.Net.Http;
 using Newtonsoft.Json;
 using System.Threading.Tasks;
+using System.Security;
+using Cyrillic.Convert;
 
 namespace serviceVehicle
 {
@@ -20,9 +22,8 @@ namespace serviceVehicle
         String InvoiceId = "";
         /// <summary>
         /// Returns null when the receipt type cannot be e-invoiced or the buyer's MB is under 8
-        /// characters. Otherwise it returns InvoiceId as it stands when the send is started. The
-        /// send runs without being awaited, so this value is not the number the API returns for
-        /// this call.
+        /// characters. Otherwise it returns the number the API returned for this send, or an
+        /// empty string when nothing was sent or the send failed.
         /// </summary>
         public String myEIinvoice(long idInvoice)
         {
@@ -36,6 +37,7 @@ namespace serviceVehicle
             eInvoice += "xmlns = 'urn:oasis:names:specification:ubl:schema:xsd:Invoice-2'>";
             eInvoice += "<cbc:CustomizationID> urn:cen.eu:en16931: 2017#compliant#urn:mfin.gov.rs:srbdt:2021</cbc:CustomizationID>";
             myVar.getEInvoiceApy();
+            InvoiceId = "";
             using (MySqlConnection conn = new MySqlConnection(variable.connStr))
             {
                 conn.Open();
@@ -150,23 +152,23 @@ namespace serviceVehicle
                 string tr1 = rs["tr1"].ToString();
 
                 eInvoice += String.Format("<cac:AccountingSupplierParty><cac:Party><cbc:EndpointID schemeID = '9948'>{0}</cbc:EndpointID>", rs["pib"].ToString());
-                eInvoice += String.Format("<cac:PartyName><cbc:Name>{0}</cbc:Name></cac:PartyName><cac:PostalAddress>", rs["naziv"].ToString());
-                eInvoice += String.Format("<cbc:CityName>{0}</cbc:CityName><cac:Country><cbc:IdentificationCode>RS</cbc:IdentificationCode>", rs["mesto_sediste"].ToString());
+                eInvoice += String.Format("<cac:PartyName><cbc:Name>{0}</cbc:Name></cac:PartyName><cac:PostalAddress>", SecurityElement.Escape(rs["naziv"].ToString()));
+                eInvoice += String.Format("<cbc:CityName>{0}</cbc:CityName><cac:Country><cbc:IdentificationCode>RS</cbc:IdentificationCode>", SecurityElement.Escape(rs["mesto_sediste"].ToString()));
                 eInvoice += String.Format("</cac:Country></cac:PostalAddress><cac:PartyTaxScheme><cbc:CompanyID>RS{0}</cbc:CompanyID>", rs["pib"].ToString());
-                eInvoice += String.Format("<cac:TaxScheme><cbc:ID>VAT</cbc:ID></cac:TaxScheme></cac:PartyTaxScheme><cac:PartyLegalEntity><cbc:RegistrationName>{0}</cbc:RegistrationName>", rs["naziv"].ToString());
+                eInvoice += String.Format("<cac:TaxScheme><cbc:ID>VAT</cbc:ID></cac:TaxScheme></cac:PartyTaxScheme><cac:PartyLegalEntity><cbc:RegistrationName>{0}</cbc:RegistrationName>", SecurityElement.Escape(rs["naziv"].ToString()));
                 eInvoice += String.Format("<cbc:CompanyID>{0}</cbc:CompanyID>", rs["mb"].ToString());
                 eInvoice += String.Format("</cac:PartyLegalEntity><cac:Contact><cbc:ElectronicMail>test@test.example</cbc:ElectronicMail></cac:Contact></cac:Party></cac:AccountingSupplierParty>");
 
                 eInvoice += String.Format("<cac:AccountingCustomerParty><cac:Party><cbc:EndpointID schemeID = '9948'>{0}</cbc:EndpointID>", firmaPIB);
                 if (firmaJBKJS.Length > 0)
                     eInvoice += String.Format("<cac:PartyIdentification><cbc:ID>JBKJS:{0}</cbc:ID></cac:PartyIdentification>", firmaJBKJS);
-                eInvoice += String.Format("<cac:PartyName><cbc:Name>{0}</cbc:Name></cac:PartyName>", firmaNaziv);
-                eInvoice += String.Format("<cac:PostalAddress><cbc:StreetName>{0}</cbc:StreetName>", firmaAdresa);
-                eInvoice += String.Format("<cbc:CityName>{0}</cbc:CityName>", firmaMesto);
+                eInvoice += String.Format("<cac:PartyName><cbc:Name>{0}</cbc:Name></cac:PartyName>", SecurityElement.Escape(firmaNaziv));
+                eInvoice += String.Format("<cac:PostalAddress><cbc:StreetName>{0}</cbc:StreetName>", SecurityElement.Escape(firmaAdresa));
+                eInvoice += String.Format("<cbc:CityName>{0}</cbc:CityName>", SecurityElement.Escape(firmaMesto));
                 eInvoice += "<cac:Country><cbc:IdentificationCode>RS</cbc:IdentificationCode></cac:Country></cac:PostalAddress><cac:PartyTaxScheme>";
                 eInvoice += String.Format("<cbc:CompanyID>RS{0}</cbc:CompanyID>", firmaPIB);
                 eInvoice += "<cac:TaxScheme><cbc:ID>VAT</cbc:ID></cac:TaxScheme></cac:PartyTaxScheme><cac:PartyLegalEntity>";
-                eInvoice += String.Format("<cbc:RegistrationName>{0}</cbc:RegistrationName>", firmaNaziv);
+                eInvoice += String.Format("<cbc:RegistrationName>{0}</cbc:RegistrationName>", SecurityElement.Escape(firmaNaziv));
                 eInvoice += String.Format("<cbc:CompanyID>{0}</cbc:CompanyID>", firmaMB);
                 eInvoice += String.Format("</cac:PartyLegalEntity><cac:Contact><cbc:ElectronicMail>{0}</cbc:ElectronicMail></cac:Contact></cac:Party></cac:AccountingCustomerParty>", _email(id_firma_poslovna_paricnost));
                 // ActualDeliveryDate is written only for type 0, and it uses the receipt date
@@ -248,14 +250,14 @@ namespace serviceVehicle
                     double LineExtensionAmount2 = Math.Round(myVar.toDouble(kolicina) * CenaSaPorezomBezFiskalizacije, 2, MidpointRounding.ToEven);
 
                     string ClassifiedTaxCategoryID = "S"; // S -standardna  SS - OSLOBOĐENA
-                    // Rate label "A" is written with category SS. Every other label is written
-                    // with S.
-                    if (rs["oznaka_stope"].ToString() == "A") ClassifiedTaxCategoryID = "SS";
+                    // Rate label "A" (Latin or Cyrillic) is written with category SS. Every other
+                    // label is written with S.
+                    if (rs["oznaka_stope"].ToString().ToSerbianCyrilic() == "A".ToSerbianCyrilic()) ClassifiedTaxCategoryID = "SS";
 
                     InvoiceLine += string.Format("<cac:InvoiceLine><cbc:ID>{0}</cbc:ID>", redniBroj++);
                     InvoiceLine += string.Format("<cbc:InvoicedQuantity unitCode='{0}'>{1}</cbc:InvoicedQuantity>", JedinicaMere, kolicina);
                     InvoiceLine += string.Format("<cbc:LineExtensionAmount currencyID='RSD'>{0}</cbc:LineExtensionAmount>", LineExtensionAmount2);
-                    InvoiceLine += string.Format("<cac:Item><cbc:Name>{0}</cbc:Name><cac:SellersItemIdentification><cbc:ID>{1}</cbc:ID></cac:SellersItemIdentification>", proizvodNaziv, proizvodSifra);
+                    InvoiceLine += string.Format("<cac:Item><cbc:Name>{0}</cbc:Name><cac:SellersItemIdentification><cbc:ID>{1}</cbc:ID></cac:SellersItemIdentification>", SecurityElement.Escape(proizvodNaziv), SecurityElement.Escape(proizvodSifra));
                     InvoiceLine += string.Format("<cac:ClassifiedTaxCategory><cbc:ID>{1}</cbc:ID><cbc:Percent>{0}</cbc:Percent><cac:TaxScheme><cbc:ID>VAT</cbc:ID></cac:TaxScheme></cac:ClassifiedTaxCategory></cac:Item>", porezinaStopaRacuna, ClassifiedTaxCategoryID);
                     InvoiceLine += string.Format("<cac:Price><cbc:PriceAmount currencyID='RSD'>{0}</cbc:PriceAmount></cac:Price></cac:InvoiceLine>", CenaIzracunataSaFiskom);
                 }
@@ -286,19 +288,19 @@ namespace serviceVehicle
                         if (variable.ApyKey != "" && variable.ApyPath != "")
                         {
                             string salesInvoiceId = "";
-                            // Runs on a thread-pool thread and is not awaited. The message boxes
-                            // inside the send open off the UI thread. makeKEP runs only when a
-                            // non-empty invoice ID comes back.
-                            Task.Run(async () =>
+                            // The send starts on this thread and is waited for here, with the
+                            // thread's messages pumped so that its continuations and message boxes
+                            // run on the UI thread. makeKEP runs only when a non-empty invoice ID
+                            // comes back.
+                            // Sada pokrenite asinkroni metod
+                            Task<string> slanje = SendInvoiceToApi(eInvoice, PaymentID, idInvoice);
+                            while (!slanje.Wait(10)) Application.DoEvents();
+                            salesInvoiceId = slanje.Result;
+                            // Zatim pozovite makeKEP kada je metod završen
+                            if (salesInvoiceId.Length > 0)
                             {
-                                // Sada pokrenite asinkroni metod
-                                salesInvoiceId = await SendInvoiceToApi(eInvoice, PaymentID, idInvoice);
-                                // Zatim pozovite makeKEP kada je metod završen
-                                if (salesInvoiceId.Length > 0)
-                                {
-                                    myVar.makeKEP(idInvoice.ToString(), 3);
-                                }
-                            });
+                                myVar.makeKEP(idInvoice.ToString(), 3);
+                            }
                         }
                         else
                         {
@@ -544,7 +546,8 @@ namespace serviceVehicle
 
         /// <summary>
         /// Writes one TaxSubtotal per taxItems row. Each one runs its own query for the taxable
-        /// base of that label. The category is always S.
+        /// base of that label. The category is the one the lines of that label carry: SS for "A"
+        /// (in either script, as the fiscal processor answers the label in Cyrillic), S otherwise.
         /// </summary>
         private string TaxSubTotal(long idInvoice)
         {
@@ -566,7 +569,7 @@ namespace serviceVehicle
                     // an absolute value rounded to 2 decimals. For example, 1200 - 200 gives 1000.
                     double amountDouble = Math.Abs(Math.Round(myVar.toDouble(TaxableAmount(idInvoice, label)) - myVar.toDouble(Amount), 2));
                     ret += string.Format("<cbc:TaxableAmount currencyID='RSD'>{0}</cbc:TaxableAmount>", amountDouble.ToString());
-                    ret += string.Format("<cbc:TaxAmount currencyID='RSD'>{0}</cbc:TaxAmount><cac:TaxCategory><cbc:ID>S</cbc:ID>", Amount);
+                    ret += string.Format("<cbc:TaxAmount currencyID='RSD'>{0}</cbc:TaxAmount><cac:TaxCategory><cbc:ID>{1}</cbc:ID>", Amount, label.ToSerbianCyrilic() == "A".ToSerbianCyrilic() ? "SS" : "S");
                     ret += string.Format("<cbc:Percent>{0}</cbc:Percent>", rate);
                     ret += "<cac:TaxScheme><cbc:ID>VAT</cbc:ID></cac:TaxScheme></cac:TaxCategory></cac:TaxSubtotal>";
                 }

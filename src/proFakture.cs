@@ -340,9 +340,9 @@ namespace serviceVehicle
             {
                 using (MySql.Data.MySqlClient.MySqlConnection myConnection = new MySql.Data.MySqlClient.MySqlConnection(variable.connStr))
                 {
-                    // Matches the term in any of the listed columns. Rows of warehouse __idMag are
-                    // also included whatever the term.
-                    string myQuery = string.Format("SELECT * FROM artikliView  where (naziv like CONCAT('%', @art, '%') or dopunskinaziv like CONCAT('%', @art, '%') or barCode like CONCAT('%', @art, '%') or id like CONCAT('%', @art, '%') or kataloskiBroj like CONCAT('%', @art, '%') or prodajnaCenaPDV like CONCAT('%', @art, '%')) or (idMag = {0} or idMag = NULL)", __idMag);
+                    // Matches the term in any of the listed columns, among the rows of warehouse
+                    // __idMag and those with no warehouse (services).
+                    string myQuery = string.Format("SELECT * FROM artikliView  where (naziv like CONCAT('%', @art, '%') or dopunskinaziv like CONCAT('%', @art, '%') or barCode like CONCAT('%', @art, '%') or id like CONCAT('%', @art, '%') or kataloskiBroj like CONCAT('%', @art, '%') or prodajnaCenaPDV like CONCAT('%', @art, '%')) and (idMag = {0} or idMag IS NULL)", __idMag);
                     MySql.Data.MySqlClient.MySqlCommand myCommand = new MySql.Data.MySqlClient.MySqlCommand(myQuery, myConnection);
                     myCommand.CommandType = CommandType.Text;
                     myCommand.Parameters.AddWithValue("@art", artName);

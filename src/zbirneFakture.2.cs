@@ -81,9 +81,9 @@ namespace serviceVehicle
             // single line.
             vs = Regex.Split(journal, "\r\n");
 
-            System.Drawing.Font noteType = new System.Drawing.Font("Couriel New", 8);
-            System.Drawing.Font header = new System.Drawing.Font("Couriel New", 10);
-            System.Drawing.SolidBrush drawBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
+            using System.Drawing.Font noteType = new System.Drawing.Font("Couriel New", 8);
+            using System.Drawing.Font header = new System.Drawing.Font("Couriel New", 10);
+            using System.Drawing.SolidBrush drawBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
 
             float pageWidth = 0;
 
@@ -118,9 +118,9 @@ namespace serviceVehicle
             vs[0] = vs[0].Replace("=", "");
             vs[0] = myVar.centeredString(vs[0], variable.paperSize / 2 - 6, '=');
 
-            StringFormat printCentered = new StringFormat() { LineAlignment = StringAlignment.Center, Alignment = StringAlignment.Center };
-            StringFormat printLeft = new StringFormat() { Alignment = StringAlignment.Near };
-            StringFormat printRight = new StringFormat() { Alignment = StringAlignment.Far };
+            using StringFormat printCentered = new StringFormat() { LineAlignment = StringAlignment.Center, Alignment = StringAlignment.Center };
+            using StringFormat printLeft = new StringFormat() { Alignment = StringAlignment.Near };
+            using StringFormat printRight = new StringFormat() { Alignment = StringAlignment.Far };
 
             RectangleF rect = new RectangleF(x, y, pageWidth, stringHeight);
             ev.Graphics.DrawString(vs[0], noteType, drawBrush, rect, printCentered);
@@ -594,16 +594,16 @@ namespace serviceVehicle
             // This is the last journal line before the QR code.
             ev.Graphics.DrawString(vs[headerSeeker], noteType, drawBrush, rect, printLeft);
 
-            QRCodeGenerator qrGenerator = new QRCodeGenerator();
+            using QRCodeGenerator qrGenerator = new QRCodeGenerator();
             // Error correction level Q lets the code still scan with roughly a quarter of it
             // damaged.
-            QRCodeData qrCodeData = qrGenerator.CreateQrCode(verificationUrl, QRCodeGenerator.ECCLevel.Q);
-            QRCode qrCode = new QRCode(qrCodeData);
+            using QRCodeData qrCodeData = qrGenerator.CreateQrCode(verificationUrl, QRCodeGenerator.ECCLevel.Q);
+            using QRCode qrCode = new QRCode(qrCodeData);
 
             // GetGraphic(20) renders 20 pixels per module. The image is then scaled to 200 by 200
             // when drawn.
-            System.Drawing.Bitmap qrCodeImage = qrCode.GetGraphic(20);
-            System.Drawing.Image qrimg = (Bitmap)qrCodeImage.Clone();
+            using System.Drawing.Bitmap qrCodeImage = qrCode.GetGraphic(20);
+            using System.Drawing.Image qrimg = (Bitmap)qrCodeImage.Clone();
             if (variable.paperSize == 80)
             {
                 // The QR position comes from the line index, not from y. For example, with

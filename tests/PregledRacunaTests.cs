@@ -140,10 +140,12 @@ namespace serviceVehicle.Tests
         [Fact]
         public void E_invoice_for_a_public_sector_buyer_is_sent_and_its_id_stored()
         {
-            string mail = T.U("kupac") + "@example.rs";
+            string mail = T.U("kupac") + "@example.rs", naziv = T.U("Škola & vrtić ");
             string idPP = T.Str("insert into pp (nazivfirme, pib, maticniBroj, jbkjs, email_adresa) values (@n, '100200300', '87654321', '12345', @e); select max(id) from pp",
-                "@n", T.U("Škola "), "@e", mail);
+                "@n", naziv, "@e", mail);
             var r = Racun(idPP);
+            // The filter under a rate labelled with a Latin "A", which the fiscal processor answers in Cyrillic.
+            T.Sql("update st_racuni set oznaka_stope = 'A' where id_racuna = @id and id_art = @b; update taxItems set label = 'А' where id_racuna = @id and label = 'Е'", "@id", r.id, "@b", r.b);
             string invoiceId = null;
             T.Ui(() =>
             {
@@ -151,12 +153,9 @@ namespace serviceVehicle.Tests
                 Dialogs.Input("15.03.2025");
                 Dialogs.Input("U-7");
                 T.Click(f, "makeEInvoice_Click");
-                for (int i = 0; i < 200 && invoiceId == null; i++)
-                {
-                    Application.DoEvents();
-                    Thread.Sleep(100);
-                    invoiceId = T.Str("select InvoiceID from racuni where id = @id", "@id", r.id);
-                }
+                // The send is over when the click is: its id is stored and announced.
+                invoiceId = T.Str("select InvoiceID from racuni where id = @id", "@id", r.id);
+                Assert.Contains("Jedinstveni broj računa je " + invoiceId + ".", Dialogs.Last);
                 f.Close();
             });
             Assert.NotNull(invoiceId);
@@ -164,6 +163,10 @@ namespace serviceVehicle.Tests
             Assert.Contains("JBKJS:12345", xml);
             Assert.Contains(mail, xml);
             Assert.Contains("2025-03-15", xml);
+            Assert.Contains("<cbc:Name>" + naziv.Replace("&", "&amp;") + "</cbc:Name>", xml);
+            // The breakdown of each rate carries the category its lines carry.
+            Assert.Contains("<cac:TaxCategory><cbc:ID>S</cbc:ID><cbc:Percent>20", xml);
+            Assert.Contains("<cac:TaxCategory><cbc:ID>SS</cbc:ID><cbc:Percent>10", xml);
             // The seller is the one the slips and reports name ([show] of configuration.ini).
             Assert.Contains("<cbc:CompanyID>RS" + variable.pib + "</cbc:CompanyID>", xml);
             Assert.Contains("<cbc:RegistrationName>" + variable.firma + "</cbc:RegistrationName>", xml);

@@ -83,13 +83,19 @@ namespace serviceVehicle.Tests
         [Fact]
         public void Line_is_added_changed_and_deleted_and_the_totals_follow()
         {
-            var a = FiskalTests.ArtikalNaStanju(T.U("Ulje "), 1, 1200, 10);
+            string naziv = T.U("Ulje ");
+            var a = FiskalTests.ArtikalNaStanju(naziv, 1, 1200, 10);
+            FiskalTests.ArtikalNaStanju(T.U("Filter "), 1, 500, 5, a.idMag);
             string sifra = T.Str("select id from artikli where _unID = @a", "@a", a.idArt);
             int id = Profaktura(a.idMag);
             T.Ui(() =>
             {
                 using var f = Otvori(id);
                 T.Click(f, "novaStavka_Click");
+                // A search by name lists only that article, not the rest of the warehouse.
+                T.Ctl<TextBox>(f, "nazivArt").Text = naziv;
+                T.Call(f, "nazivArt_Leave", f, EventArgs.Empty);
+                Assert.Equal(sifra, string.Join(" ", T.Ctl<DataGridView>(f, "artikli").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value)));
                 T.Ctl<TextBox>(f, "boxBarCode").Text = sifra;
                 T.Call(f, "boxBarCode_Leave", f, EventArgs.Empty);
                 Assert.Equal("1200.00", T.Ctl<TextBox>(f, "getCena").Text);
