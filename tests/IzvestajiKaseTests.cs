@@ -39,6 +39,8 @@ namespace serviceVehicle.Tests
         public void Presek_stanja_prints_the_days_sums_per_payment_and_rate()
         {
             DanasnjiRacuni();
+            // The sale was also sent as an e-invoice (its id stored on the receipt): its turnover and VAT end the report.
+            T.Sql("update racuni set InvoiceID = '7' where date(datum) = curdate() and transactionType = 0");
             string s = T.Printed(() => new variable().presek_stanja());
             Assert.Contains("PRESEK STANJA", s);
             Assert.Equal("1,000.00", Iznos(s, "Gotovinsko"));
@@ -53,13 +55,15 @@ namespace serviceVehicle.Tests
             Assert.Equal("200.00", Iznos(s, "- 20%", 3));
             Assert.Equal("0.00", Iznos(s, "- 10%", 3));
             // The roll holds the whole report, down to its last part.
-            Assert.Equal("0.00", Iznos(s, "Ukupan promet efakture:"));
+            Assert.Equal("1,530.00", Iznos(s, "Ukupan promet efakture:"));
+            Assert.Equal("30.00", Iznos(s, "- 10.00%:"));
         }
 
         [Fact]
         public void Dnevni_izvestaj_prints_the_days_sums_per_payment_and_rate()
         {
             DanasnjiRacuni();
+            T.Sql("update racuni set InvoiceID = '7' where date(datum) = curdate() and transactionType = 0");
             string s = T.Printed(() => new variable().dnevni_promet());
             string danas = System.DateTime.Now.ToString("dd.MM.yyyy");
             Assert.Contains("za period od " + danas + " do " + danas, s);
@@ -70,7 +74,8 @@ namespace serviceVehicle.Tests
             Assert.Equal("30.00", Iznos(s, "Ukupno refundacija za stope:"));
             Assert.Equal("200.00", Iznos(s, "- 20%", 3));
             Assert.Equal("0.00", Iznos(s, "- 10%", 3));
-            Assert.Equal("0.00", Iznos(s, "Ukupan promet efakture:"));
+            Assert.Equal("1,530.00", Iznos(s, "Ukupan promet efakture:"));
+            Assert.Equal("30.00", Iznos(s, "- 10.00%:"));
         }
     }
 }
