@@ -661,9 +661,10 @@ namespace serviceVehicle
         topMargin = topMargin + 15;
         printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
         ev.Graphics.DrawString("PROMET IZDATIH ELEKTRONSKIH FAKTURA", printFont, Brush, printArea, StrFormat);
-        // This uses the same date and type filter as the sales queries, restricted to rows that
-        // carry an InvoiceID.
-        string query = "select sum(ukupno) as ukupno, roba  from st_racuni_view where (invoiceType = 0 or invoiceType = 4) and transactionType = 0 and _datum >= @odDatuma and _datum <= @doDatuma and InvoiceID is not null GROUP BY roba";
+        // This uses the same date and invoice type filter as the sales and refund queries, and
+        // counts the rows that carry an InvoiceID: the receipt an e-invoice was sent from, a sale
+        // or the refund made for it.
+        string query = "select sum(ukupno) as ukupno, roba  from st_racuni_view where (invoiceType = 0 or invoiceType = 4) and _datum >= @odDatuma and _datum <= @doDatuma and InvoiceID is not null GROUP BY roba";
         MySqlCommand cmd = new MySqlCommand(query, con);
         cmd.Parameters.AddWithValue("@odDatuma", _odDatuma);
         cmd.Parameters.AddWithValue("@doDatuma", _doDatuma);
@@ -713,7 +714,7 @@ namespace serviceVehicle
         ev.Graphics.DrawString("SPECIFIKACIJA PDV-a ELEKTRONSKIH FAKTURA", printFont, Brush, printArea, StrFormat);
         // Grouping by rate merges labels that share a rate into one line, and that line shows the
         // label of one of those rows.
-        query = "select sum(amount) as ukupno, label, rate   from tax_view where (invoiceType = 0 or invoiceType = 4) and transactionType = 0 and _datum >= @odDatuma and _datum <= @doDatuma and InvoiceID is not null GROUP BY rate";
+        query = "select sum(amount) as ukupno, label, rate   from tax_view where (invoiceType = 0 or invoiceType = 4) and _datum >= @odDatuma and _datum <= @doDatuma and InvoiceID is not null GROUP BY rate";
         cmd = new MySqlCommand(query, con);
         cmd.Parameters.AddWithValue("@odDatuma", _odDatuma);
         cmd.Parameters.AddWithValue("@doDatuma", _doDatuma);

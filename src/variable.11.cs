@@ -373,12 +373,9 @@ namespace serviceVehicle
                 table1.Format.Font.Name = "Blogger Sans";
                 table1.Format.Font.Size = "8";
                 table1.Borders.Width = 0;
-                // These three settings go to table3 again, not to table1. table1 keeps its default
-                // left and right borders and indent, apart from the overall and bottom widths set
-                // just around them.
-                table3.Borders.Left.Width = 0;
-                table3.Borders.Right.Width = 0;
-                table3.Rows.LeftIndent = 0;
+                table1.Borders.Left.Width = 0;
+                table1.Borders.Right.Width = 0;
+                table1.Rows.LeftIndent = 0;
                 // Before you can add a row, you must define the columns
                 table1.Borders.Bottom.Width = 0;
 

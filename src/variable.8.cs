@@ -173,8 +173,9 @@ namespace serviceVehicle
                         {
                             // Writes the subtotal of the previous warehouse before the header of
                             // the next one. Resetting vrednost here keeps each subtotal limited to
-                            // its own group.
-                            if(vrednost != 0)
+                            // its own group. Every group but the first has a previous one to close,
+                            // whatever its value.
+                            if(idMag != "")
                             {
                                 row = table.AddRow();
                                 // The table has 11 columns. MergeRight = 9 joins cells 0 to 9 for

@@ -540,9 +540,10 @@ namespace serviceVehicle
                 rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
                 ev.Graphics.DrawString("PROMET IZDATIH ELEKTRONSKIH FAKTURA", printFont22, drawBrush, rectText, format);
                 // Only rows with a non-null InvoiceID are counted, which restricts this to
-                // e-invoices. Grouping by roba gives at most one row per value. "Y" counts as
-                // goods and any other value as services.
-                string querySTP = "select sum(ukupno) as ukupno, roba  from st_racuni_view where (invoiceType = 0 or invoiceType = 4) and transactionType = 0 and _datum = @datum and InvoiceID is not null GROUP BY roba";
+                // e-invoices: the receipt each was sent from, a sale or the refund made for it.
+                // Grouping by roba gives at most one row per value. "Y" counts as goods and any
+                // other value as services.
+                string querySTP = "select sum(ukupno) as ukupno, roba  from st_racuni_view where (invoiceType = 0 or invoiceType = 4) and _datum = @datum and InvoiceID is not null GROUP BY roba";
 
                 MySqlCommand cmdSTP = new MySqlCommand(querySTP, connSTR);
                 cmdSTP.Parameters.AddWithValue("@datum", danasnji_datum);
@@ -598,7 +599,7 @@ namespace serviceVehicle
 
                 // Grouped by rate, this gives one line per VAT rate present in the day's e-invoice
                 // rows. Rates with no rows print nothing here, unlike the rate-table lists above.
-                querySTP = "select sum(amount) as ukupno, label, rate   from tax_view where (invoiceType = 0 or invoiceType = 4) and transactionType = 0 and _datum = @datum and InvoiceID is not null GROUP BY rate";
+                querySTP = "select sum(amount) as ukupno, label, rate   from tax_view where (invoiceType = 0 or invoiceType = 4) and _datum = @datum and InvoiceID is not null GROUP BY rate";
 
                 cmdSTP = new MySqlCommand(querySTP, connSTR);
                 cmdSTP.Parameters.AddWithValue("@datum", danasnji_datum);
