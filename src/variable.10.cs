@@ -27,7 +27,7 @@ namespace serviceVehicle
     private void printPeriodicniIzvestaj(object sender, System.Drawing.Printing.PrintPageEventArgs ev)
     {
        
-      Font printFont = new Font("Couriel New", 8);
+      Font printFont = new Font("Courier New", 8);
       SolidBrush Brush = new SolidBrush(Color.Black);
 
       float linesPerPage = 0;

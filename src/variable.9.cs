@@ -32,7 +32,7 @@ namespace serviceVehicle
         private void
         printPresekStanja(object sender, PrintPageEventArgs ev)
         {
-            System.Drawing.Font printFont22 = new System.Drawing.Font("Couriel New", 8);
+            System.Drawing.Font printFont22 = new System.Drawing.Font("Courier New", 8);
             SolidBrush drawBrush = new SolidBrush(Color.Black);
 
 

@@ -81,8 +81,8 @@ namespace serviceVehicle
             // single line.
             vs = Regex.Split(journal, "\r\n");
 
-            using System.Drawing.Font noteType = new System.Drawing.Font("Couriel New", 8);
-            using System.Drawing.Font header = new System.Drawing.Font("Couriel New", 10);
+            using System.Drawing.Font noteType = new System.Drawing.Font("Courier New", 8);
+            using System.Drawing.Font header = new System.Drawing.Font("Courier New", 10);
             using System.Drawing.SolidBrush drawBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
 
             float pageWidth = 0;
