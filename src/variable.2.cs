@@ -78,10 +78,10 @@ namespace serviceVehicle
                         //kreiranje i komitovanje nove nivelacije
                         String brakt = nextNumberNiv();
 
-                        // The batch inserts the header and then reads back the row with the
-                        // highest id. Column 0 of that row is taken as the new adjustment id, so
-                        // the read must come right after the insert in the same batch.
-                        query = "Insert into nivelacije ( brNivelacije, datumNivelacije, napomena,  godina, _brKalk) Values (@brNivelacije,  STR_TO_DATE(@datum, GET_FORMAT(DATE,'EUR')), @napomena, @godina, @brKalk); select * from nivelacije order by id DESC limit 1 ;";
+                        // The batch inserts the header and then reads back the row it inserted
+                        // (last_insert_id of this connection). Column 0 of that row is taken as
+                        // the new adjustment id.
+                        query = "Insert into nivelacije ( brNivelacije, datumNivelacije, napomena,  godina, _brKalk) Values (@brNivelacije,  STR_TO_DATE(@datum, GET_FORMAT(DATE,'EUR')), @napomena, @godina, @brKalk); select * from nivelacije where id = last_insert_id() ;";
                         cmd = new MySqlCommand(query, conn);
                         cmd.Parameters.AddWithValue("@brNivelacije", brakt);
                         // The date is sent as text in dd.MM.yyyy form to match the 'EUR' date
@@ -323,9 +323,9 @@ namespace serviceVehicle
 
         public bool stranaFirma(string id, int isRN = 0)
         {
-            // Starts as true and becomes false only when the partner's country code is exactly
-            // "RS". So despite the method's wording, true means the partner is foreign, and a
-            // missing partner row makes reading the country column throw.
+            // Starts as true and becomes false when the partner's country code is exactly "RS" or
+            // there is no partner row. So despite the method's wording, true means the partner is
+            // foreign.
             bool srb = true;
 
             using (MySqlConnection conn = new MySqlConnection(connStr))
@@ -390,9 +390,7 @@ namespace serviceVehicle
                 cmd.Parameters.AddWithValue("@id", idp);
                 dr = cmd.ExecuteReader();
 
-                dr.Read();
-
-                if (dr["oznaka_drzave"].ToString() == "RS")
+                if (!dr.Read() || dr["oznaka_drzave"].ToString() == "RS")
                     srb = false;
 
                 dr.Close();
@@ -589,7 +587,7 @@ namespace serviceVehicle
                             //kreiranje i komitovanje nove nivelacije
                             String brakt = nextNumberNiv();
 
-                            query = "Insert into nivelacije ( brNivelacije, datumNivelacije, napomena,  godina, _datumRacuna) Values (@brNivelacije,  STR_TO_DATE(@datum, GET_FORMAT(DATE,'EUR')), @napomena, @godina, STR_TO_DATE(@datumRacuna, GET_FORMAT(DATE,'EUR'))); select * from nivelacije order by id DESC limit 1 ;";
+                            query = "Insert into nivelacije ( brNivelacije, datumNivelacije, napomena,  godina, _datumRacuna) Values (@brNivelacije,  STR_TO_DATE(@datum, GET_FORMAT(DATE,'EUR')), @napomena, @godina, STR_TO_DATE(@datumRacuna, GET_FORMAT(DATE,'EUR'))); select * from nivelacije where id = last_insert_id() ;";
                             String uspesno = String.Format("Kreirana je automatska nivelacija broj {0} na osnovu raspoloživih količina i dodata stavka", brakt);
 
                             cmd = new MySqlCommand(query, conn);
@@ -874,11 +872,9 @@ namespace serviceVehicle
                 return s;
             }
 
-            int leftPadding = (width - s.Length) / 2;
-            int rightPadding = width - s.Length - leftPadding;
+            int rightPadding = width - s.Length;
 
-            // Left-aligns the text. Only rightPadding is used, and it equals the full remaining
-            // width whenever leftPadding is 0; for odd widths it can be less.
+            // Left-aligns the text by padding with spaces on the right.
             return s + new string(' ', rightPadding);
         }
 
@@ -989,9 +985,9 @@ namespace serviceVehicle
 
         public double vrednost_poreza(double ukupno, double porez_proc)
         {
-            // The tax share is rounded to 4 decimals before use. Example: 20% gives 0.1667, so
-            // 120.00 gives 20.00, while 1200.00 gives 200.04 rather than 200.00.
-            double porez = Math.Round(100 * porez_proc / (100 + porez_proc) / 100, 4);
+            // The tax share is used unrounded and only the VAT amount is rounded to cents.
+            // Example: 20% gives 1/6, so 1200.00 gives 200.00.
+            double porez = 100 * porez_proc / (100 + porez_proc) / 100;
             double vrednost = Math.Round(ukupno * porez, 2);
             return vrednost;
         }

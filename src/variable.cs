@@ -47,7 +47,7 @@ namespace serviceVehicle
                 _fonts = toInt(data["show"]["fonts"]);
                 // Long timeouts and Allow Batch are set here, and the multi-statement stock
                 // rebuild depends on Allow Batch.
-                connStr = string.Format("server={0};uid={1};pwd={2};database={3}; connect timeout = 14400;Allow Batch = true;Pooling= true;default command timeout=14400;SslMode=none;convert zero datetime=True;charset=utf8",
+                connStr = string.Format("server={0};uid={1};pwd={2};database={3}; connect timeout = 14400;Allow Batch = true;Pooling= true;default command timeout=14400;SslMode=Preferred;convert zero datetime=True;charset=utf8",
              data["db"]["DataBaseAddress"], data["db"]["dbUser"], data["db"]["pass"], data["db"]["DataBase"]);
                 tmpFolder = Environment.GetEnvironmentVariable("TEMP") + "\\";
 
@@ -211,13 +211,14 @@ namespace serviceVehicle
         public String toStr(double num)
         {
             String _formatedStr = "0";
-            // The fraction is measured against the rounded value and Substring(2) strips its
-            // leading two characters before it is glued after a comma.
-            double _decPart = num - Math.Round(num, 0);
-            _formatedStr = (num - _decPart).ToString();
+            // The amount is rounded to cents; the fraction is measured against the whole part and
+            // its two digits (Substring(2) strips the leading "0.") are glued after a comma.
+            num = Math.Round(num, 2);
+            double _decPart = num - Math.Truncate(num);
+            _formatedStr = (num < 0 ? "-" : "") + Math.Abs(num - _decPart).ToString();
             if (_decPart != 0)
             {
-                _formatedStr = _formatedStr + "," + _decPart.ToString().Substring(2);
+                _formatedStr = _formatedStr + "," + Math.Abs(_decPart).ToString("0.00").Substring(2);
             }
             else { _formatedStr += ",00"; }
             return _formatedStr;
@@ -746,7 +747,7 @@ namespace serviceVehicle
             using (MySqlConnection conn = new MySqlConnection(connStr))
             {
                 conn.Open();
-                naziv = naziv.Trim().Substring(0, naziv.Length - 4);
+                naziv = naziv.Trim().Substring(0, naziv.Trim().Length - 4);
                 _q = "SELECT * FROM artikli where naziv like CONCAT(@naziv, '%') ";
                 MySqlCommand cmd = new MySqlCommand(_q, conn);
                 cmd.Parameters.AddWithValue("@naziv", naziv);

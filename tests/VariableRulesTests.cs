@@ -2,7 +2,7 @@ using Xunit;
 
 namespace serviceVehicle.Tests
 {
-    /// <summary>Rules of variable that need no database.</summary>
+    /// <summary>Rules of variable; seekJM and stranaFirma read the database.</summary>
     public class VariableRulesTests
     {
         readonly variable v = new variable();
@@ -43,6 +43,26 @@ namespace serviceVehicle.Tests
             Assert.True(v.IsValidString("Ab--c"));
             Assert.False(v.IsValidString("a"));
             Assert.False(v.IsValidString("ab--cd--"));
+        }
+
+        [Fact]
+        public void toStr_rightString_and_vrednost_poreza_give_whole_amounts()
+        {
+            Assert.Equal("2,50", v.toStr(2.5));
+            Assert.Equal("1,10", v.toStr(1.1));
+            Assert.Equal("-3,75", v.toStr(-3.75));
+            Assert.Equal("ab   ", v.rightString("ab", 5));
+            Assert.Equal(200, v.vrednost_poreza(1200, 20));
+        }
+
+        [Fact]
+        public void seekJM_of_a_padded_name_and_stranaFirma_without_partner()
+        {
+            string naziv = T.U("Ulje ");
+            T.Sql("insert into artikli (id, naziv, jm) values (@id, @n, 'l')", "@id", T.U("A"), "@n", naziv);
+            Assert.Equal("L", v.seekJM(naziv + " (Ђ)      "));
+            int idRN = T.Id("insert into rn (brojRN) values (@b); select last_insert_id()", "@b", T.U("RN."));
+            Assert.False(v.stranaFirma(idRN.ToString(), 1));
         }
 
         [Fact]
