@@ -121,9 +121,7 @@ namespace serviceVehicle
                 string __komentar = "";
                 string __nap = msSQLdr["napomena"].ToString();
                 DateTime __datumDok;
-                // A date that does not parse is skipped silently and __datum keeps its last value,
-                // so one bad date repeats the date printed on the line before it; if the first
-                // date fails, the line is left empty.
+                // A date that is missing or does not parse leaves its line empty.
                 try
                 {
                     __datumDok = Convert.ToDateTime(msSQLdr["datumDok"].ToString());
@@ -131,6 +129,7 @@ namespace serviceVehicle
                 }
                 catch
                 {
+                    __datum = "";
                 }
                 __komentar += "\r\nDatum dokumenta: " + __datum;
 
@@ -141,6 +140,7 @@ namespace serviceVehicle
                 }
                 catch
                 {
+                    __datum = "";
                 }
                 __komentar += "\r\nDatum izdavanja: " + __datum;
 
@@ -151,6 +151,7 @@ namespace serviceVehicle
                 }
                 catch
                 {
+                    __datum = "";
                 }
                 __komentar += "\r\nDatum prometa: " + __datum;
                 try
@@ -160,6 +161,7 @@ namespace serviceVehicle
                 }
                 catch
                 {
+                    __datum = "";
                 }
                 __komentar += "\r\nDatum valute: " + __datum;
                 __komentar += "\r\nMesto izdavanja: " + msSQLdr["mestoIzdavanja"].ToString();
@@ -591,15 +593,15 @@ namespace serviceVehicle
                     par = sec_1.AddParagraph();
                     par.Format.SpaceBefore = "1cm";
                     // link za proveru
-                    QRCodeGenerator qrGenerator = new QRCodeGenerator();
-                    QRCodeData qrCodeData = qrGenerator.CreateQrCode(vlLink, QRCodeGenerator.ECCLevel.Q);
-                    QRCode qrCode = new QRCode(qrCodeData);
-                    Bitmap qrCodeImage = qrCode.GetGraphic(20);
+                    using QRCodeGenerator qrGenerator = new QRCodeGenerator();
+                    using QRCodeData qrCodeData = qrGenerator.CreateQrCode(vlLink, QRCodeGenerator.ECCLevel.Q);
+                    using QRCode qrCode = new QRCode(qrCodeData);
+                    using Bitmap qrCodeImage = qrCode.GetGraphic(20);
                     // The QR bitmap is written to tmp.jpg in the working directory and read back
                     // by MigraDoc at render time, so the file must still exist when RenderDocument
                     // runs; concurrent calls share this file.
                     qrCodeImage.Save("tmp.jpg");
-                    System.Drawing.Image img1 = (Bitmap)qrCodeImage.Clone();
+                    using System.Drawing.Image img1 = (Bitmap)qrCodeImage.Clone();
                     par.AddFormattedText("Link za proveru validnosti računa");
                     par = sec_1.AddParagraph();
                     MigraDocCore.DocumentObjectModel.Shapes.Image imgLink = par.AddImage(ImageSource.FromFile("tmp.jpg"));

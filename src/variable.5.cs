@@ -17,13 +17,13 @@ namespace serviceVehicle {
 
         /// <summary>
         /// Sends the file at fakName as an attachment. Any failure, including a bad address, SMTP
-        /// error or missing file, shows one generic error box and is not rethrown. The message and
-        /// client are never disposed, so the attachment file handle may stay open.
+        /// error or missing file, shows one generic error box and is not rethrown. The message (with
+        /// its attachment) and the client are disposed when the try block ends.
         /// </summary>
         public void sendDocToEmail(String fakName, String docName, String toEmail, String brDok) {
             try {
-                MailMessage mm = new MailMessage();
-                SmtpClient sc = new SmtpClient(SmtpServer);
+                using MailMessage mm = new MailMessage();
+                using SmtpClient sc = new SmtpClient(SmtpServer);
                 mm.From = new MailAddress(MailAddress);
                 mm.To.Add(toEmail);
                 mm.Subject = docName;
@@ -231,15 +231,13 @@ namespace serviceVehicle {
 
                 String hStr= "\r\n" + pNaziv + brDokument + "\r\n";
                 DateTime d1;
-                // A date that is missing or unparseable leaves komp_email holding the previous
-                // date, or an empty string for the first one, so one bad date can repeat the line
-                // above it.
+                // A date that is missing or unparseable leaves its line empty.
                 try {
                     d1 = Convert.ToDateTime(dataRd["datumDok"].ToString());
                     komp_email = d1.ToString("dd.MM.yyyy");
 
                 } catch {
-
+                    komp_email = "";
                 }
                 hStr += "\r\nDatum dokumenta: " + komp_email;
                 try {
@@ -247,7 +245,7 @@ namespace serviceVehicle {
                     komp_email = d1.ToString("dd.MM.yyyy");
 
                 } catch {
-
+                    komp_email = "";
                 }
 
                 hStr += "\r\nDatum izdavanja: " + komp_email;
@@ -256,7 +254,7 @@ namespace serviceVehicle {
                     komp_email = d1.ToString("dd.MM.yyyy");
 
                 } catch {
-
+                    komp_email = "";
                 }
                 hStr += "\r\nDatum prometa: " + komp_email;
                 try {
@@ -264,7 +262,7 @@ namespace serviceVehicle {
                     komp_email = d1.ToString("dd.MM.yyyy");
 
                 } catch {
-
+                    komp_email = "";
                 }
                 hStr += "\r\nDatum valute: " + komp_email;
                 hStr += "\r\nMesto izdavanja: " + dataRd["mestoIzdavanja"].ToString();

@@ -301,6 +301,7 @@ namespace serviceVehicle.Tests
             var a = FiskalTests.ArtikalNaStanju(naziv, 1, 1200, 10);
             int id = Faktura(k.id, a.idMag, a.idArt);
             string broj = T.Str("select brojDokumenta from fakture where id = @id", "@id", id);
+            T.Sql("update fakture set datumPrometa = '2001-02-03', datumValute = null where id = @id", "@id", id);
             T.Ui(() =>
             {
                 var f = Otvori();
@@ -314,6 +315,8 @@ namespace serviceVehicle.Tests
             string pdf = T.PdfText(T.LastOpened());
             Assert.Contains(broj, pdf);
             Assert.Contains(naziv, pdf);
+            // A date the invoice lacks leaves its line empty: no date of the line above.
+            Assert.Matches(@"Datum prometa: 03\.02\.2001\s*Datum valute:\s*Mesto izdavanja", pdf);
             string mail = Mail(k.email).mail;
             Assert.Contains("Specifikacija=20fiskalnog", mail);
             Assert.Contains("content-type: application/pdf", mail);
