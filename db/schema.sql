@@ -581,10 +581,8 @@ SELECT t.id_racuna, t.label, t.rate, t.amount, DATE_FORMAT(r.datum, '%Y%m%d') AS
        r.invoiceType, r.transactionType, r.InvoiceID
 FROM taxitems t JOIN racuni r ON r.id = t.id_racuna;
 
--- The archive search filters this view on t_NazivMesta / t_PTT: they are the group's name and code.
 CREATE VIEW arhiva_grupe_view AS
-SELECT g.id, g.sifra, g.naziv_grupe, g.id_org_jedinice, m.naziv AS nazivMagacina, m.lokacija,
-       g.naziv_grupe AS t_NazivMesta, g.sifra AS t_PTT
+SELECT g.id, g.sifra, g.naziv_grupe, g.id_org_jedinice, m.naziv AS nazivMagacina, m.lokacija
 FROM arhiva_grupe g LEFT JOIN mag m ON m.id = g.id_org_jedinice;
 
 CREATE VIEW arhiva_podgrupe_view AS

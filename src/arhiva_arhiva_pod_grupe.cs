@@ -114,7 +114,9 @@ namespace serviceVehicle
 
         private void trazi_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
         {
-            _trazi_Click(null, null);
+            // KeyPress fires before the key reaches trazi.Text, so the search is posted to run
+            // after it.
+            BeginInvoke(new MethodInvoker(() => _trazi_Click(null, null)));
         }
 
         private void showArt(string sql, string filter = null)
@@ -172,7 +174,7 @@ namespace serviceVehicle
                         try
                         {
                             con.Open();
-                            selectVend = string.Format("SELECT  * from arhiva_grupe where id = {0}", selectedRow);
+                            selectVend = string.Format("SELECT  * from arhiva_podgrupe where id = {0}", selectedRow);
                             MySqlCommand comNew = new MySqlCommand(selectVend, con);
                             MySqlDataReader myReader = comNew.ExecuteReader();
                             // HasRows is checked after Read, so an id that matches no row leaves
@@ -180,8 +182,11 @@ namespace serviceVehicle
                             myReader.Read();
                             if (myReader.HasRows)
                             {
-                                naziv.Text = myReader["naziv_grupe"].ToString();
-                                sifra_grupe.Text = myReader["sifra"].ToString();
+                                naziv.Text = myReader["naziv_podgrupe"].ToString();
+                                sifra_grupe.Text = myReader["sifra_podgrupe"].ToString();
+                                klas_oznaka.Text = myReader["klasifikaciona_oznaka"].ToString();
+                                rok_cuvanja.Text = myReader["rok_cuvanja"].ToString();
+                                broj_saglasnosti.Text = myReader["broj_saglasnosti"].ToString();
                                 // Hides the list and shows the edit button, switching the screen
                                 // into edit mode for the loaded record.
                                 dgGrupe.Visible = false;
@@ -189,7 +194,7 @@ namespace serviceVehicle
                                 izmeniSlog.Visible = true;
                                 // The group id is set before napuni_orj_box so that the refill can
                                 // preselect the matching group.
-                                this._id_org_jed = myVar.toInt(myReader["id_org_jedinice"].ToString());
+                                this._id_org_jed = myVar.toInt(myReader["id_grupe"].ToString());
                                 napuni_orj_box();
                             }
                         }
@@ -267,12 +272,13 @@ namespace serviceVehicle
                             MySqlDataReader myReader = comNew.ExecuteReader();
                             MessageBox.Show("Uspešno upisan slog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             // After a successful insert the form goes back to the list. On an
-                            // exception control jumps to the empty catch, skipping this step, so
-                            // the form stays open with its input.
+                            // exception control jumps to the catch, which shows the error and
+                            // skips this step, so the form stays open with its input.
                             otkazi_Click(null, null);
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message, "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         con.Close();
                     }
@@ -288,12 +294,15 @@ namespace serviceVehicle
         {
             string _nz = naziv.Text.Trim();
             string _sift = sifra_grupe.Text.Trim();
+            string _or = klas_oznaka.Text;
+            string _rc = rok_cuvanja.Text;
+            string _bs = broj_saglasnosti.Text;
             // Same rule as an insert: the name must not be empty and a group must be chosen.
             if ((_nz.Length>0)&&(this._id_org_jed>0))
             {
                 if (DialogResult.Yes == MessageBox.Show("Da li se odabrava upis?", "Service 2024", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    string p2 = "update arhiva_grupe set sifra = @sifra, naziv_grupe = @naziv, id_org_jedinice = @id_org where id = @id";
+                    string p2 = "update arhiva_podgrupe set sifra_podgrupe = @sifra, naziv_podgrupe = @naziv, id_grupe = @id_org, klasifikaciona_oznaka = @oznaka, rok_cuvanja = @rok, broj_saglasnosti = @broj where id = @id";
                     using (MySqlConnection con = new MySqlConnection(variable.connStr))
                     {
                         try
@@ -303,14 +312,18 @@ namespace serviceVehicle
                             comNew.Parameters.AddWithValue("@sifra", _sift);
                             comNew.Parameters.AddWithValue("@naziv", _nz);
                             comNew.Parameters.AddWithValue("@id_org", this._id_org_jed);
+                            comNew.Parameters.AddWithValue("@oznaka", _or);
+                            comNew.Parameters.AddWithValue("@rok", _rc);
+                            comNew.Parameters.AddWithValue("@broj", _bs);
                             // The id is passed as the string captured on the last cell click.
                             comNew.Parameters.AddWithValue("@id", this.selectedRow);
                             MySqlDataReader myReader = comNew.ExecuteReader();
                             MessageBox.Show("Uspešno upisan slog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             otkazi_Click(null, null);
                         }
-                        catch
+                        catch (Exception ex)
                         {
+                            MessageBox.Show(ex.Message, "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         }
                         con.Close();
                     }
@@ -324,14 +337,14 @@ namespace serviceVehicle
 
         private void _trazi_Click(object sender, EventArgs e)
         {
-            string sql = "SELECT * from mesta order by t_NazivMesta";
+            string sql = "SELECT * from arhiva_podgrupe_view  order by sifra";
             string filter = null;
             try
             {
                 // An empty search box keeps the query set above and sends no filter.
                 if (trazi.Text.Length > 0)
                 {
-                    sql = "SELECT * from arhiva_grupe_view where t_NazivMesta like @trazi or t_PTT like @trazi order by t_NazivMesta";
+                    sql = "SELECT * from arhiva_podgrupe_view where naziv_podgrupe like @trazi or sifra_podgrupe like @trazi order by naziv_podgrupe";
                     // The text is trimmed for the filter only; the length check above uses the
                     // untrimmed text.
                     filter = trazi.Text.Trim();

@@ -141,9 +141,9 @@ namespace serviceVehicle
         }
         private void trazi_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Every key press reruns the search, but KeyPress fires before the new character
-            // reaches trazi.Text, so the query uses the text without the key just typed.
-            _trazi_Click(null, null);
+            // Every key press reruns the search. KeyPress fires before the new character reaches
+            // trazi.Text, so the search is posted to run after it.
+            BeginInvoke(new MethodInvoker(() => _trazi_Click(null, null)));
         }
         private void showArt(String sql, String filter = null)
         {
@@ -286,8 +286,10 @@ namespace serviceVehicle
                             // Returns to the grid and reloads it so the new record appears.
                             otkazi_Click(null, null);
                         }
-                        catch
-                        { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message, "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                         myConn.Close();
                     }
                 }
@@ -327,8 +329,10 @@ namespace serviceVehicle
                                 "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             otkazi_Click(null, null);
                         }
-                        catch
-                        { }
+                        catch (Exception ex)
+                        {
+                            MessageBox.Show(ex.Message, "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        }
                         myConn.Close();
                     }
                 }
@@ -343,14 +347,14 @@ namespace serviceVehicle
         private void _trazi_Click(object sender, System.EventArgs e)
         // -----------------------------------------------------------------
         {
-            string sql = "SELECT * from mesta order by t_NazivMesta";
+            string sql = "SELECT * from arhiva_grupe_view  order by sifra";
             string filter = null;
             try
             {
                 // An empty search box keeps the query set above, without a filter parameter.
                 if (trazi.Text.Length > 0)
                 {
-                    sql = "SELECT * from arhiva_grupe_view where t_NazivMesta like @filter or t_PTT like @filter order by t_NazivMesta";
+                    sql = "SELECT * from arhiva_grupe_view where naziv_grupe like @filter or sifra like @filter order by naziv_grupe";
                     filter = trazi.Text.Trim();
                 }
             }

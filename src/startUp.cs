@@ -181,7 +181,7 @@ namespace serviceVehicle
 
         /// <summary>
         /// Opens at most one child window per form type: if a child of the same type is open it
-        /// only gets focus. The new instance passed in is then never shown.
+        /// only gets focus. The new instance passed in is then disposed, never shown.
         /// </summary>
         private void CheckMdiChildren(Form form)
         {
@@ -190,6 +190,7 @@ namespace serviceVehicle
                 if (frm.GetType() == form.GetType())
                 {
                     frm.Focus();
+                    form.Dispose();
                     return;
                 }
             }

@@ -144,6 +144,44 @@ namespace serviceVehicle.Tests
                 f.Dispose();
             });
             Assert.Equal(idGrupe, T.Id("select id_grupe from arhiva_podgrupe where naziv_podgrupe = @n", "@n", podgrupa));
+            T.Ui(() =>
+            {
+                var f = new arhiva_grupe();
+                f.Show();
+                var dg = T.Ctl<DataGridView>(f, "dgGrupe");
+                foreach (var trazi in new[] { "", grupa })
+                {
+                    T.Ctl<TextBox>(f, "trazi").Text = trazi;
+                    T.Click(f, "_trazi_Click");
+                    Assert.Contains(dg.Rows.Cast<DataGridViewRow>(), r => Equals(r.Cells[2].Value, grupa));
+                }
+                f.Dispose();
+            });
+            string izmenjena = podgrupa + " izmena";
+            T.Ui(() =>
+            {
+                var f = new arhiva_arhiva_pod_grupe();
+                f.Show();
+                var dg = T.Ctl<DataGridView>(f, "dgGrupe");
+                T.Click(f, "_trazi_Click");
+                Assert.Contains(dg.Rows.Cast<DataGridViewRow>(), r => Equals(r.Cells[2].Value, podgrupa));
+                T.Ctl<TextBox>(f, "trazi").Text = podgrupa;
+                T.Click(f, "_trazi_Click");
+                var red = Assert.Single(dg.Rows.Cast<DataGridViewRow>());
+                Assert.Equal(podgrupa, red.Cells[2].Value);
+                // The user clicks the code column and opens the row.
+                dg.CurrentCell = red.Cells[1];
+                var klik = new DataGridViewCellEventArgs(1, red.Index);
+                T.Call(f, "dgGrupe_CellClick", dg, klik);
+                T.Call(f, "dgGrupe_CellDoubleClick", dg, klik);
+                Assert.Equal(podgrupa, T.Ctl<TextBox>(f, "naziv").Text);
+                T.Ctl<TextBox>(f, "naziv").Text = izmenjena;
+                Dialogs.Answer(DialogResult.Yes, DialogResult.OK);
+                T.Click(f, "izmeniSlog_Click");
+                f.Dispose();
+            });
+            Assert.Equal(idGrupe, T.Id("select id_grupe from arhiva_podgrupe where naziv_podgrupe = @n", "@n", izmenjena));
+            Assert.Equal(grupa, T.Str("select naziv_grupe from arhiva_grupe where id = @id", "@id", idGrupe));
         }
     }
 }
