@@ -249,10 +249,9 @@ namespace serviceVehicle
                     // half-to-even to 2 decimals.
                     double LineExtensionAmount2 = Math.Round(myVar.toDouble(kolicina) * CenaSaPorezomBezFiskalizacije, 2, MidpointRounding.ToEven);
 
-                    string ClassifiedTaxCategoryID = "S"; // S -standardna  SS - OSLOBOĐENA
                     // Rate label "A" (Latin or Cyrillic) is written with category SS. Every other
                     // label is written with S.
-                    if (rs["oznaka_stope"].ToString().ToSerbianCyrilic() == "A".ToSerbianCyrilic()) ClassifiedTaxCategoryID = "SS";
+                    string ClassifiedTaxCategoryID = kategorijaPoreza(rs["oznaka_stope"].ToString()); // S -standardna  SS - OSLOBOĐENA
 
                     InvoiceLine += string.Format("<cac:InvoiceLine><cbc:ID>{0}</cbc:ID>", redniBroj++);
                     InvoiceLine += string.Format("<cbc:InvoicedQuantity unitCode='{0}'>{1}</cbc:InvoicedQuantity>", JedinicaMere, kolicina);
@@ -544,6 +543,9 @@ namespace serviceVehicle
             return ret;
         }
 
+        /// <summary>The tax category of a rate label, for the lines and the breakdown alike: SS for "A" in either script, S otherwise.</summary>
+        private static string kategorijaPoreza(string oznaka) => oznaka.ToSerbianCyrilic() == "A".ToSerbianCyrilic() ? "SS" : "S";
+
         /// <summary>
         /// Writes one TaxSubtotal per taxItems row. Each one runs its own query for the taxable
         /// base of that label. The category is the one the lines of that label carry: SS for "A"
@@ -569,7 +571,7 @@ namespace serviceVehicle
                     // an absolute value rounded to 2 decimals. For example, 1200 - 200 gives 1000.
                     double amountDouble = Math.Abs(Math.Round(myVar.toDouble(TaxableAmount(idInvoice, label)) - myVar.toDouble(Amount), 2));
                     ret += string.Format("<cbc:TaxableAmount currencyID='RSD'>{0}</cbc:TaxableAmount>", amountDouble.ToString());
-                    ret += string.Format("<cbc:TaxAmount currencyID='RSD'>{0}</cbc:TaxAmount><cac:TaxCategory><cbc:ID>{1}</cbc:ID>", Amount, label.ToSerbianCyrilic() == "A".ToSerbianCyrilic() ? "SS" : "S");
+                    ret += string.Format("<cbc:TaxAmount currencyID='RSD'>{0}</cbc:TaxAmount><cac:TaxCategory><cbc:ID>{1}</cbc:ID>", Amount, kategorijaPoreza(label));
                     ret += string.Format("<cbc:Percent>{0}</cbc:Percent>", rate);
                     ret += "<cac:TaxScheme><cbc:ID>VAT</cbc:ID></cac:TaxScheme></cac:TaxCategory></cac:TaxSubtotal>";
                 }
