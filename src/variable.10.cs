@@ -30,27 +30,22 @@ namespace serviceVehicle
       Font printFont = new Font("Courier New", 8);
       SolidBrush Brush = new SolidBrush(Color.Black);
 
-      float linesPerPage = 0;
+      float sirinaReda = 0;
 
-      // linesPerPage is passed as the width of every print rectangle, so it sets the usable line
-      // width: 275 for 80 mm paper and 192 for any other size.
+      // The line width is 275 for 80 mm paper and 192 for any other size.
       if (paperSize == 80)
       {
-        linesPerPage = 275;
+        sirinaReda = 275;
       }
       else
       {
-        linesPerPage = 192;
+        sirinaReda = 192;
       }
 
-      // yPos is the height of every print rectangle, not a running position. Each row moves
-      // topMargin down by the same 15 units so rows do not overlap.
-      float yPos = 15;
+      // Each row moves topMargin down by the same 15 units as its height, so rows do not overlap.
+      float visinaReda = 15;
       float leftMargin = 5;
       float topMargin = 40;
-
-      System.Drawing.StringFormat idFormat = new System.Drawing.StringFormat();
-      idFormat.FormatFlags = StringFormatFlags.DirectionRightToLeft;
 
       StringFormat StrFormat = new StringFormat();
       StrFormat.LineAlignment = StringAlignment.Center;
@@ -69,7 +64,7 @@ namespace serviceVehicle
         ev.Graphics.DrawImage(image, 2, 16, 200, 30);
       }
 
-      RectangleF printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      RectangleF printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
 
       if (paperSize == 80)
       {
@@ -85,7 +80,7 @@ namespace serviceVehicle
       // Every header line moves down a fixed 15 before its rectangle is rebuilt. The rectangle
       // must be rebuilt after each move, because RectangleF copies topMargin when it is created.
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString(firma, printFont, Brush, printArea, StrFormat);
 
       System.Drawing.StringFormat formatLeft = new System.Drawing.StringFormat()
@@ -98,18 +93,18 @@ namespace serviceVehicle
       };
       topMargin = topMargin + 15;
 
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
 
       // The address and place are trimmed so surrounding spaces do not shift the centred text.
       ev.Graphics.DrawString(fAdresa.Trim(), printFont, Brush, printArea, StrFormat);
 
       topMargin = topMargin + 15;
 
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString(fMesto.Trim(), printFont, Brush, printArea, StrFormat);
 
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       if (paperSize == 80)
       {
         ev.Graphics.DrawString(centeredString("=", ((paperSize / 2) + 10), '='), printFont, Brush, printArea, StrFormat);
@@ -126,21 +121,21 @@ namespace serviceVehicle
       string toDate = _doDatuma.Substring(6, 2) + "." + _doDatuma.Substring(4, 2) + "." + _doDatuma.Substring(0, 4);
       string period = string.Format("za period od {0} do {1}", fromDate, toDate);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("PERIODIČNI IZVEŠTAJ", printFont, Brush, printArea, StrFormat);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
 
       ev.Graphics.DrawString(period, printFont, Brush, printArea, StrFormat);
       topMargin = topMargin + 15;
 
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       // The print time comes from the local clock at the moment the page is rendered.
       ev.Graphics.DrawString("Štampano: " + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss"), printFont, Brush, printArea, formatLeft);
 
       topMargin = topMargin + 15;
 
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       if (paperSize == 80)
       {
         ev.Graphics.DrawString(centeredString("=", ((paperSize / 2) + 10), '='), printFont, Brush, printArea, StrFormat);
@@ -151,7 +146,7 @@ namespace serviceVehicle
       }
       topMargin = topMargin + 15;
 
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
 
       ev.Graphics.DrawString("Specifikacija prodaje", printFont, Brush, printArea, StrFormat);
 
@@ -166,8 +161,6 @@ namespace serviceVehicle
       Placanja[4] = 0;
       Placanja[5] = 0;
       Placanja[6] = 0;
-      string dateNowPeriodic = DateTime.Now.ToString("dd.MM.yyyy");
-      dateNowPeriodic = dateNowPeriodic.Substring(6, 4) + dateNowPeriodic.Substring(3, 2) + dateNowPeriodic.Substring(0, 2);
 
       double ukupnoPrometa = 0;
       double ukupnoPrometaRef = 0;
@@ -206,49 +199,49 @@ namespace serviceVehicle
         rdr1.Close();
       }
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Ostali načini plaćanja: ", printFont, Brush, printArea, formatLeft);
       // formatRight draws into the same rectangle as the label, so the amount is right-aligned on
       // the same row.
       ev.Graphics.DrawString(Placanja[0].ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Gotovinsko plaćanje: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString(Placanja[1].ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Kartica: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString(Placanja[2].ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Ček: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString(Placanja[3].ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Virmansko plaćanje: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString(Placanja[4].ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Vaučera: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString(Placanja[5].ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Mob. transfer: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString(Placanja[6].ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Ukupan promet: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString(ukupnoPrometa.ToString("N2"), printFont, Brush, printArea, formatRight);
 
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Specifikacija izlaznog PDV-a", printFont, Brush, printArea, StrFormat);
 
       // Each array holds at most 30 tax labels with [label, amount, rate]. From the 31st row on,
       // the assignment throws and the inner catch swallows it, so only the first 30 labels are
       // kept.
-      string[,] query3 = new string[30, 3]; double ukupnoTax = 0;
-      string[,] query3refund = new string[30, 3]; double ukupnoTaxRef = 0;
+      string[,] stope = new string[30, 3]; double ukupnoTax = 0;
+      string[,] stopeRefund = new string[30, 3]; double ukupnoTaxRef = 0;
       using (MySqlConnection con = new MySqlConnection(connStr))
       {
         con.Open();
@@ -258,16 +251,16 @@ namespace serviceVehicle
         cmd.Parameters.AddWithValue("@odDatuma", _odDatuma);
         cmd.Parameters.AddWithValue("@doDatuma", _doDatuma);
         MySqlDataReader rdr1 = cmd.ExecuteReader();
-        // counter is the next free row of query3. It only advances after all three cells are
+        // counter is the next free row of stope. It only advances after all three cells are
         // written.
         int counter = 0;
         while (rdr1.Read())
         {
           try
           {
-            query3[counter, 0] = rdr1["label"].ToString();
-            query3[counter, 1] = rdr1["amount"].ToString();
-            query3[counter, 2] = rdr1["rate"].ToString();
+            stope[counter, 0] = rdr1["label"].ToString();
+            stope[counter, 1] = rdr1["amount"].ToString();
+            stope[counter, 2] = rdr1["rate"].ToString();
             counter = counter + 1;
           }
           catch { }
@@ -286,32 +279,32 @@ namespace serviceVehicle
           try
           {
             topMargin = topMargin + 15;
-            printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+            printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Stopa: " + rdr1["t_name"].ToString() + " - " + rdr1["t_proc"].ToString() + "%", printFont, Brush, printArea, formatLeft);
-            double num = 0;
+            double iznos = 0;
             try
             {
               // If the lookup or the conversion throws, for example when the rate had no sales,
-              // num stays 0 and the rate prints 0.00.
-              num = toDouble(query3[seek_element(query3, rdr1["t_name"].ToString()), 1]);
+              // iznos stays 0 and the rate prints 0.00.
+              iznos = toDouble(stope[seek_element(stope, rdr1["t_name"].ToString()), 1]);
             }
             catch { }
-            ev.Graphics.DrawString(num.ToString("N2"), printFont, Brush, printArea, formatRight);
+            ev.Graphics.DrawString(iznos.ToString("N2"), printFont, Brush, printArea, formatRight);
             // The total covers only the rates printed above, so it can be lower than the sum of
-            // all rows in query3.
-            ukupnoTax = ukupnoTax + num;
+            // all rows in stope.
+            ukupnoTax = ukupnoTax + iznos;
           }
           catch { }
         }
         rdr1.Close();
       }
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Ukupno za stope: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString(ukupnoTax.ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
 
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       if (paperSize == 80)
       {
         ev.Graphics.DrawString(centeredString("=", ((paperSize / 2) + 10), '='), printFont, Brush, printArea, StrFormat);
@@ -332,7 +325,7 @@ namespace serviceVehicle
       PlacanjaRef[6] = 0;
 
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
 
       ev.Graphics.DrawString("Specifikacija REFUNDACIJE prodaje", printFont, Brush, printArea, StrFormat);
 
@@ -366,45 +359,45 @@ namespace serviceVehicle
         rdr1.Close();
       }
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Ostali načini plaćanja: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString(PlacanjaRef[0].ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Gotovinsko plaćanje: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString(PlacanjaRef[1].ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Kartica: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString(PlacanjaRef[2].ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Ček: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString(PlacanjaRef[3].ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Virmansko plaćanje: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString(PlacanjaRef[4].ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Vaučera: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString(PlacanjaRef[5].ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Mob. transfer: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString(PlacanjaRef[6].ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Ukupno refundacije: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString(ukupnoPrometaRef.ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
 
       ev.Graphics.DrawString("Specifikacija REFUNDACIJE izlaznog PDV-a", printFont, Brush, printArea, StrFormat);
       using (MySqlConnection con = new MySqlConnection(connStr))
       {
         con.Open();
-        // This is the refund counterpart of the sales tax query and fills query3refund with the
+        // This is the refund counterpart of the sales tax query and fills stopeRefund with the
         // same 30-row limit.
         string query = "select label, sum(amount) as amount, rate, _datum  from tax_view  where  (invoiceType = 0 or invoiceType = 4) and transactionType = 1 and _datum >= @odDatuma and _datum <= @doDatuma GROUP BY label";
         MySqlCommand cmd = new MySqlCommand(query, con);
@@ -416,9 +409,9 @@ namespace serviceVehicle
         {
           try
           {
-            query3refund[counter, 0] = rdr1["label"].ToString();
-            query3refund[counter, 1] = rdr1["amount"].ToString();
-            query3refund[counter, 2] = rdr1["rate"].ToString();
+            stopeRefund[counter, 0] = rdr1["label"].ToString();
+            stopeRefund[counter, 1] = rdr1["amount"].ToString();
+            stopeRefund[counter, 2] = rdr1["rate"].ToString();
             counter = counter + 1;
           }
           catch { }
@@ -434,29 +427,29 @@ namespace serviceVehicle
           try
           {
             topMargin = topMargin + 15;
-            printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+            printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Stopa: " + rdr1["t_name"].ToString() + " - " + rdr1["t_proc"].ToString() + "%", printFont, Brush, printArea, formatLeft);
-            double num = 0;
+            double iznos = 0;
             try
             {
-              // A rate with no refund rows keeps num at 0.
-              num = toDouble(query3refund[seek_element(query3refund, rdr1["t_name"].ToString()), 1]);
+              // A rate with no refund rows keeps iznos at 0.
+              iznos = toDouble(stopeRefund[seek_element(stopeRefund, rdr1["t_name"].ToString()), 1]);
             }
             catch { }
-            ev.Graphics.DrawString(num.ToString("N2"), printFont, Brush, printArea, formatRight);
-            ukupnoTaxRef = ukupnoTaxRef + num;
+            ev.Graphics.DrawString(iznos.ToString("N2"), printFont, Brush, printArea, formatRight);
+            ukupnoTaxRef = ukupnoTaxRef + iznos;
           }
           catch { }
         }
         rdr1.Close();
       }
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Ukupno refundacija za stope: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString(ukupnoTaxRef.ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
 
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       if (paperSize == 80)
       {
         ev.Graphics.DrawString(centeredString("=", ((paperSize / 2) + 10), '='), printFont, Brush, printArea, StrFormat);
@@ -466,10 +459,10 @@ namespace serviceVehicle
         ev.Graphics.DrawString(centeredString("=", (paperSize / 2), '='), printFont, Brush, printArea, StrFormat);
       }
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("ZBIRNA SPECIFIKACIJA PRODAJE", printFont, Brush, printArea, StrFormat);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       if (paperSize == 80)
       {
         ev.Graphics.DrawString(centeredString("=", ((paperSize / 2) + 10), '='), printFont, Brush, printArea, StrFormat);
@@ -479,51 +472,50 @@ namespace serviceVehicle
         ev.Graphics.DrawString(centeredString("=", (paperSize / 2), '='), printFont, Brush, printArea, StrFormat);
       }
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Ostali načini plaćanja: ", printFont, Brush, printArea, formatLeft);
       // Each net figure is sales minus refunds for the same payment method, so a period with only
       // refunds prints a negative amount.
       ev.Graphics.DrawString((Placanja[0] - PlacanjaRef[0]).ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Gotovinsko plaćanje: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString((Placanja[1] - PlacanjaRef[1]).ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Kartica: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString((Placanja[2] - PlacanjaRef[2]).ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Ček: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString((Placanja[3] - PlacanjaRef[3]).ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Virmansko plaćanje: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString((Placanja[4] - PlacanjaRef[4]).ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Vaučera: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString((Placanja[5] - PlacanjaRef[5]).ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Mob. transfer: ", printFont, Brush, printArea, formatLeft);
       ev.Graphics.DrawString((Placanja[6] - PlacanjaRef[6]).ToString("N2"), printFont, Brush, printArea, formatRight);
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       ev.Graphics.DrawString("Ukupno: ", printFont, Brush, printArea, formatLeft);
       // The net total uses the two grand totals. It matches the rows above only when no conversion
       // in either block failed.
       ev.Graphics.DrawString((ukupnoPrometa - ukupnoPrometaRef).ToString("N2"), printFont, Brush, printArea, formatRight);
 
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
 
       ev.Graphics.DrawString("ZBIRNA SPECIFIKACIJA IZLAZNOG PDV-a", printFont, Brush, printArea, StrFormat);
 
 
-      // These hold goods and services turnover, not tax, despite the Tax suffix.
-      double ukupnoRobaTax = 0;
-      double ukupnoUslugaTax = 0;
+      double ukupnoRoba = 0;
+      double ukupnoUsluga = 0;
       //Izlazni porez
       using (MySqlConnection con = new MySqlConnection(connStr))
       {
@@ -537,31 +529,31 @@ namespace serviceVehicle
           try
           {
             topMargin = topMargin + 15;
-            printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+            printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Stopa: " + rdr1["t_name"].ToString() + " - " + rdr1["t_proc"].ToString() + "%", printFont, Brush, printArea, formatLeft);
-            double num = 0;
+            double iznos = 0;
             try
             {
               // The net for a rate is sales minus refunds; a side with no row for the rate counts as 0.
-              int iProdaja = seek_element(query3, rdr1["t_name"].ToString()), iRefund = seek_element(query3refund, rdr1["t_name"].ToString());
-              num = (iProdaja < 0 ? 0 : toDouble(query3[iProdaja, 1])) - (iRefund < 0 ? 0 : toDouble(query3refund[iRefund, 1]));
+              int iProdaja = seek_element(stope, rdr1["t_name"].ToString()), iRefund = seek_element(stopeRefund, rdr1["t_name"].ToString());
+              iznos = (iProdaja < 0 ? 0 : toDouble(stope[iProdaja, 1])) - (iRefund < 0 ? 0 : toDouble(stopeRefund[iRefund, 1]));
             }
             catch { }
-            ev.Graphics.DrawString(num.ToString("N2"), printFont, Brush, printArea, formatRight);
+            ev.Graphics.DrawString(iznos.ToString("N2"), printFont, Brush, printArea, formatRight);
           }
           catch { }
         }
         rdr1.Close();
 
         topMargin = topMargin + 15;
-        printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+        printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
         ev.Graphics.DrawString("Ukupno za stope", printFont, Brush, printArea, formatLeft);
         // This total comes from the two earlier totals, not from the rows just printed.
         ev.Graphics.DrawString((ukupnoTax - ukupnoTaxRef).ToString("N2"), printFont, Brush, printArea, formatRight);
 
 
         topMargin = topMargin + 15;
-        printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+        printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
         if (paperSize == 80)
         {
           ev.Graphics.DrawString(centeredString("=", ((paperSize / 2) + 10), '='), printFont, Brush, printArea, StrFormat);
@@ -572,7 +564,7 @@ namespace serviceVehicle
         }
 
         topMargin = topMargin + 15;
-        printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+        printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
 
         ev.Graphics.DrawString("SPECIFIKACIJA ROBE I USLUGE", printFont, Brush, printArea, StrFormat);
 
@@ -594,13 +586,13 @@ namespace serviceVehicle
             // This line assigns and does not add. GROUP BY roba gives one row per value, so if
             // several non-"Y" values exist, the last row read overwrites the earlier ones in the
             // services figure.
-            ukupnoRobaTax = toDouble(rdr1["ukupno"].ToString());
-            pprometa = pprometa + ukupnoRobaTax;
+            ukupnoRoba = toDouble(rdr1["ukupno"].ToString());
+            pprometa = pprometa + ukupnoRoba;
           }
           else
           {
-            ukupnoUslugaTax = toDouble(rdr1["ukupno"].ToString());
-            pprometa = pprometa + ukupnoUslugaTax;
+            ukupnoUsluga = toDouble(rdr1["ukupno"].ToString());
+            pprometa = pprometa + ukupnoUsluga;
           }
         }
         rdr1.Close();
@@ -616,33 +608,33 @@ namespace serviceVehicle
           {
             // Refunds reduce the sales figures from the previous query. Goods of 500.00 with 50.00
             // refunded print 450.00.
-            ukupnoRobaTax = ukupnoRobaTax - toDouble(rdr1["ukupno"].ToString());
+            ukupnoRoba = ukupnoRoba - toDouble(rdr1["ukupno"].ToString());
             pprometa = pprometa - toDouble(rdr1["ukupno"].ToString());
           }
           else
           {
-            ukupnoUslugaTax = ukupnoUslugaTax - toDouble(rdr1["ukupno"].ToString());
+            ukupnoUsluga = ukupnoUsluga - toDouble(rdr1["ukupno"].ToString());
             pprometa = pprometa - toDouble(rdr1["ukupno"].ToString());
           }
         }
 
         topMargin = topMargin + 15;
-        printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+        printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
         ev.Graphics.DrawString("Ukupan promet robe: ", printFont, Brush, printArea, formatLeft);
-        ev.Graphics.DrawString(ukupnoRobaTax.ToString("N2"), printFont, Brush, printArea, formatRight);
+        ev.Graphics.DrawString(ukupnoRoba.ToString("N2"), printFont, Brush, printArea, formatRight);
         topMargin = topMargin + 15;
-        printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+        printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
         ev.Graphics.DrawString("Ukupan promet usluga: ", printFont, Brush, printArea, formatLeft);
-        ev.Graphics.DrawString((ukupnoUslugaTax).ToString("N2"), printFont, Brush, printArea, formatRight);
+        ev.Graphics.DrawString((ukupnoUsluga).ToString("N2"), printFont, Brush, printArea, formatRight);
         topMargin = topMargin + 15;
-        printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+        printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
         ev.Graphics.DrawString("Ukupan promet: ", printFont, Brush, printArea, formatLeft);
         // The total is recomputed from the two printed figures so the three rows always agree.
-        ev.Graphics.DrawString((ukupnoRobaTax + ukupnoUslugaTax).ToString("N2"), printFont, Brush, printArea, formatRight);
+        ev.Graphics.DrawString((ukupnoRoba + ukupnoUsluga).ToString("N2"), printFont, Brush, printArea, formatRight);
       }
 
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       if (paperSize == 80)
       {
         ev.Graphics.DrawString(centeredString("=", ((paperSize / 2) + 10), '='), printFont, Brush, printArea, StrFormat);
@@ -659,7 +651,7 @@ namespace serviceVehicle
       {
         con.Open();
         topMargin = topMargin + 15;
-        printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+        printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
         ev.Graphics.DrawString("PROMET IZDATIH ELEKTRONSKIH FAKTURA", printFont, Brush, printArea, StrFormat);
         // This uses the same date and invoice type filter as the sales and refund queries, and
         // counts the rows that carry an InvoiceID: the receipt an e-invoice was sent from, a sale
@@ -686,20 +678,20 @@ namespace serviceVehicle
         }
         rdr1.Close();
         topMargin = topMargin + 15;
-        printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+        printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
         ev.Graphics.DrawString("Promet robe efakture: ", printFont, Brush, printArea, formatLeft);
         ev.Graphics.DrawString(ewTotalRob.ToString("N2"), printFont, Brush, printArea, formatRight);
         topMargin = topMargin + 15;
-        printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+        printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
         ev.Graphics.DrawString("Promet usluga efakture: ", printFont, Brush, printArea, formatLeft);
         ev.Graphics.DrawString(ewTotalUsl.ToString("N2"), printFont, Brush, printArea, formatRight);
         topMargin = topMargin + 15;
-        printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+        printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
         ev.Graphics.DrawString("Ukupan promet efakture: ", printFont, Brush, printArea, formatLeft);
         ev.Graphics.DrawString((ewTotalRob + ewTotalUsl).ToString("N2"), printFont, Brush, printArea, formatRight);
 
         topMargin = topMargin + 15;
-        printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+        printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
         if (paperSize == 80)
         {
           ev.Graphics.DrawString(centeredString("=", ((paperSize / 2) + 10), '='), printFont, Brush, printArea, StrFormat);
@@ -710,7 +702,7 @@ namespace serviceVehicle
         }
 
         topMargin = topMargin + 15;
-        printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+        printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
         ev.Graphics.DrawString("SPECIFIKACIJA PDV-a ELEKTRONSKIH FAKTURA", printFont, Brush, printArea, StrFormat);
         // Grouping by rate merges labels that share a rate into one line, and that line shows the
         // label of one of those rows.
@@ -723,7 +715,7 @@ namespace serviceVehicle
         while (rdr1.Read())
         {
           topMargin = topMargin + 15;
-          printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+          printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
           // The label and rate come from the same grouped row as the sum.
           string lbl = string.Format("Stopa {0} - {1}%:", rdr1["label"].ToString(), rdr1["rate"].ToString());
           ev.Graphics.DrawString(lbl, printFont, Brush, printArea, formatLeft);
@@ -734,7 +726,7 @@ namespace serviceVehicle
 
       }
       topMargin = topMargin + 15;
-      printArea = new RectangleF(leftMargin, topMargin, linesPerPage, yPos);
+      printArea = new RectangleF(leftMargin, topMargin, sirinaReda, visinaReda);
       if (paperSize == 80)
       {
         ev.Graphics.DrawString(centeredString("=", ((paperSize / 2) + 10), '='), printFont, Brush, printArea, StrFormat);

@@ -37,14 +37,14 @@ namespace serviceVehicle
 
 
             
-            float lpp = 0;
+            float sirinaReda = 0;
             // The print width is 275 units for 80 mm paper and 192 units otherwise. Every text
-            // rectangle below uses this width, so right-aligned amounts end at sp + lpp.
-            if(paperSize == 80) { lpp = 275; } else { lpp = 192; };
-            float linesPerPage1 = 15;
+            // rectangle below uses this width, so right-aligned amounts end at sp + sirinaReda.
+            if(paperSize == 80) { sirinaReda = 275; } else { sirinaReda = 192; };
+            float visinaReda = 15;
             float sp = 5;
             // yPos starts below the logo. Each printed line advances it by 15, the same value as
-            // linesPerPage1, so the line rectangles touch without overlapping.
+            // visinaReda, so the line rectangles touch without overlapping.
             float yPos = 40;
             System.Drawing.Image img = Resources.logos_black1;
 
@@ -53,15 +53,12 @@ namespace serviceVehicle
             if (paperSize == 80) { ev.Graphics.DrawImage(img, 42, 5, 200, 35); }
             else { ev.Graphics.DrawImage(img, 2, 16, 200, 30); }
 
-            StringFormat sfToLeft = new StringFormat();
-            // This format is created but not passed to any DrawString call below.
-            sfToLeft.FormatFlags = StringFormatFlags.DirectionRightToLeft;
 
             
             StringFormat format = new StringFormat();
             format.LineAlignment = StringAlignment.Center;
             format.Alignment = StringAlignment.Center;
-            RectangleF rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            RectangleF rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             if (paperSize == 80)
             {
                 // On 80 mm paper the rule is 10 characters wider, 50 instead of 40, to fill the
@@ -74,7 +71,7 @@ namespace serviceVehicle
             }
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             // The shop name, address and place come from fields of this class. They are centred
             // across the width of the line.
             ev.Graphics.DrawString(firma, printFont22, drawBrush, rectText, format);
@@ -93,14 +90,14 @@ namespace serviceVehicle
 
             
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString(fAdresa.Trim(), printFont22, drawBrush, rectText, format);
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString(fMesto.Trim(), printFont22, drawBrush, rectText, format);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             if (paperSize == 80)
             {
                 ev.Graphics.DrawString(centeredString("=", paperSize / 2 + 10, '='), printFont22, drawBrush, rectText, format);
@@ -110,17 +107,17 @@ namespace serviceVehicle
                 ev.Graphics.DrawString(centeredString("=", paperSize / 2, '='), printFont22, drawBrush, rectText, format);
             }
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("PRESEK STANJA", printFont22, drawBrush, rectText, format);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             // The print time uses the local clock in a fixed dd.MM.yyyy HH:mm:ss form, independent
             // of the culture settings.
             ev.Graphics.DrawString("Štampano: " + DateTime.Now.ToString("dd.MM.yyyy HH:mm:ss"), printFont22, drawBrush, rectText, formatDirekt);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             if (paperSize == 80)
             {
                 ev.Graphics.DrawString(centeredString("=", paperSize / 2 + 10, '='), printFont22, drawBrush, rectText, format);
@@ -130,7 +127,7 @@ namespace serviceVehicle
                 ev.Graphics.DrawString(centeredString("=", paperSize / 2, '='), printFont22, drawBrush, rectText, format);
             }
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Specifikacija prodaje", printFont22, drawBrush, rectText, format);
 
             
@@ -148,7 +145,7 @@ namespace serviceVehicle
             // Each row holds label, summed amount and rate as strings. There are at most 30 rows;
             // a further row throws on the index, and the per-row catch skips it.
             string[,] stope = new string[30, 3];
-            string[,] stope1 = new string[30, 3];
+            string[,] stopeStorno = new string[30, 3];
             using (MySqlConnection connCRD = new MySqlConnection(connStr))
             {
                 // Only invoice types 0 and 4 with transaction type 0 are counted here. The voided
@@ -176,51 +173,51 @@ namespace serviceVehicle
                 dataReaderCRD.Close();
             }
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Ostali načini plaćanja: ", printFont22, drawBrush, rectText, formatDirekt);
             // N2 formats the amount with two decimals and group separators in the current culture,
             // for example 1,234.50 or 1.234,50.
             ev.Graphics.DrawString(upl[0].ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Gotovinsko plaćanje: ", printFont22, drawBrush, rectText, formatDirekt);
             ev.Graphics.DrawString(upl[1].ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Kartica: ", printFont22, drawBrush, rectText, formatDirekt);
             ev.Graphics.DrawString(upl[2].ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Ček: ", printFont22, drawBrush, rectText, formatDirekt);
             ev.Graphics.DrawString(upl[3].ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Virmansko plaćanje: ", printFont22, drawBrush, rectText, formatDirekt);
             ev.Graphics.DrawString(upl[4].ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Vaučera: ", printFont22, drawBrush, rectText, formatDirekt);
             ev.Graphics.DrawString(upl[5].ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Mob. transfer: ", printFont22, drawBrush, rectText, formatDirekt);
             ev.Graphics.DrawString(upl[6].ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Specifikacija izlaznog PDV-a", printFont22, drawBrush, rectText, format);
 
             
 
             // The arrays are reallocated so that this section starts from empty rows.
             stope = new string[30, 3];
-            stope1 = new string[30, 3];
+            stopeStorno = new string[30, 3];
             using (MySqlConnection connSTR = new MySqlConnection(connStr))
             {
                 connSTR.Open();
@@ -260,7 +257,7 @@ namespace serviceVehicle
                     {
                         
                         yPos += 15;
-                        rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+                        rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
                         // t_name and t_proc come from the rate table and are printed as stored.
                         // The percent sign is appended here.
                         ev.Graphics.DrawString("Stopa: " + dataReaderSTP["t_name"].ToString() + " - " + dataReaderSTP["t_proc"].ToString() + "%", printFont22, drawBrush, rectText, formatDirekt);
@@ -283,7 +280,7 @@ namespace serviceVehicle
             
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             if (paperSize == 80)
             {
                 ev.Graphics.DrawString(centeredString("=", paperSize / 2 + 10, '='), printFont22, drawBrush, rectText, format);
@@ -298,7 +295,7 @@ namespace serviceVehicle
             double[] stornirano = new double[7] { 0, 0, 0, 0, 0, 0, 0 };
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Specifikacija STORNIRANE prodaje", printFont22, drawBrush, rectText, format);
 
             using (MySqlConnection connCRD = new MySqlConnection(connStr))
@@ -325,47 +322,47 @@ namespace serviceVehicle
                 dataReaderCRD.Close();
             }
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Ostali načini plaćanja: ", printFont22, drawBrush, rectText, formatDirekt);
             ev.Graphics.DrawString(stornirano[0].ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Gotovinsko plaćanje: ", printFont22, drawBrush, rectText, formatDirekt);
             ev.Graphics.DrawString(stornirano[1].ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Kartica: ", printFont22, drawBrush, rectText, formatDirekt);
             ev.Graphics.DrawString(stornirano[2].ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Ček: ", printFont22, drawBrush, rectText, formatDirekt);
             ev.Graphics.DrawString(stornirano[3].ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Virmansko plaćanje: ", printFont22, drawBrush, rectText, formatDirekt);
             ev.Graphics.DrawString(stornirano[4].ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Vaučera: ", printFont22, drawBrush, rectText, formatDirekt);
             ev.Graphics.DrawString(stornirano[5].ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Mob. transfer: ", printFont22, drawBrush, rectText, formatDirekt);
             ev.Graphics.DrawString(stornirano[6].ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Specifikacija STORNIRANOG izlaznog PDV-a", printFont22, drawBrush, rectText, format);
 
             // stope is left holding the sales rows. It is still needed for the net VAT section
             // further down.
-            stope1 = new string[30, 3];
+            stopeStorno = new string[30, 3];
             using (MySqlConnection connSTR = new MySqlConnection(connStr))
             {
                 connSTR.Open();
@@ -380,9 +377,9 @@ namespace serviceVehicle
                 {
                     try
                     {
-                        stope1[i, 0] = dataReaderSTP["label"].ToString();
-                        stope1[i, 1] = dataReaderSTP["amount"].ToString();
-                        stope1[i, 2] = dataReaderSTP["rate"].ToString();
+                        stopeStorno[i, 0] = dataReaderSTP["label"].ToString();
+                        stopeStorno[i, 1] = dataReaderSTP["amount"].ToString();
+                        stopeStorno[i, 2] = dataReaderSTP["rate"].ToString();
                         i++;
                     }
                     catch { }
@@ -398,13 +395,13 @@ namespace serviceVehicle
                     {
                         
                         yPos += 15;
-                        rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+                        rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
                         ev.Graphics.DrawString("Stopa: " + dataReaderSTP["t_name"].ToString() + " - " + dataReaderSTP["t_proc"].ToString() + "%", printFont22, drawBrush, rectText, formatDirekt);
                         ;
                         double iznos = 0;
                         try
                         {
-                            iznos = toDouble(stope1[seek_element(stope1, dataReaderSTP["t_name"].ToString()), 1]);
+                            iznos = toDouble(stopeStorno[seek_element(stopeStorno, dataReaderSTP["t_name"].ToString()), 1]);
                         }
                         catch { }
                         ev.Graphics.DrawString(iznos.ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
@@ -422,7 +419,7 @@ namespace serviceVehicle
 
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             if (paperSize == 80)
             {
                 ev.Graphics.DrawString(centeredString("=", paperSize / 2 + 10, '='), printFont22, drawBrush, rectText, format);
@@ -432,10 +429,10 @@ namespace serviceVehicle
                 ev.Graphics.DrawString(centeredString("=", paperSize / 2, '='), printFont22, drawBrush, rectText, format);
             }
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("ZBIRNA SPECIFIKACIJA PRODAJE", printFont22, drawBrush, rectText, format);
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             if (paperSize == 80)
             {
                 ev.Graphics.DrawString(centeredString("=", paperSize / 2 + 10, '='), printFont22, drawBrush, rectText, format);
@@ -445,44 +442,44 @@ namespace serviceVehicle
                 ev.Graphics.DrawString(centeredString("=", paperSize / 2, '='), printFont22, drawBrush, rectText, format);
             }
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Ostali načini plaćanja: ", printFont22, drawBrush, rectText, formatDirekt);
             // Net per payment method is sales minus voided. For example, cash 1,500.00 with 200.00
             // voided prints 1,300.00.
             ev.Graphics.DrawString((upl[0] - stornirano[0]).ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Gotovinsko plaćanje: ", printFont22, drawBrush, rectText, formatDirekt);
             ev.Graphics.DrawString((upl[1] - stornirano[1]).ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Kartica: ", printFont22, drawBrush, rectText, formatDirekt);
             ev.Graphics.DrawString((upl[2] - stornirano[2]).ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Ček: ", printFont22, drawBrush, rectText, formatDirekt);
             ev.Graphics.DrawString((upl[3] - stornirano[3]).ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Virmansko plaćanje: ", printFont22, drawBrush, rectText, formatDirekt);
             ev.Graphics.DrawString((upl[4] - stornirano[4]).ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Vaučera: ", printFont22, drawBrush, rectText, formatDirekt);
             ev.Graphics.DrawString((upl[5] - stornirano[5]).ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("Mob. transfer: ", printFont22, drawBrush, rectText, formatDirekt);
             ev.Graphics.DrawString((upl[6] - stornirano[6]).ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             ev.Graphics.DrawString("ZBIRNA SPECIFIKACIJA IZLAZNOG PDV-a", printFont22, drawBrush, rectText, format);
 
             // The rate list is read again on a new connection. The previous connection was closed
@@ -499,7 +496,7 @@ namespace serviceVehicle
                     {
                         
                         yPos += 15;
-                        rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+                        rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
                         ev.Graphics.DrawString("Stopa: " + dataReaderSTP["t_name"].ToString() + " - " + dataReaderSTP["t_proc"].ToString() + "%", printFont22, drawBrush, rectText, formatDirekt);
                         ;
                         double iznos = 0;
@@ -507,8 +504,8 @@ namespace serviceVehicle
                         {
                             // Per rate, the voided VAT is subtracted from the sold VAT; a side with no
                             // row for the rate counts as 0.
-                            int iProdaja = seek_element(stope, dataReaderSTP["t_name"].ToString()), iStorno = seek_element(stope1, dataReaderSTP["t_name"].ToString());
-                            iznos = (iProdaja < 0 ? 0 : toDouble(stope[iProdaja, 1])) - (iStorno < 0 ? 0 : toDouble(stope1[iStorno, 1]));
+                            int iProdaja = seek_element(stope, dataReaderSTP["t_name"].ToString()), iStorno = seek_element(stopeStorno, dataReaderSTP["t_name"].ToString());
+                            iznos = (iProdaja < 0 ? 0 : toDouble(stope[iProdaja, 1])) - (iStorno < 0 ? 0 : toDouble(stopeStorno[iStorno, 1]));
                         }
                         catch { }
                         ev.Graphics.DrawString(iznos.ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
@@ -520,7 +517,7 @@ namespace serviceVehicle
             }
 
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             if (paperSize == 80)
             {
                 ev.Graphics.DrawString(centeredString("=", paperSize / 2 + 10, '='), printFont22, drawBrush, rectText, format);
@@ -537,7 +534,7 @@ namespace serviceVehicle
             {
                 connSTR.Open();
                 yPos += 15;
-                rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+                rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
                 ev.Graphics.DrawString("PROMET IZDATIH ELEKTRONSKIH FAKTURA", printFont22, drawBrush, rectText, format);
                 // Only rows with a non-null InvoiceID are counted, which restricts this to
                 // e-invoices: the receipt each was sent from, a sale or the refund made for it.
@@ -567,24 +564,24 @@ namespace serviceVehicle
                 dataReaderSTP.Close();
                 yPos += 15;
 
-                rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+                rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
                 ev.Graphics.DrawString("Promet robe efakture: ", printFont22, drawBrush, rectText, formatDirekt);
                 ev.Graphics.DrawString(robaefakture.ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
                 yPos += 15;
 
-                rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+                rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
                 ev.Graphics.DrawString("Promet usluga efakture: ", printFont22, drawBrush, rectText, formatDirekt);
                 ev.Graphics.DrawString(uslugeefakture.ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
                 yPos += 15;
 
-                rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+                rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
                 ev.Graphics.DrawString("Ukupan promet efakture: ", printFont22, drawBrush, rectText, formatDirekt);
                 // Total e-invoice turnover is goods plus services. For example, 800.00 and 450.00
                 // give 1,250.00.
                 ev.Graphics.DrawString((robaefakture+uslugeefakture).ToString("N2"), printFont22, drawBrush, rectText, formatDirekt1);
                 yPos += 15;
 
-                rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+                rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
                 if (paperSize == 80)
                 {
                     ev.Graphics.DrawString(centeredString("=", paperSize / 2 + 10, '='), printFont22, drawBrush, rectText, format);
@@ -594,7 +591,7 @@ namespace serviceVehicle
                     ev.Graphics.DrawString(centeredString("=", paperSize / 2, '='), printFont22, drawBrush, rectText, format);
                 }
                 yPos += 15;
-                rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+                rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
                 ev.Graphics.DrawString("SPECIFIKACIJA PDV-a ELEKTRONSKIH FAKTURA", printFont22, drawBrush, rectText, format);
 
                 // Grouped by rate, this gives one line per VAT rate present in the day's e-invoice
@@ -607,7 +604,7 @@ namespace serviceVehicle
                 while (dataReaderSTP.Read())
                 {
                     yPos += 15;
-                    rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+                    rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
                     // Label and rate come straight from the tax rows. The rate is printed as
                     // stored, followed by a percent sign.
                     string porstopa = ("Stopa " + dataReaderSTP["label"].ToString() + " - " + dataReaderSTP["rate"].ToString() + "%:");
@@ -621,7 +618,7 @@ namespace serviceVehicle
                 }
             }
             yPos += 15;
-            rectText = new RectangleF(sp, yPos, lpp, linesPerPage1);
+            rectText = new RectangleF(sp, yPos, sirinaReda, visinaReda);
             if (paperSize == 80)
             {
                 ev.Graphics.DrawString(centeredString("=", paperSize / 2 + 10, '='), printFont22, drawBrush, rectText, format);
