@@ -75,14 +75,14 @@ namespace serviceVehicle
 
         public void printIOS(string idPP = "")
         {
-            string sqlA = "";
+            string sql = "";
             if (idPP.Length > 0)
             {
-                sqlA = "select * from uplateviewsintetika where datumDospecaObaveze <= now() and saldo != 0 and idPP = @idPP ORDER BY datumDokumenta";
+                sql = "select * from uplateviewsintetika where datumDospecaObaveze <= now() and saldo != 0 and idPP = @idPP ORDER BY datumDokumenta";
             }
             else
             {
-                sqlA = "select * from uplateviewsintetika where datumDospecaObaveze <= now() and saldo != 0  ORDER BY datumDokumenta";
+                sql = "select * from uplateviewsintetika where datumDospecaObaveze <= now() and saldo != 0  ORDER BY datumDokumenta";
             }
 
             // The connection is opened once and shared by three commands in turn. Each reader is
@@ -111,7 +111,6 @@ namespace serviceVehicle
 
                 string naslov = "";
 
-                string sql = sqlA;
                 MySqlCommand cmd = new MySqlCommand(sql, conn);
                 cmd.Parameters.AddWithValue("@idPP", idPP);
                 MySqlDataReader reader = null;
@@ -122,7 +121,7 @@ namespace serviceVehicle
                 reader.Read();
                 // The sender block comes from the static company settings, which must be filled in
                 // before this runs. Any that are still empty print as blank labels.
-                string upit_post =
+                string podaciPosiljaoca =
                     firma + "\r\n" +
                     "Adresa: " + fAdresa + "\r\n" +
                     "Mesto: " + fMesto + "\r\n" +
@@ -169,9 +168,9 @@ namespace serviceVehicle
                 // The file name is the partner's company name with spaces removed, for example
                 // "Alpha Beta" gives "AlphaBeta.pdf". Two partners whose names differ only in
                 // spaces write the same file, and the later one overwrites the earlier.
-                string id_robe = reader["nazivfirme"].ToString().Replace(" ", "");
-                string fajl = id_robe + ".pdf";
-                string upit_pre =
+                string nazivFirme = reader["nazivfirme"].ToString().Replace(" ", "");
+                string fajl = nazivFirme + ".pdf";
+                string podaciPartnera =
                     reader["nazivfirme"].ToString() + "\r\n" +
                     "Adresa: " + reader["adresa"].ToString() + "\r\n" +
                     "Mesto: " + reader["ptt"].ToString() + " " + reader["NazivMesta"].ToString() + "\r\n" +
@@ -179,68 +178,68 @@ namespace serviceVehicle
                     "MB: " + reader["maticniBroj"].ToString();
 
 
-                Table roba = section.AddTable();
-                roba.Style = "Table";
-                roba.Format.Font.Size = fonSizePrn;
-                roba.Format.Font.Name = "Blogger Sans";
+                Table tabelaStrana = section.AddTable();
+                tabelaStrana.Style = "Table";
+                tabelaStrana.Format.Font.Size = fonSizePrn;
+                tabelaStrana.Format.Font.Name = "Blogger Sans";
 
-                roba.Borders.Color = Colors.Black;
-                roba.Borders.Width = 0;
-                roba.Borders.Left.Width = 0;
-                roba.Borders.Right.Width = 0;
-                roba.Rows.LeftIndent = 0;
+                tabelaStrana.Borders.Color = Colors.Black;
+                tabelaStrana.Borders.Width = 0;
+                tabelaStrana.Borders.Left.Width = 0;
+                tabelaStrana.Borders.Right.Width = 0;
+                tabelaStrana.Rows.LeftIndent = 0;
 
-                Column column = roba.AddColumn("9.0cm");
+                Column column = tabelaStrana.AddColumn("9.0cm");
                 column.Format.Alignment = ParagraphAlignment.Left;
-                column = roba.AddColumn("1.cm");
+                column = tabelaStrana.AddColumn("1.cm");
                 column.Format.Alignment = ParagraphAlignment.Left;
-                column = roba.AddColumn("9.0cm");
+                column = tabelaStrana.AddColumn("9.0cm");
                 column.Format.Alignment = ParagraphAlignment.Left;
 
-                Row row = roba.AddRow();
+                Row row = tabelaStrana.AddRow();
                 row.HeadingFormat = true;
                 row.Format.Alignment = ParagraphAlignment.Left;
                 row.Format.Font.Bold = true;
                 row.Cells[0].AddParagraph("PRAVNO LICE KOJE ŠALJE IOS\r\n");
                 row.Cells[2].AddParagraph("PRAVNO LICE DUŽNIK/POVERILAC");
 
-                row = roba.AddRow();
+                row = tabelaStrana.AddRow();
                 row.Format.Font.Bold = false;
                 row.Format.Font.Name = "Blogger Sans";
-                row.Cells[0].AddParagraph(upit_post);
-                row.Cells[2].AddParagraph(upit_pre);
+                row.Cells[0].AddParagraph(podaciPosiljaoca);
+                row.Cells[2].AddParagraph(podaciPartnera);
 
                 paragraph = section.AddParagraph();
                 paragraph.AddLineBreak();
                 paragraph.AddLineBreak();
 
-                Table roba2 = section.AddTable();
-                roba2.Style = "Table";
-                roba2.Format.Font.Size = fonSizePrn;
-                roba2.Format.Font.Name = "Blogger Sans";
-                roba2.Borders.Color = Colors.Black;
-                roba2.Borders.Width = 0.1;
-                roba2.Borders.Left.Width = 0.1;
-                roba2.Borders.Right.Width = 0.1;
-                roba2.Rows.LeftIndent = 0;
+                Table tabelaStavki = section.AddTable();
+                tabelaStavki.Style = "Table";
+                tabelaStavki.Format.Font.Size = fonSizePrn;
+                tabelaStavki.Format.Font.Name = "Blogger Sans";
+                tabelaStavki.Borders.Color = Colors.Black;
+                tabelaStavki.Borders.Width = 0.1;
+                tabelaStavki.Borders.Left.Width = 0.1;
+                tabelaStavki.Borders.Right.Width = 0.1;
+                tabelaStavki.Rows.LeftIndent = 0;
 
-                column = roba2.AddColumn("1.0cm");
+                column = tabelaStavki.AddColumn("1.0cm");
                 column.Format.Alignment = ParagraphAlignment.Left;
-                column = roba2.AddColumn("5.0cm");
+                column = tabelaStavki.AddColumn("5.0cm");
                 column.Format.Alignment = ParagraphAlignment.Left;
-                column = roba2.AddColumn("2.5cm");
+                column = tabelaStavki.AddColumn("2.5cm");
                 column.Format.Alignment = ParagraphAlignment.Left;
-                column = roba2.AddColumn("3.5cm");
+                column = tabelaStavki.AddColumn("3.5cm");
                 column.Format.Alignment = ParagraphAlignment.Left;
-                column = roba2.AddColumn("2.5cm");
+                column = tabelaStavki.AddColumn("2.5cm");
                 column.Format.Alignment = ParagraphAlignment.Right;
-                column = roba2.AddColumn("2.5cm");
+                column = tabelaStavki.AddColumn("2.5cm");
                 column.Format.Alignment = ParagraphAlignment.Right;
-                column = roba2.AddColumn("3cm");
+                column = tabelaStavki.AddColumn("3cm");
                 column.Format.Alignment = ParagraphAlignment.Right;
 
                 // Header
-                row = roba2.AddRow();
+                row = tabelaStavki.AddRow();
                 row.HeadingFormat = true;
                 row.Format.Alignment = ParagraphAlignment.Center;
                 row.Format.Font.Bold = true;
@@ -251,8 +250,8 @@ namespace serviceVehicle
                 row.Cells[4].AddParagraph("Duguje");
                 row.Cells[5].AddParagraph("Potražuje");
                 row.Cells[6].AddParagraph("Saldo (duguje-potražuje)");
-                // The partner reader is closed only after its fields have been copied into id_robe
-                // and upit_pre, and before the item query opens its own reader.
+                // The partner reader is closed only after its fields have been copied into nazivFirme
+                // and podaciPartnera, and before the item query opens its own reader.
                 reader.Close();
                 // Open items are grouped per linked document (brDokVeze) for this partner. The
                 // having clause keeps a document only while its total debit differs from its
@@ -269,14 +268,14 @@ namespace serviceVehicle
                 cmd = new MySqlCommand(sql, conn);
                 cmd.Parameters.AddWithValue("@idPP", idPP);
                 reader = cmd.ExecuteReader();
-                int b = 0;
-                double ul = 0, iz = 0;
+                int rb = 0;
+                double ukupnoDuguje = 0, ukupnoPotrazuje = 0;
                 while (reader.Read())
                 {
-                    row = roba2.AddRow();
+                    row = tabelaStavki.AddRow();
                     // Row numbers start at 1 and follow the order the reader returns. The query
                     // has no ORDER BY, so the order of rows is not fixed.
-                    row.Cells[0].AddParagraph((++b).ToString());
+                    row.Cells[0].AddParagraph((++rb).ToString());
                     row.Cells[1].AddParagraph(reader["brDokVeze"].ToString());
                     // A date that cannot be parsed leaves its cell empty, and the row is still
                     // printed with its amounts.
@@ -294,17 +293,17 @@ namespace serviceVehicle
                     }
                     catch (Exception e)
                     { }
-                    double a = toDouble(reader["_duguje"].ToString());
-                    double z = toDouble(reader["_potrazuje"].ToString());
-                    row.Cells[4].AddParagraph(a.ToString("N2"));
-                    row.Cells[5].AddParagraph(z.ToString("N2"));
+                    double duguje = toDouble(reader["_duguje"].ToString());
+                    double potrazuje = toDouble(reader["_potrazuje"].ToString());
+                    row.Cells[4].AddParagraph(duguje.ToString("N2"));
+                    row.Cells[5].AddParagraph(potrazuje.ToString("N2"));
                     // Each row's balance is debit minus credit, the same sign as the
                     // "duguje-potražuje" heading.
-                    row.Cells[6].AddParagraph((a - z).ToString("N2"));
+                    row.Cells[6].AddParagraph((duguje - potrazuje).ToString("N2"));
                     // These running totals feed the summary row. They add up exactly the rows that
                     // were printed.
-                    ul += a;
-                    iz += z;
+                    ukupnoDuguje += duguje;
+                    ukupnoPotrazuje += potrazuje;
                 }
                 reader.Close();
 
@@ -313,11 +312,11 @@ namespace serviceVehicle
                 row.Format.Font.Name = "Blogger Sans";
                 // The totals row fills only the three amount columns. With no open items it shows
                 // 0.00 in each.
-                row = roba2.AddRow();
+                row = tabelaStavki.AddRow();
 
-                row.Cells[4].AddParagraph(ul.ToString("N2"));
-                row.Cells[5].AddParagraph(iz.ToString("N2"));
-                row.Cells[6].AddParagraph((ul - iz).ToString("N2"));
+                row.Cells[4].AddParagraph(ukupnoDuguje.ToString("N2"));
+                row.Cells[5].AddParagraph(ukupnoPotrazuje.ToString("N2"));
+                row.Cells[6].AddParagraph((ukupnoDuguje - ukupnoPotrazuje).ToString("N2"));
 
                 string s = "Molimo Vas da, saglasno članu 22. Zakona o računovodstvu i članu 12. Pravilnika o " +
                     "načinu i rokovima vršenja popisa i usklađivanja knjigovodstvenog stanja sa stvarnim stanjem, " +
@@ -406,9 +405,6 @@ namespace serviceVehicle
                 // Save overwrites an existing file with the same name in the ios_ folder.
                 renderer.Save(pathD + fajl);
                 conn.Close();
-                // Clone only builds a new unopened connection object, which is dropped unused. The
-                // using block disposes conn whatever happens.
-                conn.Clone();
             }
         }
         /// <summary>
