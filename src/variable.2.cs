@@ -324,9 +324,8 @@ namespace serviceVehicle
         public bool stranaFirma(string id, int isRN = 0)
         {
             // Starts as true and becomes false when the partner's country code is exactly "RS" or
-            // there is no partner row. So despite the method's wording, true means the partner is
-            // foreign.
-            bool srb = true;
+            // there is no partner row, so true means the partner is foreign.
+            bool strana = true;
 
             using (MySqlConnection conn = new MySqlConnection(connStr))
             {
@@ -391,7 +390,7 @@ namespace serviceVehicle
                 dr = cmd.ExecuteReader();
 
                 if (!dr.Read() || dr["oznaka_drzave"].ToString() == "RS")
-                    srb = false;
+                    strana = false;
 
                 dr.Close();
 
@@ -399,7 +398,7 @@ namespace serviceVehicle
 
             }
 
-            return srb; ;
+            return strana;
         }
 
         public int id_pp(int id)
@@ -564,8 +563,7 @@ namespace serviceVehicle
                     double nOldCena = 0;
                     try
                     {
-                        string q = dr["prodajnaCenaPDV"].ToString();
-                        nOldCena = toDouble(q);
+                        nOldCena = toDouble(dr["prodajnaCenaPDV"].ToString());
                     }
                     catch { }
                     dr.Close();
@@ -747,8 +745,7 @@ namespace serviceVehicle
                     // Column 1 of the highest-id row is read as the adjustment number. If the
                     // table is empty or the value is not a whole number, numbering starts again at
                     // 1.
-                    string take = dr.GetString(1);
-                    br = Convert.ToInt32(take);
+                    br = Convert.ToInt32(dr.GetString(1));
                     br++;
                 }
                 catch
@@ -794,7 +791,6 @@ namespace serviceVehicle
                     // The reader is closed before the update because the same connection cannot
                     // run a second command while a reader is open.
                     dr.Close();
-                    cmd = null;
                     cmd = new MySqlCommand(query, conn);
                     cmd.Parameters.AddWithValue("@stMPVrednost", stMPVrednost);
                     cmd.Parameters.AddWithValue("@stPDV", stPDV);
@@ -881,12 +877,11 @@ namespace serviceVehicle
         public bool sendPIN()
         {
             bool ret = false;
-            string json = System.Text.Json.JsonSerializer.Serialize(pin);
             HttpWebRequest httpWebRequest = (HttpWebRequest)WebRequest.Create(new Uri(path_pin));
             httpWebRequest.Accept = "application/json";
             httpWebRequest.ContentType = "application/json";
             httpWebRequest.Method = "POST";
-            dynamic d3 = null;
+            dynamic odgovor = null;
 
             try
             {
@@ -906,11 +901,11 @@ namespace serviceVehicle
 
                 string result = reader.ReadToEnd();
 
-                d3 = JsonConvert.DeserializeObject(result);
+                odgovor = JsonConvert.DeserializeObject(result);
 
                 // Only the exact response value "0100" counts as a correct PIN. Any other
                 // response, or any error, is a failure.
-                if (d3 == "0100")
+                if (odgovor == "0100")
                     ret = true;
             }
             catch (Exception x)

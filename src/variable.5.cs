@@ -99,14 +99,14 @@ namespace serviceVehicle {
                 dataRd = dataCmd.ExecuteReader();
                 // Read is not checked; an id with no invoice row throws when brojFi is read.
                 dataRd.Read();
-                String fi = dataRd["brojFi"].ToString();
+                String brojFi = dataRd["brojFi"].ToString();
                 dataRd.Close();
                 // Only a brojFi longer than 5 characters is treated as a real fiscal number worth
                 // looking up in racuni.
-                if (fi.Length > 5) {
+                if (brojFi.Length > 5) {
                     selStr = "select * from racuni where invoiceNumber = @invoiceNumber";
                     dataCmd = new MySqlCommand(selStr, conn);
-                    dataCmd.Parameters.AddWithValue("@invoiceNumber", fi);
+                    dataCmd.Parameters.AddWithValue("@invoiceNumber", brojFi);
                     dataRd = dataCmd.ExecuteReader();
                     // If racuni has no matching row, reading verificationUrl throws rather than
                     // returning an empty string.
@@ -222,9 +222,9 @@ namespace serviceVehicle {
                 colA1.Format.Alignment = ParagraphAlignment.Left;
                 colA1.LeftPadding = "1.0cm";
 
-                String komp_email = "";
+                String datum = "";
                 String pNaziv = "Specifikacija: ";
-                String widtName = "Specifikaciju izdao";
+                String potpisIzdao = "Specifikaciju izdao";
                 // Every faktureview column must be read before dataRd.Close below; after that, the
                 // connection is reused for the next queries.
                 String brDokument = dataRd["brojDokumenta"].ToString();
@@ -234,37 +234,37 @@ namespace serviceVehicle {
                 // A date that is missing or unparseable leaves its line empty.
                 try {
                     d1 = Convert.ToDateTime(dataRd["datumDok"].ToString());
-                    komp_email = d1.ToString("dd.MM.yyyy");
+                    datum = d1.ToString("dd.MM.yyyy");
 
                 } catch {
-                    komp_email = "";
+                    datum = "";
                 }
-                hStr += "\r\nDatum dokumenta: " + komp_email;
+                hStr += "\r\nDatum dokumenta: " + datum;
                 try {
                     d1 = Convert.ToDateTime(dataRd["datumIzdavanja"].ToString());
-                    komp_email = d1.ToString("dd.MM.yyyy");
+                    datum = d1.ToString("dd.MM.yyyy");
 
                 } catch {
-                    komp_email = "";
+                    datum = "";
                 }
 
-                hStr += "\r\nDatum izdavanja: " + komp_email;
+                hStr += "\r\nDatum izdavanja: " + datum;
                 try {
                     d1 = Convert.ToDateTime(dataRd["datumPrometa"].ToString());
-                    komp_email = d1.ToString("dd.MM.yyyy");
+                    datum = d1.ToString("dd.MM.yyyy");
 
                 } catch {
-                    komp_email = "";
+                    datum = "";
                 }
-                hStr += "\r\nDatum prometa: " + komp_email;
+                hStr += "\r\nDatum prometa: " + datum;
                 try {
                     d1 = Convert.ToDateTime(dataRd["datumValute"].ToString());
-                    komp_email = d1.ToString("dd.MM.yyyy");
+                    datum = d1.ToString("dd.MM.yyyy");
 
                 } catch {
-                    komp_email = "";
+                    datum = "";
                 }
-                hStr += "\r\nDatum valute: " + komp_email;
+                hStr += "\r\nDatum valute: " + datum;
                 hStr += "\r\nMesto izdavanja: " + dataRd["mestoIzdavanja"].ToString();
                 hStr += "\r\nOdgovorno lice: " + __OdgovornoLice;
                 hStr += "\r\nPFR Broj: " + dataRd["brojFI"].ToString();
@@ -375,17 +375,17 @@ namespace serviceVehicle {
                 // must stay within 0..9 or the write throws IndexOutOfRangeException. Slot 0 =
                 // rate percent (-1 when the rate is not allowed), slot 1 = summed base, slot 2 =
                 // summed VAT.
-                double[,] kepic = new double[10, 3];//0=PDV stopa 1=Suma osnova 2=suma PDV
+                double[,] poreskaStopa = new double[10, 3];//0=PDV stopa 1=Suma osnova 2=suma PDV
 
                 while (dataRd.Read()) {
                     if (dataRd["t_allowed"].ToString() == "Y") {
                         // Column 2 is read as the rate percent and column 0 as the id, so this
                         // depends on the column order of poreskestope, not on column names.
-                        kepic[dataRd.GetInt32(0), 0] = dataRd.GetInt32(2);
+                        poreskaStopa[dataRd.GetInt32(0), 0] = dataRd.GetInt32(2);
                     } else {
                         // A rate marked -1 is skipped when the VAT table is printed, even if items
                         // were booked under it.
-                        kepic[dataRd.GetInt32(0), 0] = -1;
+                        poreskaStopa[dataRd.GetInt32(0), 0] = -1;
                     }
                 }
                 dataRd.Close();
@@ -407,15 +407,15 @@ namespace serviceVehicle {
                     double jedCena = (toDouble(dataRd["ukupnoStavka"].ToString()) - toDouble(dataRd["ukupnoPDV"].ToString())) / toDouble(dataRd["kolicina"].ToString());
                     jedCena = (toDouble(dataRd["ukupnoStavka"].ToString())) / toDouble(dataRd["kolicina"].ToString());
 
-                    // The item's tax-rate id picks the kepic row; an id with no row in
+                    // The item's tax-rate id picks the poreskaStopa row; an id with no row in
                     // poreskestope still collects sums here, but its percent stays 0.
                     int idPPdv = Convert.ToInt32(toDouble(dataRd["idPoreskeStope"].ToString()));
                     // Base is the gross line total minus its VAT. Example: ukupnoStavka 1200,
                     // ukupnoPDV 200 gives a base of 1000 for that rate.
-                    kepic[idPPdv, 1] += toDouble(dataRd["ukupnoStavka"].ToString()) - toDouble(dataRd["ukupnoPDV"].ToString());
-                    kepic[idPPdv, 2] += toDouble(dataRd["ukupnoPDV"].ToString());
+                    poreskaStopa[idPPdv, 1] += toDouble(dataRd["ukupnoStavka"].ToString()) - toDouble(dataRd["ukupnoPDV"].ToString());
+                    poreskaStopa[idPPdv, 2] += toDouble(dataRd["ukupnoPDV"].ToString());
                     // Goods and services are summed gross (VAT included), so "Za uplatu" below is
-                    // the gross total of all lines, not base plus VAT taken from kepic.
+                    // the gross total of all lines, not base plus VAT taken from poreskaStopa.
                     if (dataRd["roba"].ToString() == "Y") {
                         osnovRobe += toDouble(dataRd["ukupnoStavka"].ToString());
                     } else {
@@ -466,18 +466,18 @@ namespace serviceVehicle {
                 // Starts at 1, so a rate with id 0 is never printed. A rate appears only if it is
                 // allowed and its base is above zero, so zero or credit-only rates are left out.
                 for (int iSt = 1; iSt < 10; iSt++) {
-                    if ((kepic[iSt, 0] > -1 && kepic[iSt, 1] > 0)) {
+                    if ((poreskaStopa[iSt, 0] > -1 && poreskaStopa[iSt, 1] > 0)) {
                         rowA = pdvTab.AddRow();
                         rowA.Format.Font.Bold = false;
 
-                        ispStr = String.Format("{0}%: ", kepic[iSt, 0]);
+                        ispStr = String.Format("{0}%: ", poreskaStopa[iSt, 0]);
                         rowA.Cells[1].AddParagraph(ispStr);
-                        rowA.Cells[2].AddParagraph(String.Format(culture, "{0:N}", kepic[iSt, 1]) + "рсд");
-                        rowA.Cells[3].AddParagraph(String.Format(culture, "{0:N}", kepic[iSt, 2]) + "рсд");
+                        rowA.Cells[2].AddParagraph(String.Format(culture, "{0:N}", poreskaStopa[iSt, 1]) + "рсд");
+                        rowA.Cells[3].AddParagraph(String.Format(culture, "{0:N}", poreskaStopa[iSt, 2]) + "рсд");
                         // Example: base 1000 and VAT 200 print 1,200.00 in the Ukupno column.
-                        vrednost = kepic[iSt, 2] + kepic[iSt, 1];
-                        osnova = osnova + kepic[iSt, 1];
-                        pdvIznos = pdvIznos + kepic[iSt, 2];
+                        vrednost = poreskaStopa[iSt, 2] + poreskaStopa[iSt, 1];
+                        osnova = osnova + poreskaStopa[iSt, 1];
+                        pdvIznos = pdvIznos + poreskaStopa[iSt, 2];
                         rowA.Cells[4].AddParagraph(String.Format(culture, "{0:N}", vrednost) + "рсд");
                     };
                 }
@@ -542,7 +542,7 @@ namespace serviceVehicle {
                 Row rowTMPT = tabMestoPecatPotpis.AddRow();
                 rowTMPT.Cells[0].AddParagraph("Overa dokumenta");
                 rowTMPT.Cells[1].AddParagraph("MP");
-                rowTMPT.Cells[2].AddParagraph(widtName);
+                rowTMPT.Cells[2].AddParagraph(potpisIzdao);
                 rowTMPT = tabMestoPecatPotpis.AddRow();
                 rowTMPT.Cells[0].AddParagraph("\r\n_______________");
                 rowTMPT.Cells[2].AddParagraph("\r\n_______________");
