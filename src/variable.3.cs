@@ -26,7 +26,7 @@ namespace serviceVehicle
         {
             // The file name comes from the current tick count, so each print writes a new file and
             // never overwrites an earlier one that may still be open in a viewer.
-            string document = System.DateTime.Now.Ticks.ToString() + ".pdf";            
+            string fajl = System.DateTime.Now.Ticks.ToString() + ".pdf";            
             string s = "Select * from rnview where id = @idRN";
             using (MySqlConnection conn = new MySqlConnection(variable.connStr))
             {
@@ -46,7 +46,7 @@ namespace serviceVehicle
 
                 // Running sum of ukupnoStavka over the item rows; it stays 0 and is never printed
                 // when the order has no items.
-                double ukupnacenaSap = 0;
+                double ukupnoNaloga = 0;
 
 
 
@@ -66,7 +66,6 @@ namespace serviceVehicle
                 paragraph.Format.Font.Size = 7;
                 paragraph.AddText("Power by vendor.example * https://vendor.example * EMail:info@vendor.example  ");
 
-                String m_FirmaNaziv = variable.firma;
 
 
                 // Single-column header table, 20cm wide, which is the A4 width of 21cm minus the
@@ -288,12 +287,12 @@ namespace serviceVehicle
                         rowEl.Cells[5].AddParagraph(ukupno.ToString("N2"));
                         // The total sums the stored line totals instead of recomputing kol * cena,
                         // so the printed total always matches the printed line totals.
-                        ukupnacenaSap += toDouble(reader["ukupnoStavka"].ToString());
+                        ukupnoNaloga += toDouble(reader["ukupnoStavka"].ToString());
                     }
 
                     rowEl = tableEL.AddRow();
                     rowEl.Cells[2].AddParagraph("Ukupno za nalog");
-                    rowEl.Cells[5].AddParagraph(ukupnacenaSap.ToString("N2"));
+                    rowEl.Cells[5].AddParagraph(ukupnoNaloga.ToString("N2"));
 
                 }
                 else
@@ -345,17 +344,16 @@ namespace serviceVehicle
 
                 // tmpFolder is joined to the name directly, so it has to end with a path
                 // separator.
-                pdf.Save(variable.tmpFolder + document);
+                pdf.Save(variable.tmpFolder + fajl);
 
                 
 
 
                 // The connection is still open while the viewer starts, and it is disposed only
                 // when the using block ends.
-                System.Diagnostics.Process.Start(variable.tmpFolder + document);
+                System.Diagnostics.Process.Start(variable.tmpFolder + fajl);
 
                 conn.Close();
-                conn.Clone();
             }
         }
     }

@@ -601,7 +601,6 @@ namespace serviceVehicle
                     // by MigraDoc at render time, so the file must still exist when RenderDocument
                     // runs; concurrent calls share this file.
                     qrCodeImage.Save("tmp.jpg");
-                    using System.Drawing.Image img1 = (Bitmap)qrCodeImage.Clone();
                     par.AddFormattedText("Link za proveru validnosti računa");
                     par = sec_1.AddParagraph();
                     MigraDocCore.DocumentObjectModel.Shapes.Image imgLink = par.AddImage(ImageSource.FromFile("tmp.jpg"));
@@ -626,7 +625,6 @@ namespace serviceVehicle
                     Process.Start(tmpFolder + fajlName);
 
                 conn.Close();
-                conn.Clone();
             }
 
             return tmpFolder + fajlName;

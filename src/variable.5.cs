@@ -564,7 +564,6 @@ namespace serviceVehicle {
 
                 conn.Close();
 
-                conn.Clone();
             }
         }
 

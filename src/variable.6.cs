@@ -113,20 +113,19 @@ namespace serviceVehicle
                 reader.Read();
                 // E.g. a stored brojFI of 41 gives 42 for this receipt and leaves 42 as the new
                 // counter.
-                double idFirn = toDouble(reader["brojFI"].ToString()) + 1;
+                double brojFI = toDouble(reader["brojFI"].ToString()) + 1;
                 reader.Close();
                 // Both updates go in one command so the invoice number and the counter are written
                 // together with the same value; the read above is a separate step, not inside a
                 // transaction.
                 tString = " update elzbirnefakture set brojFI = @brojFI, fiskal = 'Y' where idRN = @idRN; update system set brojFI = @brojFI; ";
                 cmd = new MySqlCommand(tString, connection);
-                cmd.Parameters.AddWithValue("@brojFI", idFirn);
+                cmd.Parameters.AddWithValue("@brojFI", brojFI);
                 cmd.Parameters.AddWithValue("@idRN", idRow);
                 reader = cmd.ExecuteReader();
                 reader.Close();
                 connection.Close();
                 Cursor.Current = Cursors.Default;
-                connection.Close();
             }
         }
         /// <summary>
@@ -152,15 +151,14 @@ namespace serviceVehicle
                 tString = "select * from ppview where id = @id ";
                 cmd = new MySqlCommand(tString, connection);
                 cmd.Parameters.AddWithValue("@id", id_pp_pib);
-                reader = null;
                 reader = cmd.ExecuteReader();
                 reader.Read();
                 // The country code is trimmed and upper-cased so " rs" compares equal to "RS".
                 string poreskaDrzava = reader["oznaka_drzave"].ToString().Trim().ToUpper();
-                string tmpMb = reader["jbkjs"].ToString().Trim();
+                string jbkjs = reader["jbkjs"].ToString().Trim();
                 string pibo = reader["pib"].ToString().Trim();
                 // A non-empty jbkjs takes priority over the country check.
-                if (tmpMb.Length > 0) vratiPib = "12:" + pibo + ":" + tmpMb;
+                if (jbkjs.Length > 0) vratiPib = "12:" + pibo + ":" + jbkjs;
                 else
                 {
                     // *19.8 dodato zbog provere za mb ako su u pitanju preduzetnici bez MB
@@ -558,7 +556,6 @@ namespace serviceVehicle
                 // path separator because the name is appended directly.
                 Process.Start(tmpFolder + nazivFajla);
                 connection.Close();
-                connection.Clone();
             }
         }
     }

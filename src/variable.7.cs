@@ -515,7 +515,6 @@ namespace serviceVehicle
                 // machine.
                 Process.Start(tmpFolder + filenam);
                 con.Close();
-                con.Clone();
             }
 
         }

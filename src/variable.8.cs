@@ -248,7 +248,7 @@ namespace serviceVehicle
                 // Process.Start on a .pdf path opens it with the application associated with PDF
                 // files in Windows.
                 Process.Start(tmpFolder + filePath);
-                conn.Close(); conn.Clone();
+                conn.Close();
 
                 }
 

@@ -204,7 +204,7 @@ namespace serviceVehicle
         public int toInt(String inputString)
         {
             int number;
-            Int32.TryParse((String)inputString, out number);
+            Int32.TryParse(inputString, out number);
             return number;
         }
 
@@ -803,9 +803,9 @@ namespace serviceVehicle
                         double rezervacija = 0;
                         double trenutnoStanje = 0;
                         int _id = rdr.GetInt32(0);
-                        ulaz = ukupnoUlaz(_id.ToString(), idArt.ToString());
-                        izlaz = ukupnoIzlaz(_id.ToString(), idArt.ToString());
-                        rezervacija = ukupnoRezervacija(_id.ToString(), idArt.ToString());
+                        ulaz = ukupnoUlaz(_id.ToString(), idArt);
+                        izlaz = ukupnoIzlaz(_id.ToString(), idArt);
+                        rezervacija = ukupnoRezervacija(_id.ToString(), idArt);
                         trenutnoStanje = ulaz - izlaz - rezervacija;
 
                         // Delete and insert for every warehouse are collected into one script and
@@ -823,7 +823,6 @@ namespace serviceVehicle
                     rdr = cmd.ExecuteReader();
 
                     rdr.Close();
-                    cmd = null;
 
                 }
                 conn.Close();
