@@ -84,29 +84,28 @@ namespace serviceVehicle
                 // The first column of each mag row is read as the unit id, so the column order of
                 // mag matters here.
                 MySqlCommand cmd = new MySqlCommand("SELECT * FROM mag  order by id", myConn);
-                MySqlDataReader rdr = null;
-                rdr = cmd.ExecuteReader();
+                MySqlDataReader rdr = cmd.ExecuteReader();
                 ppOrgJed.Items.Clear();
                 ppOrgJed.ResetText();
-                String str;
-                String str1;
-                int var = 0;
+                String id;
+                String tekst;
+                int i = 0;
                 while (rdr.Read())
                 {
 
-                    str = rdr.GetString(0).Trim();
-                    str1 = rdr["naziv"].ToString() + "  ]->" + rdr["lokacija"].ToString();
+                    id = rdr.GetString(0).Trim();
+                    tekst = rdr["naziv"].ToString() + "  ]->" + rdr["lokacija"].ToString();
                     // The index into strArraylist equals the combo item index, so the two lists
                     // must be filled in the same order; pp_box_SelectedIndexChanged relies on this
                     // to map a chosen item back to its id.
-                    strArraylist[var++] = str;
-                    ppOrgJed.Items.Add(str1);
+                    strArraylist[i++] = id;
+                    ppOrgJed.Items.Add(tekst);
                     // Preselects the unit already stored on the record being edited; when
                     // _id_org_jed is 0 (new record) nothing matches and no item is selected.
-                    if (myVar.toInt(str) == _id_org_jed)
+                    if (myVar.toInt(id) == _id_org_jed)
                     {
-                        ppOrgJed.SelectedItem = str;
-                        ppOrgJed.SelectedText = str1;
+                        ppOrgJed.SelectedItem = id;
+                        ppOrgJed.SelectedText = tekst;
                     }
                 }
                 rdr.Close();
