@@ -16,7 +16,7 @@ namespace serviceVehicle
         /// <summary>
         /// Id of the document group chosen in grpDoc; 0 means none chosen.
         /// </summary>
-        int _id_org_jed = 0;
+        int _id_grupe = 0;
 
         private string[] strArraylist = new string[99999];
 
@@ -47,38 +47,37 @@ namespace serviceVehicle
             showArt(null);
         }
 
-        private void napuni_orj_box()
+        private void napuni_grupe_box()
         {
             using (MySqlConnection con = new MySqlConnection(variable.connStr))
             {
                 con.Open();
                 MySqlCommand comNew = new MySqlCommand("SELECT * FROM arhiva_grupe_view  order by id", con);
-                MySqlDataReader myReader = null;
-                myReader = comNew.ExecuteReader();
+                MySqlDataReader myReader = comNew.ExecuteReader();
                 // Clearing the items resets the index mapping. strArraylist is not cleared, but it
                 // is overwritten from index 0 on each fill.
                 grpDoc.Items.Clear();
                 grpDoc.ResetText();
-                string _t;
-                string _r;
+                string id;
+                string tekst;
                 int i = 0;
                 while (myReader.Read())
                 {
-                    _t = myReader.GetString(0).Trim();
-                    _r = myReader["sifra"].ToString() + "  ]->" + myReader["naziv_grupe"].ToString();
+                    id = myReader.GetString(0).Trim();
+                    tekst = myReader["sifra"].ToString() + "  ]->" + myReader["naziv_grupe"].ToString();
                     // strArraylist is filled at the same index as the item added to grpDoc on the
                     // next line. pp_box_SelectedIndexChanged relies on that to map SelectedIndex
                     // back to a group id, so both lines must stay in the same order and in the
                     // same loop.
-                    strArraylist[i++] = _t;
-                    grpDoc.Items.Add(_r);
-                    // Preselects the group whose id matches _id_org_jed. After noviArt_Click sets
+                    strArraylist[i++] = id;
+                    grpDoc.Items.Add(tekst);
+                    // Preselects the group whose id matches _id_grupe. After noviArt_Click sets
                     // it to 0 this only matches a row with id 0, so normally nothing is
                     // preselected for a new entry.
-                    if (myVar.toInt(_t) == _id_org_jed)
+                    if (myVar.toInt(id) == _id_grupe)
                     {
-                        grpDoc.SelectedItem = _t;
-                        grpDoc.SelectedText = _r;
+                        grpDoc.SelectedItem = id;
+                        grpDoc.SelectedText = tekst;
                     }
                 }
                 myReader.Close();
@@ -94,11 +93,11 @@ namespace serviceVehicle
                 // With no selection SelectedIndex is -1. Indexing the array then throws, and the
                 // catch sets the id to 0. Both save handlers refuse id 0, so the user must pick a
                 // group before saving.
-                this._id_org_jed = myVar.toInt(strArraylist[grpDoc.SelectedIndex].ToString());
+                this._id_grupe = myVar.toInt(strArraylist[grpDoc.SelectedIndex].ToString());
             }
             catch
             {
-                this._id_org_jed = 0;
+                this._id_grupe = 0;
             }
         }
 
@@ -192,10 +191,10 @@ namespace serviceVehicle
                                 dgGrupe.Visible = false;
                                 upisiSlog.Visible = false;
                                 izmeniSlog.Visible = true;
-                                // The group id is set before napuni_orj_box so that the refill can
+                                // The group id is set before napuni_grupe_box so that the refill can
                                 // preselect the matching group.
-                                this._id_org_jed = myVar.toInt(myReader["id_grupe"].ToString());
-                                napuni_orj_box();
+                                this._id_grupe = myVar.toInt(myReader["id_grupe"].ToString());
+                                napuni_grupe_box();
                             }
                         }
                         catch
@@ -230,8 +229,8 @@ namespace serviceVehicle
             izmeniSlog.Visible = false;
             // The group id is reset before the combo is refilled, so no earlier choice carries
             // into the new entry.
-            _id_org_jed = 0;
-            napuni_orj_box();
+            _id_grupe = 0;
+            napuni_grupe_box();
         }
 
         private void otkazi_Click(object sender, EventArgs e)
@@ -250,7 +249,7 @@ namespace serviceVehicle
             string _bs = broj_saglasnosti.Text;
             // Only the name and the group are required. Code, classification mark, retention
             // period and approval number may be saved empty.
-            if ((_nz.Length > 0) && (_id_org_jed > 0))
+            if ((_nz.Length > 0) && (_id_grupe > 0))
             {
                 if (DialogResult.Yes == MessageBox.Show("Da li se odabrava upis?", "Service 2024", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
@@ -264,7 +263,7 @@ namespace serviceVehicle
                             // All values go in as parameters, so quotes typed in the fields do not
                             // alter the SQL.
                             comNew.Parameters.AddWithValue("@sifra", _sift);
-                            comNew.Parameters.AddWithValue("@id_grupe", this._id_org_jed);
+                            comNew.Parameters.AddWithValue("@id_grupe", this._id_grupe);
                             comNew.Parameters.AddWithValue("@naziv", _nz);
                             comNew.Parameters.AddWithValue("@oznaka", _or);
                             comNew.Parameters.AddWithValue("@rok", _rc);
@@ -298,7 +297,7 @@ namespace serviceVehicle
             string _rc = rok_cuvanja.Text;
             string _bs = broj_saglasnosti.Text;
             // Same rule as an insert: the name must not be empty and a group must be chosen.
-            if ((_nz.Length>0)&&(this._id_org_jed>0))
+            if ((_nz.Length>0)&&(this._id_grupe>0))
             {
                 if (DialogResult.Yes == MessageBox.Show("Da li se odabrava upis?", "Service 2024", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
@@ -311,7 +310,7 @@ namespace serviceVehicle
                             MySqlCommand comNew = new MySqlCommand(p2, con);
                             comNew.Parameters.AddWithValue("@sifra", _sift);
                             comNew.Parameters.AddWithValue("@naziv", _nz);
-                            comNew.Parameters.AddWithValue("@id_org", this._id_org_jed);
+                            comNew.Parameters.AddWithValue("@id_org", this._id_grupe);
                             comNew.Parameters.AddWithValue("@oznaka", _or);
                             comNew.Parameters.AddWithValue("@rok", _rc);
                             comNew.Parameters.AddWithValue("@broj", _bs);
