@@ -167,14 +167,13 @@ namespace serviceVehicle
             {
                 if (Convert.ToInt32(selectedRow)>0)
                 {
-                    string selectVend;
                     using (MySqlConnection con = new MySqlConnection(variable.connStr))
                     {
                         try
                         {
                             con.Open();
-                            selectVend = string.Format("SELECT  * from arhiva_podgrupe where id = {0}", selectedRow);
-                            MySqlCommand comNew = new MySqlCommand(selectVend, con);
+                            string sql = string.Format("SELECT  * from arhiva_podgrupe where id = {0}", selectedRow);
+                            MySqlCommand comNew = new MySqlCommand(sql, con);
                             MySqlDataReader myReader = comNew.ExecuteReader();
                             // HasRows is checked after Read, so an id that matches no row leaves
                             // the form unchanged.
@@ -242,32 +241,32 @@ namespace serviceVehicle
 
         private void upisiSlog_Click(object sender, EventArgs e)
         {
-            string _nz = naziv.Text.Trim();
-            string _sift = sifra_grupe.Text.Trim();
-            string _or = klas_oznaka.Text;
-            string _rc = rok_cuvanja.Text;
-            string _bs = broj_saglasnosti.Text;
+            string _naziv = naziv.Text.Trim();
+            string _sifra = sifra_grupe.Text.Trim();
+            string _oznaka = klas_oznaka.Text;
+            string _rok = rok_cuvanja.Text;
+            string _broj = broj_saglasnosti.Text;
             // Only the name and the group are required. Code, classification mark, retention
             // period and approval number may be saved empty.
-            if ((_nz.Length > 0) && (_id_grupe > 0))
+            if ((_naziv.Length > 0) && (_id_grupe > 0))
             {
                 if (DialogResult.Yes == MessageBox.Show("Da li se odabrava upis?", "Service 2024", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    string p2 = "insert into arhiva_podgrupe (sifra_podgrupe, id_grupe, naziv_podgrupe, klasifikaciona_oznaka, rok_cuvanja,broj_saglasnosti ) values (@sifra, @id_grupe, @naziv, @oznaka, @rok, @broj)";
+                    string sql = "insert into arhiva_podgrupe (sifra_podgrupe, id_grupe, naziv_podgrupe, klasifikaciona_oznaka, rok_cuvanja,broj_saglasnosti ) values (@sifra, @id_grupe, @naziv, @oznaka, @rok, @broj)";
                     using (MySqlConnection con = new MySqlConnection(variable.connStr))
                     {
                         try
                         {
                             con.Open();
-                            MySqlCommand comNew = new MySqlCommand(p2, con);
+                            MySqlCommand comNew = new MySqlCommand(sql, con);
                             // All values go in as parameters, so quotes typed in the fields do not
                             // alter the SQL.
-                            comNew.Parameters.AddWithValue("@sifra", _sift);
+                            comNew.Parameters.AddWithValue("@sifra", _sifra);
                             comNew.Parameters.AddWithValue("@id_grupe", this._id_grupe);
-                            comNew.Parameters.AddWithValue("@naziv", _nz);
-                            comNew.Parameters.AddWithValue("@oznaka", _or);
-                            comNew.Parameters.AddWithValue("@rok", _rc);
-                            comNew.Parameters.AddWithValue("@broj", _bs);
+                            comNew.Parameters.AddWithValue("@naziv", _naziv);
+                            comNew.Parameters.AddWithValue("@oznaka", _oznaka);
+                            comNew.Parameters.AddWithValue("@rok", _rok);
+                            comNew.Parameters.AddWithValue("@broj", _broj);
                             MySqlDataReader myReader = comNew.ExecuteReader();
                             MessageBox.Show("Uspešno upisan slog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             // After a successful insert the form goes back to the list. On an
@@ -291,29 +290,29 @@ namespace serviceVehicle
 
         private void izmeniSlog_Click(object sender, EventArgs e)
         {
-            string _nz = naziv.Text.Trim();
-            string _sift = sifra_grupe.Text.Trim();
-            string _or = klas_oznaka.Text;
-            string _rc = rok_cuvanja.Text;
-            string _bs = broj_saglasnosti.Text;
+            string _naziv = naziv.Text.Trim();
+            string _sifra = sifra_grupe.Text.Trim();
+            string _oznaka = klas_oznaka.Text;
+            string _rok = rok_cuvanja.Text;
+            string _broj = broj_saglasnosti.Text;
             // Same rule as an insert: the name must not be empty and a group must be chosen.
-            if ((_nz.Length>0)&&(this._id_grupe>0))
+            if ((_naziv.Length>0)&&(this._id_grupe>0))
             {
                 if (DialogResult.Yes == MessageBox.Show("Da li se odabrava upis?", "Service 2024", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
                 {
-                    string p2 = "update arhiva_podgrupe set sifra_podgrupe = @sifra, naziv_podgrupe = @naziv, id_grupe = @id_org, klasifikaciona_oznaka = @oznaka, rok_cuvanja = @rok, broj_saglasnosti = @broj where id = @id";
+                    string sql = "update arhiva_podgrupe set sifra_podgrupe = @sifra, naziv_podgrupe = @naziv, id_grupe = @id_org, klasifikaciona_oznaka = @oznaka, rok_cuvanja = @rok, broj_saglasnosti = @broj where id = @id";
                     using (MySqlConnection con = new MySqlConnection(variable.connStr))
                     {
                         try
                         {
                             con.Open();
-                            MySqlCommand comNew = new MySqlCommand(p2, con);
-                            comNew.Parameters.AddWithValue("@sifra", _sift);
-                            comNew.Parameters.AddWithValue("@naziv", _nz);
+                            MySqlCommand comNew = new MySqlCommand(sql, con);
+                            comNew.Parameters.AddWithValue("@sifra", _sifra);
+                            comNew.Parameters.AddWithValue("@naziv", _naziv);
                             comNew.Parameters.AddWithValue("@id_org", this._id_grupe);
-                            comNew.Parameters.AddWithValue("@oznaka", _or);
-                            comNew.Parameters.AddWithValue("@rok", _rc);
-                            comNew.Parameters.AddWithValue("@broj", _bs);
+                            comNew.Parameters.AddWithValue("@oznaka", _oznaka);
+                            comNew.Parameters.AddWithValue("@rok", _rok);
+                            comNew.Parameters.AddWithValue("@broj", _broj);
                             // The id is passed as the string captured on the last cell click.
                             comNew.Parameters.AddWithValue("@id", this.selectedRow);
                             MySqlDataReader myReader = comNew.ExecuteReader();
