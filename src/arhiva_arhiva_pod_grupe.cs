@@ -267,7 +267,7 @@ namespace serviceVehicle
                             comNew.Parameters.AddWithValue("@oznaka", _oznaka);
                             comNew.Parameters.AddWithValue("@rok", _rok);
                             comNew.Parameters.AddWithValue("@broj", _broj);
-                            MySqlDataReader myReader = comNew.ExecuteReader();
+                            comNew.ExecuteReader();
                             MessageBox.Show("Uspešno upisan slog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             // After a successful insert the form goes back to the list. On an
                             // exception control jumps to the catch, which shows the error and
@@ -315,7 +315,7 @@ namespace serviceVehicle
                             comNew.Parameters.AddWithValue("@broj", _broj);
                             // The id is passed as the string captured on the last cell click.
                             comNew.Parameters.AddWithValue("@id", this.selectedRow);
-                            MySqlDataReader myReader = comNew.ExecuteReader();
+                            comNew.ExecuteReader();
                             MessageBox.Show("Uspešno upisan slog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             otkazi_Click(null, null);
                         }

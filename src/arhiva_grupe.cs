@@ -279,7 +279,7 @@ namespace serviceVehicle
                             cmd.Parameters.AddWithValue("@sifra", _sifra);
                             cmd.Parameters.AddWithValue("@id_org_jedinice", _id_org_jed);
                             cmd.Parameters.AddWithValue("@naziv_grupe", _naziv);
-                            MySqlDataReader rdr = cmd.ExecuteReader();
+                            cmd.ExecuteReader();
                             MessageBox.Show("Uspešno upisan slog.",
                                 "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             // Returns to the grid and reloads it so the new record appears.
@@ -323,7 +323,7 @@ namespace serviceVehicle
                             // the row being edited is the one last clicked in the grid before the
                             // double click.
                             cmd.Parameters.AddWithValue("@id", selectedRow);
-                            MySqlDataReader rdr = cmd.ExecuteReader();
+                            cmd.ExecuteReader();
                             MessageBox.Show("Uspešno upisan slog.",
                                 "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             otkazi_Click(null, null);

@@ -48,7 +48,7 @@ namespace serviceVehicle
 
             // Clears WS_THICKFRAME from the window style so the main window has no resizable
             // border. Reading this.Handle here forces the window handle to be created.
-            int style = SetWindowLong(this.Handle, GWL_STYLE, GetWindowLong(this.Handle, GWL_STYLE) & ~WS_THICKFRAME);
+            SetWindowLong(this.Handle, GWL_STYLE, GetWindowLong(this.Handle, GWL_STYLE) & ~WS_THICKFRAME);
 
             // Closing the main window ends the whole application, MDI children and any other open
             // forms included.
