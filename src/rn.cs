@@ -361,12 +361,12 @@ namespace serviceVehicle
         {
             if (!nalogOtvoren())
                 return;
-            string barc = boxBarCode.Text.Trim();
-            double kol = myVar.toDouble(getKolicina.Text.Trim());
+            string sifra = boxBarCode.Text.Trim();
+            double kolicina = myVar.toDouble(getKolicina.Text.Trim());
             double cena = myVar.toDouble(getCena.Text.Trim());
             double rabat = myVar.toDouble(getRabat.Text.Trim());
-            double Id = myVar.uniqueID(barc);
-            if (Id <= 0 || kol <= 0 || cena <= 0)
+            double idArt = myVar.uniqueID(sifra);
+            if (idArt <= 0 || kolicina <= 0 || cena <= 0)
             {
                 MessageBox.Show("Morate uneti artikal, količinu i cenu.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
@@ -375,8 +375,8 @@ namespace serviceVehicle
                 return;
 
             rabat = rabat > 0 ? (100 - rabat) / 100 : 1;
-            double[] pr = myVar.price(cena, Id);
-            double[] vta = myVar.vta(barc); //index 0 - šifra stope; 1 - procenat stope
+            double[] pr = myVar.price(cena, idArt);
+            double[] vta = myVar.vta(sifra); //index 0 - šifra stope; 1 - procenat stope
             if (myVar.stranaFirma(selectedRow, 1))
             {
                 pr[1] = 0;
@@ -384,17 +384,17 @@ namespace serviceVehicle
                 vta[1] = 0;
                 cena = pr[0];
             }
-            double ukupno = pr[0] * rabat * kol;
-            double ukupnoPDV = pr[1] * rabat * kol;
+            double ukupno = pr[0] * rabat * kolicina;
+            double ukupnoPDV = pr[1] * rabat * kolicina;
 
             using (MySqlConnection myConnection = new MySqlConnection(variable.connStr))
             {
                 myConnection.Open();
                 MySqlCommand myCommand = new MySqlCommand("insert into rnelm (idRN, idArt, cena, kolicina, rabat, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka) values (@idRN, @idArt, @cena, @kolicina, @rabat, @idPoreskeStope, @procStope, @ukupno, @ukupnoPDV, @ukupnoStavka)", myConnection);
                 myCommand.Parameters.AddWithValue("@idRN", selectedRow);
-                myCommand.Parameters.AddWithValue("@idArt", Id);
+                myCommand.Parameters.AddWithValue("@idArt", idArt);
                 myCommand.Parameters.AddWithValue("@cena", cena);
-                myCommand.Parameters.AddWithValue("@kolicina", kol);
+                myCommand.Parameters.AddWithValue("@kolicina", kolicina);
                 myCommand.Parameters.AddWithValue("@rabat", myVar.toDouble(getRabat.Text.Trim()));
                 myCommand.Parameters.AddWithValue("@idPoreskeStope", vta[0]);
                 myCommand.Parameters.AddWithValue("@procStope", vta[1]);
@@ -404,7 +404,7 @@ namespace serviceVehicle
                 myCommand.ExecuteNonQuery();
                 myConnection.Close();
             }
-            myVar.proracunajZalihu(Id.ToString());
+            myVar.proracunajZalihu(idArt.ToString());
             saberiNalog();
             MessageBox.Show("Stavka uspešno dodata u radni nalog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
             novaStavka_Click(null, null);
