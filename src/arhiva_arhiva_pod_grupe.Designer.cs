@@ -26,8 +26,8 @@ namespace serviceVehicle
             this._trazi = new System.Windows.Forms.Button();
             this.dgGrupe = new MetroFramework.Controls.MetroGrid();
             this._unID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this._Sifra = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this._Naziv = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this._lokacija = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.broj_saglasnosti = new System.Windows.Forms.TextBox();
@@ -145,8 +145,8 @@ namespace serviceVehicle
             this.dgGrupe.ColumnHeadersHeight = 28;
             this.dgGrupe.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this._unID,
+            this._Sifra,
             this._Naziv,
-            this._lokacija,
             this.Column1,
             this.Column2});
             cellStyle.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
@@ -189,22 +189,22 @@ namespace serviceVehicle
             this._unID.ReadOnly = true;
             this._unID.Visible = false;
             // 
+            // _Sifra
+            // 
+            this._Sifra.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this._Sifra.DataPropertyName = "sifra_podgrupe";
+            this._Sifra.HeaderText = "Šifra podgrupe";
+            this._Sifra.Name = "_Sifra";
+            this._Sifra.ReadOnly = true;
+            // 
             // _Naziv
             // 
             this._Naziv.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this._Naziv.DataPropertyName = "sifra_podgrupe";
-            this._Naziv.HeaderText = "Šifra podgrupe";
+            this._Naziv.DataPropertyName = "naziv_podgrupe";
+            this._Naziv.FillWeight = 150F;
+            this._Naziv.HeaderText = "Naziv podgrupe";
             this._Naziv.Name = "_Naziv";
             this._Naziv.ReadOnly = true;
-            // 
-            // _lokacija
-            // 
-            this._lokacija.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this._lokacija.DataPropertyName = "naziv_podgrupe";
-            this._lokacija.FillWeight = 150F;
-            this._lokacija.HeaderText = "Naziv podgrupe";
-            this._lokacija.Name = "_lokacija";
-            this._lokacija.ReadOnly = true;
             // 
             // Column1
             // 
@@ -447,8 +447,8 @@ namespace serviceVehicle
         private System.Windows.Forms.TextBox klas_oznaka;
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.DataGridViewTextBoxColumn _unID;
+        private System.Windows.Forms.DataGridViewTextBoxColumn _Sifra;
         private System.Windows.Forms.DataGridViewTextBoxColumn _Naziv;
-        private System.Windows.Forms.DataGridViewTextBoxColumn _lokacija;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column2;
     }

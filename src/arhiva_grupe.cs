@@ -36,8 +36,8 @@ namespace serviceVehicle
         private TextBox sifra_grupe;
         private TextBox naziv;
         private DataGridViewTextBoxColumn _unID;
+        private DataGridViewTextBoxColumn _Sifra;
         private DataGridViewTextBoxColumn _Naziv;
-        private DataGridViewTextBoxColumn _lokacija;
         private DataGridViewTextBoxColumn Column1;
         variable myVar = new variable();
         /// <summary>
@@ -385,8 +385,8 @@ namespace serviceVehicle
             this._trazi = new System.Windows.Forms.Button();
             this.dgGrupe = new MetroFramework.Controls.MetroGrid();
             this._unID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this._Sifra = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this._Naziv = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this._lokacija = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.sifra_grupe = new System.Windows.Forms.TextBox();
             this.naziv = new System.Windows.Forms.TextBox();
@@ -491,8 +491,8 @@ namespace serviceVehicle
             this.dgGrupe.ColumnHeadersHeight = 28;
             this.dgGrupe.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this._unID,
+            this._Sifra,
             this._Naziv,
-            this._lokacija,
             this.Column1});
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
@@ -534,22 +534,22 @@ namespace serviceVehicle
             this._unID.ReadOnly = true;
             this._unID.Visible = false;
             // 
+            // _Sifra
+            // 
+            this._Sifra.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this._Sifra.DataPropertyName = "sifra";
+            this._Sifra.HeaderText = "Šifra";
+            this._Sifra.Name = "_Sifra";
+            this._Sifra.ReadOnly = true;
+            // 
             // _Naziv
             // 
             this._Naziv.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this._Naziv.DataPropertyName = "sifra";
-            this._Naziv.HeaderText = "Šifra";
+            this._Naziv.DataPropertyName = "naziv_grupe";
+            this._Naziv.FillWeight = 300F;
+            this._Naziv.HeaderText = "Naziv";
             this._Naziv.Name = "_Naziv";
             this._Naziv.ReadOnly = true;
-            // 
-            // _lokacija
-            // 
-            this._lokacija.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this._lokacija.DataPropertyName = "naziv_grupe";
-            this._lokacija.FillWeight = 300F;
-            this._lokacija.HeaderText = "Naziv";
-            this._lokacija.Name = "_lokacija";
-            this._lokacija.ReadOnly = true;
             // 
             // Column1
             // 
