@@ -36,8 +36,8 @@ namespace serviceVehicle
         private TextBox sifra_grupe;
         private TextBox naziv;
         private DataGridViewTextBoxColumn _unID;
+        private DataGridViewTextBoxColumn _Sifra;
         private DataGridViewTextBoxColumn _Naziv;
-        private DataGridViewTextBoxColumn _lokacija;
         private DataGridViewTextBoxColumn Column1;
         variable myVar = new variable();
         /// <summary>
@@ -84,29 +84,28 @@ namespace serviceVehicle
                 // The first column of each mag row is read as the unit id, so the column order of
                 // mag matters here.
                 MySqlCommand cmd = new MySqlCommand("SELECT * FROM mag  order by id", myConn);
-                MySqlDataReader rdr = null;
-                rdr = cmd.ExecuteReader();
+                MySqlDataReader rdr = cmd.ExecuteReader();
                 ppOrgJed.Items.Clear();
                 ppOrgJed.ResetText();
-                String str;
-                String str1;
-                int var = 0;
+                String id;
+                String tekst;
+                int i = 0;
                 while (rdr.Read())
                 {
 
-                    str = rdr.GetString(0).Trim();
-                    str1 = rdr["naziv"].ToString() + "  ]->" + rdr["lokacija"].ToString();
+                    id = rdr.GetString(0).Trim();
+                    tekst = rdr["naziv"].ToString() + "  ]->" + rdr["lokacija"].ToString();
                     // The index into strArraylist equals the combo item index, so the two lists
                     // must be filled in the same order; pp_box_SelectedIndexChanged relies on this
                     // to map a chosen item back to its id.
-                    strArraylist[var++] = str;
-                    ppOrgJed.Items.Add(str1);
+                    strArraylist[i++] = id;
+                    ppOrgJed.Items.Add(tekst);
                     // Preselects the unit already stored on the record being edited; when
                     // _id_org_jed is 0 (new record) nothing matches and no item is selected.
-                    if (myVar.toInt(str) == _id_org_jed)
+                    if (myVar.toInt(id) == _id_org_jed)
                     {
-                        ppOrgJed.SelectedItem = str;
-                        ppOrgJed.SelectedText = str1;
+                        ppOrgJed.SelectedItem = id;
+                        ppOrgJed.SelectedText = tekst;
                     }
                 }
                 rdr.Close();
@@ -280,7 +279,7 @@ namespace serviceVehicle
                             cmd.Parameters.AddWithValue("@sifra", _sifra);
                             cmd.Parameters.AddWithValue("@id_org_jedinice", _id_org_jed);
                             cmd.Parameters.AddWithValue("@naziv_grupe", _naziv);
-                            MySqlDataReader rdr = cmd.ExecuteReader();
+                            cmd.ExecuteReader();
                             MessageBox.Show("Uspešno upisan slog.",
                                 "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             // Returns to the grid and reloads it so the new record appears.
@@ -324,7 +323,7 @@ namespace serviceVehicle
                             // the row being edited is the one last clicked in the grid before the
                             // double click.
                             cmd.Parameters.AddWithValue("@id", selectedRow);
-                            MySqlDataReader rdr = cmd.ExecuteReader();
+                            cmd.ExecuteReader();
                             MessageBox.Show("Uspešno upisan slog.",
                                 "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                             otkazi_Click(null, null);
@@ -386,8 +385,8 @@ namespace serviceVehicle
             this._trazi = new System.Windows.Forms.Button();
             this.dgGrupe = new MetroFramework.Controls.MetroGrid();
             this._unID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this._Sifra = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this._Naziv = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this._lokacija = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.sifra_grupe = new System.Windows.Forms.TextBox();
             this.naziv = new System.Windows.Forms.TextBox();
@@ -492,8 +491,8 @@ namespace serviceVehicle
             this.dgGrupe.ColumnHeadersHeight = 28;
             this.dgGrupe.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this._unID,
+            this._Sifra,
             this._Naziv,
-            this._lokacija,
             this.Column1});
             dataGridViewCellStyle2.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
             dataGridViewCellStyle2.BackColor = System.Drawing.Color.FromArgb(255, 255, 255);
@@ -535,22 +534,22 @@ namespace serviceVehicle
             this._unID.ReadOnly = true;
             this._unID.Visible = false;
             // 
+            // _Sifra
+            // 
+            this._Sifra.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
+            this._Sifra.DataPropertyName = "sifra";
+            this._Sifra.HeaderText = "Šifra";
+            this._Sifra.Name = "_Sifra";
+            this._Sifra.ReadOnly = true;
+            // 
             // _Naziv
             // 
             this._Naziv.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this._Naziv.DataPropertyName = "sifra";
-            this._Naziv.HeaderText = "Šifra";
+            this._Naziv.DataPropertyName = "naziv_grupe";
+            this._Naziv.FillWeight = 300F;
+            this._Naziv.HeaderText = "Naziv";
             this._Naziv.Name = "_Naziv";
             this._Naziv.ReadOnly = true;
-            // 
-            // _lokacija
-            // 
-            this._lokacija.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-            this._lokacija.DataPropertyName = "naziv_grupe";
-            this._lokacija.FillWeight = 300F;
-            this._lokacija.HeaderText = "Naziv";
-            this._lokacija.Name = "_lokacija";
-            this._lokacija.ReadOnly = true;
             // 
             // Column1
             // 
