@@ -6,45 +6,43 @@ namespace serviceVehicle
 		{
 			System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.YesNo;
 			System.Windows.Forms.MessageBoxIcon icon = System.Windows.Forms.MessageBoxIcon.Question;
-			string text = this.boxBarCode.Text.Trim();
-			double num = this.myVar.toDouble(this.getKolicina.Text.Trim());
-			double num2 = this.myVar.toDouble(this.getCena.Text.Trim());
-			double num3 = this.myVar.toDouble(this.getRabat.Text.Trim());
+			string sifra = this.boxBarCode.Text.Trim();
+			double kolicina = this.myVar.toDouble(this.getKolicina.Text.Trim());
+			double cena = this.myVar.toDouble(this.getCena.Text.Trim());
+			double rabat = this.myVar.toDouble(this.getRabat.Text.Trim());
 			System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show("Da li se odobrava upis?", "Service 2024", buttons, icon);
-			if (dialogResult == System.Windows.Forms.DialogResult.Yes && num > 0.0 && num2 > 0.0)
+			if (dialogResult == System.Windows.Forms.DialogResult.Yes && kolicina > 0.0 && cena > 0.0)
 			{
 				using (MySql.Data.MySqlClient.MySqlConnection mySqlConnection = new MySql.Data.MySqlClient.MySqlConnection(variable.connStr))
 				{
-					if (num3 > 0.0)
+					if (rabat > 0.0)
 					{
-						num3 = (100.0 - num3) / 100.0;
+						rabat = (100.0 - rabat) / 100.0;
 					}
 					else
 					{
-						num3 = 1.0;
+						rabat = 1.0;
 					}
-					double[] priceTemp = new double[2];
-					double[] array = new double[2];
-					double num4 = this.myVar.uniqueID(text);
-					priceTemp = this.myVar.price(num2, num4);
-					array = this.myVar.vta(text);
-					double num5 = priceTemp[0] * num3 * num;
-					double num6 = priceTemp[1] * num3 * num;
-					double num7 = num5 + num6;
+					double idArt = this.myVar.uniqueID(sifra);
+					double[] priceTemp = this.myVar.price(cena, idArt);
+					double[] stopa = this.myVar.vta(sifra);
+					double ukupno = priceTemp[0] * rabat * kolicina;
+					double ukupnoPDV = priceTemp[1] * rabat * kolicina;
+					double ukupnoStavka = ukupno + ukupnoPDV;
 					string cmdText = "delete from elfakture where id = @idStavke; Insert into elfakture (idFakture, idArt, cena, kolicina, rabat, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka ) Values (@idFakture, @idArt, @cena, @kolicina, @rabat, @idPoreskeStope, @procStope, @ukupno, @ukupnoPDV, @ukupnoStavka ); ";
 					mySqlConnection.Open();
 					MySql.Data.MySqlClient.MySqlCommand mySqlCommand = new MySql.Data.MySqlClient.MySqlCommand(cmdText, mySqlConnection);
 					mySqlCommand.Parameters.AddWithValue("@idStavke", this.selectSt);
 					mySqlCommand.Parameters.AddWithValue("@idFakture", this.selectedRow);
-					mySqlCommand.Parameters.AddWithValue("@idArt", num4);
-					mySqlCommand.Parameters.AddWithValue("@cena", num2);
-					mySqlCommand.Parameters.AddWithValue("@kolicina", num);
+					mySqlCommand.Parameters.AddWithValue("@idArt", idArt);
+					mySqlCommand.Parameters.AddWithValue("@cena", cena);
+					mySqlCommand.Parameters.AddWithValue("@kolicina", kolicina);
 					mySqlCommand.Parameters.AddWithValue("@rabat", this.getRabat.Text.Trim());
-					mySqlCommand.Parameters.AddWithValue("@idPoreskeStope", array[0]);
-					mySqlCommand.Parameters.AddWithValue("@procStope", array[1]);
-					mySqlCommand.Parameters.AddWithValue("@ukupno", num5);
-					mySqlCommand.Parameters.AddWithValue("@ukupnoPDV", num6);
-					mySqlCommand.Parameters.AddWithValue("@ukupnoStavka", num7);
+					mySqlCommand.Parameters.AddWithValue("@idPoreskeStope", stopa[0]);
+					mySqlCommand.Parameters.AddWithValue("@procStope", stopa[1]);
+					mySqlCommand.Parameters.AddWithValue("@ukupno", ukupno);
+					mySqlCommand.Parameters.AddWithValue("@ukupnoPDV", ukupnoPDV);
+					mySqlCommand.Parameters.AddWithValue("@ukupnoStavka", ukupnoStavka);
 					MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = null;
 					mySqlDataReader = mySqlCommand.ExecuteReader();
 					mySqlCommand = null;
@@ -69,7 +67,7 @@ namespace serviceVehicle
 				{
 					using (MySql.Data.MySqlClient.MySqlConnection mySqlConnection = new MySql.Data.MySqlClient.MySqlConnection(variable.connStr))
 					{
-						double num = this.myVar.uniqueID(this.dgStavke.SelectedCells[1].Value.ToString());
+						double idArt = this.myVar.uniqueID(this.dgStavke.SelectedCells[1].Value.ToString());
 						string cmdText = "delete from elfakture where id = @id;  ";
 						mySqlConnection.Open();
 						MySql.Data.MySqlClient.MySqlCommand mySqlCommand = new MySql.Data.MySqlClient.MySqlCommand(cmdText, mySqlConnection);
@@ -131,16 +129,16 @@ namespace serviceVehicle
 		{
 			System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.YesNo;
 			System.Windows.Forms.MessageBoxIcon icon = System.Windows.Forms.MessageBoxIcon.Question;
-			string text = this.nazivMarke.Text.Trim();
+			string novaMarka = this.nazivMarke.Text.Trim();
 			System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show("Da li se odobrava upis?", "Service 2024", buttons, icon);
-			if (dialogResult == System.Windows.Forms.DialogResult.Yes && text.Length > 0)
+			if (dialogResult == System.Windows.Forms.DialogResult.Yes && novaMarka.Length > 0)
 			{
 				using (MySql.Data.MySqlClient.MySqlConnection mySqlConnection = new MySql.Data.MySqlClient.MySqlConnection(variable.connStr))
 				{
 					string cmdText = "Insert into markevozila ( naziv) Values (@naziv); select * from markevozila order by id desc limit 1;";
 					mySqlConnection.Open();
 					MySql.Data.MySqlClient.MySqlCommand mySqlCommand = new MySql.Data.MySqlClient.MySqlCommand(cmdText, mySqlConnection);
-					mySqlCommand.Parameters.AddWithValue("@naziv", text);
+					mySqlCommand.Parameters.AddWithValue("@naziv", novaMarka);
 					MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = null;
 					mySqlDataReader = mySqlCommand.ExecuteReader();
 					mySqlDataReader.Read();
@@ -164,24 +162,24 @@ namespace serviceVehicle
 				mySqlDataReader = mySqlCommand.ExecuteReader();
 				this.fldMarkaVozila.Items.Clear();
 				this.fldMarkaVozila.ResetText();
-				string text = "";
-				string text2 = "";
-				int num = 0;
-				this.fldMarkaVozila.SelectedItem = text;
-				this.fldMarkaVozila.SelectedText = text2;
-				this.fldMarkaVozila.Text = text2;
+				string id = "";
+				string naziv = "";
+				int i = 0;
+				this.fldMarkaVozila.SelectedItem = id;
+				this.fldMarkaVozila.SelectedText = naziv;
+				this.fldMarkaVozila.Text = naziv;
 				this.strArrayMarke = new string[99999];
 				while (mySqlDataReader.Read())
 				{
-					text = mySqlDataReader["id"].ToString();
-					text2 = mySqlDataReader["naziv"].ToString();
-					this.strArrayMarke[num++] = text;
-					this.fldMarkaVozila.Items.Add(text2);
-					if (text == this.idMarke)
+					id = mySqlDataReader["id"].ToString();
+					naziv = mySqlDataReader["naziv"].ToString();
+					this.strArrayMarke[i++] = id;
+					this.fldMarkaVozila.Items.Add(naziv);
+					if (id == this.idMarke)
 					{
-						this.fldMarkaVozila.SelectedItem = text;
-						this.fldMarkaVozila.SelectedText = text2;
-						this.fldMarkaVozila.Text = text2;
+						this.fldMarkaVozila.SelectedItem = id;
+						this.fldMarkaVozila.SelectedText = naziv;
+						this.fldMarkaVozila.Text = naziv;
 					}
 				}
 				mySqlConnection.Close();
@@ -208,9 +206,9 @@ namespace serviceVehicle
 		{
 			System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.YesNo;
 			System.Windows.Forms.MessageBoxIcon icon = System.Windows.Forms.MessageBoxIcon.Question;
-			string text = this.nazivTip.Text.Trim();
+			string nazivTipa = this.nazivTip.Text.Trim();
 			System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show("Da li se odobrava upis?", "Service 2024", buttons, icon);
-			if (dialogResult == System.Windows.Forms.DialogResult.Yes && text.Length > 0 && this.idMarke.Length > 0)
+			if (dialogResult == System.Windows.Forms.DialogResult.Yes && nazivTipa.Length > 0 && this.idMarke.Length > 0)
 			{
 				using (MySql.Data.MySqlClient.MySqlConnection mySqlConnection = new MySql.Data.MySqlClient.MySqlConnection(variable.connStr))
 				{
@@ -218,7 +216,7 @@ namespace serviceVehicle
 					mySqlConnection.Open();
 					MySql.Data.MySqlClient.MySqlCommand mySqlCommand = new MySql.Data.MySqlClient.MySqlCommand(cmdText, mySqlConnection);
 					mySqlCommand.Parameters.AddWithValue("@idMarke", this.idMarke);
-					mySqlCommand.Parameters.AddWithValue("@naziv", text);
+					mySqlCommand.Parameters.AddWithValue("@naziv", nazivTipa);
 					MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = null;
 					mySqlDataReader = mySqlCommand.ExecuteReader();
 					mySqlDataReader.Read();
@@ -271,42 +269,42 @@ namespace serviceVehicle
 			using (MySql.Data.MySqlClient.MySqlConnection mySqlConnection = new MySql.Data.MySqlClient.MySqlConnection(variable.connStr))
 			{
 				string cmdText;
-				string text = "";
+				string pref = "";
 				if (this.roba.Checked)
 				{
 					cmdText = "Select * from fakture where tip = 'F' and YEAR(datumDok) = YEAR(NOW()) order by CAST(SUBSTRING(brojDokumenta, 3) AS UNSIGNED) desc limit 1;";
-					text = "F.";
+					pref = "F.";
 				}
 				else
 				{
 					cmdText = "Select * from fakture where tip = 'G' and YEAR(datumDok) = YEAR(NOW()) order by CAST(SUBSTRING(brojDokumenta, 3) AS UNSIGNED) desc limit 1;";
-					text = "G.";
+					pref = "G.";
 				}
 				mySqlConnection.Open();
 				MySql.Data.MySqlClient.MySqlCommand mySqlCommand = new MySql.Data.MySqlClient.MySqlCommand(cmdText, mySqlConnection);
 				MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = null;
 				mySqlDataReader = mySqlCommand.ExecuteReader();
 				mySqlDataReader.Read();
-				string text2 = "";
+				string lastNum = "";
 				try
 				{
-					if (text == "F.")
+					if (pref == "F.")
 					{
-						text2 = mySqlDataReader["brojDokumenta"].ToString().Substring(2);
+						lastNum = mySqlDataReader["brojDokumenta"].ToString().Substring(2);
 					}
 					else
 					{
-						text2 = mySqlDataReader["brojDokumenta"].ToString().Substring(2);
+						lastNum = mySqlDataReader["brojDokumenta"].ToString().Substring(2);
 					}
 				}
 				catch
 				{
-					text2 = "0";
+					lastNum = "0";
 				}
 				mySqlDataReader.Close();
 				mySqlConnection.Close();
-				text2 = text + (System.Convert.ToInt32(text2) + 1).ToString();
-				this.__brojDokumenta.Text = text2;
+				lastNum = pref + (System.Convert.ToInt32(lastNum) + 1).ToString();
+				this.__brojDokumenta.Text = lastNum;
 			}
 		}
 
@@ -324,43 +322,43 @@ namespace serviceVehicle
 				System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show("Da li želite izabranu profakturu da pretvorite u fakturu?", "Service 2024", buttons, icon);
 				if (dialogResult == System.Windows.Forms.DialogResult.Yes)
 				{
-					string text = this.__datumDokumenta.Text;
-					string text2 = this.__datumIzdavanja.Text;
-					string text3 = this.__datumPrometa.Text;
-					string text4 = this.__brojDokumenta.Text;
-					string text5 = "F";
+					string datumDok = this.__datumDokumenta.Text;
+					string datumIzd = this.__datumIzdavanja.Text;
+					string datumProm = this.__datumPrometa.Text;
+					string brojDok = this.__brojDokumenta.Text;
+					string tip = "F";
 					if (!this.roba.Checked)
 					{
-						text5 = "G";
+						tip = "G";
 					}
 					using (MySql.Data.MySqlClient.MySqlConnection mySqlConnection = new MySql.Data.MySqlClient.MySqlConnection(variable.connStr))
 					{
 						string cmdText = "update  fakture set tip = @tip, datumDok = STR_TO_DATE(@datumDok, GET_FORMAT(DATE, 'EUR')), datumIzdavanja = STR_TO_DATE(@datumIzdavanja, GET_FORMAT(DATE, 'EUR')), datumPrometa = STR_TO_DATE(@datumPrometa, GET_FORMAT(DATE, 'EUR')) , brojDokumenta = @brojDokumenta where id = @id; select * from elfakture where idFakture = @id;";
 						mySqlConnection.Open();
 						MySql.Data.MySqlClient.MySqlCommand mySqlCommand = new MySql.Data.MySqlClient.MySqlCommand(cmdText, mySqlConnection);
-						mySqlCommand.Parameters.AddWithValue("@tip", text5);
+						mySqlCommand.Parameters.AddWithValue("@tip", tip);
 						mySqlCommand.Parameters.AddWithValue("@id", this.selectedRow);
-						mySqlCommand.Parameters.AddWithValue("@datumDok", text);
-						mySqlCommand.Parameters.AddWithValue("@datumIzdavanja", text2);
-						mySqlCommand.Parameters.AddWithValue("@datumPrometa", text3);
-						mySqlCommand.Parameters.AddWithValue("@brojDokumenta", text4);
+						mySqlCommand.Parameters.AddWithValue("@datumDok", datumDok);
+						mySqlCommand.Parameters.AddWithValue("@datumIzdavanja", datumIzd);
+						mySqlCommand.Parameters.AddWithValue("@datumPrometa", datumProm);
+						mySqlCommand.Parameters.AddWithValue("@brojDokumenta", brojDok);
 						MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = null;
 						mySqlDataReader = mySqlCommand.ExecuteReader();
-						double[,] array = new double[999, 3];
-						int num = 0;
+						double[,] stavke = new double[999, 3];
+						int brojStavki = 0;
 						while (mySqlDataReader.Read())
 						{
-							array[num, 0] = this.myVar.toDouble(mySqlDataReader["idArt"].ToString());
-							array[num, 1] = this.myVar.toDouble(mySqlDataReader["kolicina"].ToString());
-							array[num++, 2] = this.myVar.toDouble(mySqlDataReader["cena"].ToString());
+							stavke[brojStavki, 0] = this.myVar.toDouble(mySqlDataReader["idArt"].ToString());
+							stavke[brojStavki, 1] = this.myVar.toDouble(mySqlDataReader["kolicina"].ToString());
+							stavke[brojStavki++, 2] = this.myVar.toDouble(mySqlDataReader["cena"].ToString());
 						}
 						mySqlDataReader.Close();
-						for (int i = 0; i <= num; i++)
+						for (int i = 0; i <= brojStavki; i++)
 						{
-							if (array[i, 0] > 0.0)
+							if (stavke[i, 0] > 0.0)
 							{
-								this.myVar.proracunajZalihu(array[i, 0].ToString());
-								this.myVar.checkNiv(this.selectedRow, array[i, 0].ToString(), array[i, 1], array[i, 2], null, 0.0);
+								this.myVar.proracunajZalihu(stavke[i, 0].ToString());
+								this.myVar.checkNiv(this.selectedRow, stavke[i, 0].ToString(), stavke[i, 1], stavke[i, 2], null, 0.0);
 							}
 						}
 						this.odradiZaduzenjePP();
