@@ -36,7 +36,7 @@ namespace serviceVehicle
         /// </summary>
         private List<Item> invoice_item()
         {
-            List<Item> list = new List<Item>();
+            List<Item> items = new List<Item>();
             using (MySqlConnection connection = new MySqlConnection(variable.connStr))
             {
                 string query = "select * from zbirne_fakture_rn where idFakture = @idFakture";
@@ -49,19 +49,19 @@ namespace serviceVehicle
                 MySqlDataReader myReader = cmd.ExecuteReader();
                 while (myReader.Read())
                 {
-                    string vera = myReader["oznaka_stope"].ToString();
+                    string oznakaStope = myReader["oznaka_stope"].ToString();
 
-                    vera = vera.ToSerbianCyrilic();
+                    oznakaStope = oznakaStope.ToSerbianCyrilic();
                     // The quantity is rounded to three decimals before it becomes a string. For
                     // example, 1.23456 is stored as "1.235".
-                    double refund = Math.Round(myVar.toDouble(myReader["kolicina"].ToString()), 3);
-                    list.Add(new Item() { name = myReader["naziv"].ToString(), quantity = refund.ToString(), labels = new string[] { vera }, unitPrice = Math.Round(myVar.toDouble(myReader["ukupnoStavka"].ToString()) / myVar.toDouble(myReader["kolicina"].ToString()), 2).ToString(), totalAmount = myReader["ukupnoStavka"].ToString()});
+                    double kolicina = Math.Round(myVar.toDouble(myReader["kolicina"].ToString()), 3);
+                    items.Add(new Item() { name = myReader["naziv"].ToString(), quantity = kolicina.ToString(), labels = new string[] { oznakaStope }, unitPrice = Math.Round(myVar.toDouble(myReader["ukupnoStavka"].ToString()) / myVar.toDouble(myReader["kolicina"].ToString()), 2).ToString(), totalAmount = myReader["ukupnoStavka"].ToString()});
                 }
 
                 myReader.Close();
                 connection.Close();
             }
-            return list;
+            return items;
         }
 
         /// <summary>
@@ -74,12 +74,9 @@ namespace serviceVehicle
         {
             int yOffSet = 0;
            
-            // The 9999-slot array is replaced by the Split result on the next line, so only the
-            // journal's own line count matters.
-            string[] vs = new string[9999];
             // The journal must use CRLF line breaks. A journal with bare LF would arrive as a
             // single line.
-            vs = Regex.Split(journal, "\r\n");
+            string[] vs = Regex.Split(journal, "\r\n");
 
             using System.Drawing.Font noteType = new System.Drawing.Font("Courier New", 8);
             using System.Drawing.Font header = new System.Drawing.Font("Courier New", 10);

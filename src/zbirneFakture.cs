@@ -154,10 +154,9 @@ namespace serviceVehicle
                 command.Parameters.AddWithValue("@id", selectedRow);
                 reader = command.ExecuteReader();
                 reader.Read();
-                string idFakture = reader["brojDokumenta"].ToString();
+                string brojDok = reader["brojDokumenta"].ToString();
                 string idPP = reader["idPP"].ToString();
-                DateTime date;
-                date = new DateTime();
+                DateTime date = new DateTime();
                 string dDok = "";
                 string dIz = "";
                 string dPr = "";
@@ -199,8 +198,8 @@ namespace serviceVehicle
                 command.Parameters.AddWithValue("@idPP", idPP);
                 command.Parameters.AddWithValue("@dPr", dPr);
                 command.Parameters.AddWithValue("@dIz", dIz);
-                command.Parameters.AddWithValue("@opis", "Faktura/gotovinski racun broj " + idFakture);
-                command.Parameters.AddWithValue("@brDok", idFakture);
+                command.Parameters.AddWithValue("@opis", "Faktura/gotovinski racun broj " + brojDok);
+                command.Parameters.AddWithValue("@brDok", brojDok);
                 command.Parameters.AddWithValue("@potrazuje", ukupno);
                 command.Parameters.AddWithValue("@dDok", dDok);
                 reader = command.ExecuteReader();
