@@ -56,11 +56,11 @@ namespace serviceVehicle
                             MySqlDataReader mySqlDataReader = mySqlCommand.ExecuteReader();
                             mySqlDataReader.Read(); // Read could be false and this will cause exception!
 
-                            // The target table name comes from serverName, so the item goes into
+                            // The target table name comes from tabelaKorpe, so the item goes into
                             // the temporary table built by kreirajTempTabelu, not into st_racuni.
                             query = string.Format(" insert into {0} (sifra,  naziv, kolicina, porez, cena, ukupno, porezProc, idArt, id_p_stope, oznaka_stope) " +
                                 " values ( @sifra,  @naziv, @kolicina, @porez, @cena, @ukupno, @porezProc, @idArt, @id_p_stope, @oznaka_stope); ",
-                                                 serverName);
+                                                 tabelaKorpe);
                             MySqlCommand insertCommand = new MySqlCommand(query, mySqlConnection);
                             insertCommand.Parameters.AddWithValue("@sifra", mySqlDataReader["sifra"].ToString());
                             insertCommand.Parameters.AddWithValue("@naziv", mySqlDataReader["naziv"].ToString());
@@ -151,7 +151,7 @@ namespace serviceVehicle
                 // The original's transactionType is carried into the copy, while 2 is passed as
                 // the invoice type.
                 kopija = myVar.toInt(mySqlDataReader["transactionType"].ToString());
-                mySqlDataReader.Close(); mySqlDataReader = null;
+                mySqlDataReader.Close();
                 mySqlConnection.Close();
 
             }
@@ -167,7 +167,7 @@ namespace serviceVehicle
             // An e-invoice is sent only when an invoice is selected; 0 means no selection.
             if (selectDG > 0)
             {
-                string storno = myEI.myEIinvoice(selectDG);
+                myEI.myEIinvoice(selectDG);
             }
 
         }

@@ -23,17 +23,13 @@ namespace serviceVehicle
         /// </summary>
         private void printInvoiceCopy(object sender, PrintPageEventArgs ev)
         {
-            string[] lines = new string[9999];
             // The journal is split only on CRLF. A journal stored with bare LF comes back as one
-            // line, and the header loop and the fixed offsets below then index past the end. The
-            // 9999-slot array allocated just above is replaced here, so lines.Count() is the real
-            // number of journal lines.
-            lines = Regex.Split(journal, "\r\n");
+            // line, and the header loop and the fixed offsets below then index past the end.
+            string[] lines = Regex.Split(journal, "\r\n");
             Font courierFont = new Font("Courier New", 8);
             System.Drawing.SolidBrush courierBrush = new System.Drawing.SolidBrush(Color.Black);
             Font tippFont = new Font("Courier New", 10);
             System.Drawing.SolidBrush tippBrush = new System.Drawing.SolidBrush(Color.Black);
-            Font robotoLight = new Font("Courier New", 8);
             float lineWidth = 0;
             // The 80 mm width is 275 and every other paper size uses 192. All the column
             // rectangles below follow the same two-way split, so any third paper size would fall
@@ -51,8 +47,7 @@ namespace serviceVehicle
             float moveYcordLines = 40;
 
 
-            Image myLogo;
-            myLogo = Resources.logos_black;
+            Image myLogo = Resources.logos_black;
             if (variable.paperSize == 80)
             {
                 ev.Graphics.DrawImage(myLogo, 42, 5, 200, 35);
@@ -61,8 +56,6 @@ namespace serviceVehicle
             {
                 ev.Graphics.DrawImage(myLogo, 2, 16, 200, 30);
             }
-            System.Drawing.StringFormat format = new System.Drawing.StringFormat();
-            format.FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft;
             lines[0] = lines[0].Replace("=", "");
             // The '=' characters are stripped first so that centeredString can pad the title again
             // to a width derived from the paper. For 80 mm paper that width is 80/2-4 = 36, and
@@ -214,8 +207,6 @@ namespace serviceVehicle
                     articlName += "/" + myVar.seekJM(articlName);
                     ev.Graphics.DrawString(articlName, courierFont, courierBrush, rect1, drawFormatLeft);
 
-                    heder = null;
-
                     // The numbers line is split on single spaces, so a value containing a space
                     // would shift the columns. The narrow layout puts the second column at 125,
                     // not at the 145 used in the header. The third value is optional, and when it
@@ -345,8 +336,7 @@ namespace serviceVehicle
                                     conn.Open();
                                     string sql = string.Format("select * from racuni_view where id = {0} limit 1", selectDG);
                                     MySqlCommand cmdd = new MySqlCommand(sql, conn);
-                                    MySqlDataReader reader = null;
-                                    reader = cmdd.ExecuteReader();
+                                    MySqlDataReader reader = cmdd.ExecuteReader();
                                     reader.Read();
                                     dataCash = myVar.toDouble(reader["_Cash"].ToString());
                                     dataCard = myVar.toDouble(reader["_Card"].ToString());
@@ -401,7 +391,6 @@ namespace serviceVehicle
                 if (lines[i].Substring(0, 5) != "-----")
                 {
                     moveYcordLines += lineHeigth;
-                    heder = null;
                     heder = Regex.Split(lines[i], "   ");
                     columsForItems = new List<string>();
                     foreach (var s in heder)
@@ -438,7 +427,6 @@ namespace serviceVehicle
             rect1 = new RectangleF(moveXcordLines, moveYcordLines, lineWidth, lineHeigth);
             ev.Graphics.DrawString(myVar.centeredString(lines[lineIndex], variable.paperSize, '-'), courierFont, courierBrush, rect1, drawFormat);
             lineIndex++;
-            heder = null;
             heder = Regex.Split(lines[lineIndex], "   ");
             columsForItems = new List<string>();
             foreach (var s in heder)
@@ -455,7 +443,6 @@ namespace serviceVehicle
             rect1 = new RectangleF(moveXcordLines, moveYcordLines, lineWidth, lineHeigth);
             ev.Graphics.DrawString(myVar.centeredString(lines[lineIndex], variable.paperSize / 2, '='), courierFont, courierBrush, rect1, drawFormat);
 
-            heder = null;
             lineIndex++;
             // The split on four spaces here, and on two spaces in the next two blocks, matches the
             // spacing of each line. On 80 mm paper label and value share one row. On narrower
@@ -483,7 +470,6 @@ namespace serviceVehicle
                 rect1 = new RectangleF(moveXcordLines, moveYcordLines, lineWidth, lineHeigth);
                 ev.Graphics.DrawString(heder[1], courierFont, courierBrush, rect1, drawFormatLeft);
             }
-            heder = null;
             lineIndex++;
             heder = Regex.Split(lines[lineIndex], "  ");
             columsForItems = new List<string>();
@@ -507,7 +493,6 @@ namespace serviceVehicle
                 rect1 = new RectangleF(moveXcordLines, moveYcordLines, lineWidth, lineHeigth);
                 ev.Graphics.DrawString(heder[1], courierFont, courierBrush, rect1, drawFormatLeft);
             }
-            heder = null;
             lineIndex++;
             heder = Regex.Split(lines[lineIndex], "  ");
             columsForItems = new List<string>();
@@ -597,7 +582,7 @@ namespace serviceVehicle
 
         /// <summary>
         /// Copies every stored item of the selected invoice into the cart table named by
-        /// serverName. All the inserts run as one batched command with parameters numbered by row.
+        /// tabelaKorpe. All the inserts run as one batched command with parameters numbered by row.
         /// </summary>
         private void napuniStavkeUKorpu()
         {
@@ -610,8 +595,7 @@ namespace serviceVehicle
                 sql = string.Format("select * from racuni where id = '{0}'", selectDG);
                 conn.Open();
                 MySqlCommand cmdd = new MySqlCommand(sql, conn);
-                MySqlDataReader reader = null;
-                reader = cmdd.ExecuteReader();
+                MySqlDataReader reader = cmdd.ExecuteReader();
                 reader.Read();
                 string idR = reader["id"].ToString();
                 reader.Close();
@@ -620,7 +604,6 @@ namespace serviceVehicle
 
                 cmdd = new MySqlCommand(sql, conn);
                 cmdd.Parameters.AddWithValue("@idRacuna", idR);
-                reader = null;
                 reader = cmdd.ExecuteReader();
 
                 MySqlCommand insertCmd = new MySqlCommand();
@@ -632,7 +615,7 @@ namespace serviceVehicle
                     // suffix, so that every name stays unique within the batch. The table name
                     // cannot be a parameter and is formatted straight into the text. The tax field
                     // is filled twice from vrednost_stope, as porez and as porezProc.
-                    sql += string.Format(" insert into {0} (sifra,  naziv, kolicina, porez, cena, ukupno, porezProc, idArt, id_p_stope, oznaka_stope) values ( @sifra{1},  @naziv{1}, @kolicina{1}, @porez{1}, @cena{1}, @ukupno{1}, @porezProc{1}, @idArt{1}, @idPStope{1}, @oznakaStope{1}); ", serverName, row);
+                    sql += string.Format(" insert into {0} (sifra,  naziv, kolicina, porez, cena, ukupno, porezProc, idArt, id_p_stope, oznaka_stope) values ( @sifra{1},  @naziv{1}, @kolicina{1}, @porez{1}, @cena{1}, @ukupno{1}, @porezProc{1}, @idArt{1}, @idPStope{1}, @oznakaStope{1}); ", tabelaKorpe, row);
                     insertCmd.Parameters.AddWithValue("@sifra" + row, reader["sifra"].ToString());
                     insertCmd.Parameters.AddWithValue("@naziv" + row, reader["naziv"].ToString());
                     insertCmd.Parameters.AddWithValue("@kolicina" + row, reader["kolicina"].ToString());
@@ -651,7 +634,6 @@ namespace serviceVehicle
                 cmdd = insertCmd;
                 cmdd.CommandText = sql;
                 cmdd.Connection = conn;
-                reader = null;
                 reader = cmdd.ExecuteReader();
                 reader.Close();
             }
@@ -733,8 +715,7 @@ namespace serviceVehicle
             {
                 conn.Open();
                 MySqlCommand cmdd = new MySqlCommand("SELECT * FROM prefiksi", conn);
-                MySqlDataReader reader = null;
-                reader = cmdd.ExecuteReader();
+                MySqlDataReader reader = cmdd.ExecuteReader();
                 
                 tip.Items.Clear();
                 tip.ResetText();

@@ -17,14 +17,14 @@ namespace serviceVehicle
         int tipRacuna, tmp_invoiceType;
         // The racuni payment columns in the order of the fiscal paymentType 0..6.
         static readonly string[] placanjaKolone = { "_Other", "_Cash", "_Card", "_Check", "_Wire_Transfer", "_Voucher", "_Mobile_Money" };
-        string serverName;
+        string tabelaKorpe;
         string prefix = "";
         string[] strArraylist = new string[100];
 
         public pregled_racuna()
         {
             InitializeComponent();
-            serverName = "korpa_" + Regex.Replace(Environment.MachineName, @"\W", "_");
+            tabelaKorpe = "korpa_" + Regex.Replace(Environment.MachineName, @"\W", "_");
             racuniShow(" select * from racuni_view  order by  id desc");
         }
 
@@ -59,7 +59,7 @@ namespace serviceVehicle
                 conn.Open();
                 MySqlCommand cmd = new MySqlCommand(string.Format("create table if not exists {0} (id int auto_increment primary key, sifra varchar(50), naziv varchar(200), " +
                     "kolicina decimal(15,3), porez decimal(7,2), cena decimal(15,2), ukupno decimal(15,2), porezProc decimal(7,2), idArt varchar(20), id_p_stope varchar(10), " +
-                    "oznaka_stope varchar(10)); delete from {0}", serverName), conn);
+                    "oznaka_stope varchar(10)); delete from {0}", tabelaKorpe), conn);
                 cmd.ExecuteNonQuery();
             }
         }
@@ -83,7 +83,7 @@ namespace serviceVehicle
             using (MySqlConnection conn = new MySqlConnection(variable.connStr))
             {
                 conn.Open();
-                new MySqlCommand(string.Format("drop table if exists {0}", serverName), conn).ExecuteNonQuery();
+                new MySqlCommand(string.Format("drop table if exists {0}", tabelaKorpe), conn).ExecuteNonQuery();
             }
         }
 
@@ -100,7 +100,7 @@ namespace serviceVehicle
             using (MySqlConnection conn = new MySqlConnection(variable.connStr))
             {
                 conn.Open();
-                MySqlCommand cmd = new MySqlCommand(string.Format("select r.*, (select sum(ukupno) from {0}) vraceno from racuni r where r.id = @id", serverName), conn);
+                MySqlCommand cmd = new MySqlCommand(string.Format("select r.*, (select sum(ukupno) from {0}) vraceno from racuni r where r.id = @id", tabelaKorpe), conn);
                 cmd.Parameters.AddWithValue("@id", selectDG);
                 MySqlDataReader rd = cmd.ExecuteReader();
                 rd.Read();
@@ -121,7 +121,7 @@ namespace serviceVehicle
                 rd.Close();
             }
             string stavke = string.Format("select k.sifra, k.naziv, ifnull(a.jm, 'kom') jm, k.kolicina, k.cena, k.ukupno, k.porez vrednost_stope, k.oznaka_stope, " +
-                "nullif(k.idArt, '') id_art, nullif(k.id_p_stope, '') id_poreske_stope from {0} k left join artikli a on a._unID = k.idArt order by k.id", serverName);
+                "nullif(k.idArt, '') id_art, nullif(k.id_p_stope, '') id_poreske_stope from {0} k left join artikli a on a._unID = k.idArt order by k.id", tabelaKorpe);
             long id = myVar.fiskalniRacun(invoice_item(), placanja, buyerId, invoiceType, transactionType, selectDG, idPP, idMag, stavke, selectDG,
                 out journal, out verificationUrl, out string invoiceNumber);
             if (id == 0) return 0;

@@ -22,12 +22,9 @@ namespace serviceVehicle
     private void printInvoice(object sender, global::System.Drawing.Printing.PrintPageEventArgs ev)
     {
       int dy = 0;
-      // The preset array is replaced right away by the result of the split. Its length is set only
-      // by how many CRLF-separated lines the journal holds.
-      System.String[] racunl = new string[9999];
       // The journal must use "\r\n" line endings. A journal with bare "\n" comes out as a single
       // line.
-      racunl = System.Text.RegularExpressions.Regex.Split(journal, "\r\n");
+      System.String[] racunl = System.Text.RegularExpressions.Regex.Split(journal, "\r\n");
       using System.Drawing.Font normalStandard = new System.Drawing.Font("Courier New", 8);
       using System.Drawing.Font fb = new System.Drawing.Font("Courier New", 10);
       using System.Drawing.SolidBrush drawBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
@@ -46,7 +43,6 @@ namespace serviceVehicle
       float fontHeight = 15; //Height of font.
       float textLeft = 5;
       float textTop = 40; //Where to put the text
-      int startHeaderLand = 0;//start of header Landord.    1.
       // THIS IS GOOD PLACE TO PUT LOGO IMAGE
       System.Drawing.Image imgLogo = serviceVehicle.Properties.Resources.logos_black;
       if (variable.paperSize == 80)
@@ -57,8 +53,6 @@ namespace serviceVehicle
       {
         ev.Graphics.DrawImage(imgLogo, 2, 16, 200, 30);
       }
-      using StringFormat grileva = new StringFormat(); //leva
-      grileva.FormatFlags = StringFormatFlags.DirectionRightToLeft;
       // The first line's own "=" padding is stripped and rebuilt so it fits this paper width:
       // paperSize / 2 - 6 gives 34 for 80 mm and 23 for 58 mm.
       racunl[0] = racunl[0].Replace("=", "");
@@ -81,34 +75,34 @@ namespace serviceVehicle
       textTop += 15;
       rect = new RectangleF(textLeft, textTop, width, fontHeight);
       string zaPretragu = "Артикли";
-      int izlazi = myVar.seekEleInArr(racunl, zaPretragu);
+      int indexArtikli = myVar.seekEleInArr(racunl, zaPretragu);
       // Header lines run from index 1 up to two lines before the line holding the "Артикли"
       // marker. The line just before the marker is drawn separately below as a dashed separator.
       // If the marker is not found, this loop and the indexing that follows depend on what
       // seekEleInArr returns.
-      for (int i = 1; i < izlazi - 1; i++)
+      for (int i = 1; i < indexArtikli - 1; i++)
       {
         textTop += 15;
         rect = new RectangleF(textLeft, textTop, width, fontHeight);
-        string[] izlaz = System.Text.RegularExpressions.Regex.Split(racunl[i], "   ");
+        string[] kolone = System.Text.RegularExpressions.Regex.Split(racunl[i], "   ");
         List<string> appList = new List<string>();//appList
-        foreach (string s in izlaz)
+        foreach (string s in kolone)
         {
           if (!string.IsNullOrEmpty(s))
             appList.Add(s);
         }
-        izlaz = appList.ToArray();
+        kolone = appList.ToArray();
       
-        // A line with only one column makes izlaz[1] throw. The catch still strips quotes from the
+        // A line with only one column makes kolone[1] throw. The catch still strips quotes from the
         // first column so the drawing below can use it.
         try
         {
-          izlaz[0] = izlaz[0].Replace("\"", "");
-          izlaz[1] = izlaz[1].Replace("\"", "");
+          kolone[0] = kolone[0].Replace("\"", "");
+          kolone[1] = kolone[1].Replace("\"", "");
         }
         catch
         {
-          izlaz[0] = izlaz[0].Replace("\"", "");
+          kolone[0] = kolone[0].Replace("\"", "");
         }
         
         // The first six header lines are centred when they have no second column, or when that
@@ -118,55 +112,55 @@ namespace serviceVehicle
         {
           try
           {
-            if (izlaz[1].Trim().Length > 1)
+            if (kolone[1].Trim().Length > 1)
             {
-              ev.Graphics.DrawString(izlaz[0].Trim(), normalStandard, drawBrush, rect, srecEle);
-              ev.Graphics.DrawString(izlaz[1].Trim(), normalStandard, drawBrush, rect, desnaele);
+              ev.Graphics.DrawString(kolone[0].Trim(), normalStandard, drawBrush, rect, srecEle);
+              ev.Graphics.DrawString(kolone[1].Trim(), normalStandard, drawBrush, rect, desnaele);
             }
             else
             {
-              ev.Graphics.DrawString(izlaz[0].Trim(), normalStandard, drawBrush, rect, sredina);
+              ev.Graphics.DrawString(kolone[0].Trim(), normalStandard, drawBrush, rect, sredina);
             }
           }
           catch
           {
-            ev.Graphics.DrawString(izlaz[0].Trim(), normalStandard, drawBrush, rect, sredina);
+            ev.Graphics.DrawString(kolone[0].Trim(), normalStandard, drawBrush, rect, sredina);
           }
         }
         else
         {
           try
           {
-            ev.Graphics.DrawString(izlaz[0].Trim(), normalStandard, drawBrush, rect, srecEle);
-            ev.Graphics.DrawString(izlaz[1].Trim(), normalStandard, drawBrush, rect, desnaele);
+            ev.Graphics.DrawString(kolone[0].Trim(), normalStandard, drawBrush, rect, srecEle);
+            ev.Graphics.DrawString(kolone[1].Trim(), normalStandard, drawBrush, rect, desnaele);
           }
           catch
           {
-            ev.Graphics.DrawString(izlaz[0].Trim(), normalStandard, drawBrush, rect, sredina);
+            ev.Graphics.DrawString(kolone[0].Trim(), normalStandard, drawBrush, rect, sredina);
           }
         }
       }
       textTop += 15;
       rect = new RectangleF(textLeft, textTop, width, fontHeight);
-      racunl[izlazi - 1] = racunl[izlazi - 1].Replace("-", "");
+      racunl[indexArtikli - 1] = racunl[indexArtikli - 1].Replace("-", "");
       if (variable.paperSize == 80)
       {
         // The separator before the items uses the larger font fb, so its width is paperSize / 2 +
         // 2 on 80 mm.
-        ev.Graphics.DrawString(myVar.centeredString(racunl[izlazi - 1], variable.paperSize / 2 + 2, '-'), fb, drawBrush, rect, sredina);
+        ev.Graphics.DrawString(myVar.centeredString(racunl[indexArtikli - 1], variable.paperSize / 2 + 2, '-'), fb, drawBrush, rect, sredina);
       }
       else
       {
-        ev.Graphics.DrawString(myVar.centeredString(racunl[izlazi - 1], variable.paperSize / 2, '-'), fb, drawBrush, rect, sredina);
+        ev.Graphics.DrawString(myVar.centeredString(racunl[indexArtikli - 1], variable.paperSize / 2, '-'), fb, drawBrush, rect, sredina);
       }
       textTop += 15;
       rect = new RectangleF(textLeft, textTop, width, fontHeight);
-      ev.Graphics.DrawString(racunl[izlazi].Trim(), normalStandard, drawBrush, rect, srecEle);
+      ev.Graphics.DrawString(racunl[indexArtikli].Trim(), normalStandard, drawBrush, rect, srecEle);
       textTop += 15;
       rect = new RectangleF(textLeft, textTop, width, fontHeight);
-      ev.Graphics.DrawString(racunl[izlazi + 1].Trim(), normalStandard, drawBrush, rect, srecEle);
+      ev.Graphics.DrawString(racunl[indexArtikli + 1].Trim(), normalStandard, drawBrush, rect, srecEle);
       string[] journaList;
-      journaList = System.Text.RegularExpressions.Regex.Split(racunl[izlazi + 2], " ");
+      journaList = System.Text.RegularExpressions.Regex.Split(racunl[indexArtikli + 2], " ");
       List<string> appList1 = new List<string>();//appList
       foreach (string s in journaList)
       {
@@ -196,12 +190,12 @@ namespace serviceVehicle
       }
       rect = new RectangleF(textLeft, textTop, width, fontHeight);
       ev.Graphics.DrawString(journaList[3], normalStandard, drawBrush, rect, desnaele);
-      int velDug = 0;
+      int lineIndex = 0;
       // Items come in pairs of journal lines: a name line, then a line with quantity, unit price
-      // and total. The loop stops at the first line starting with "-----". velDug is left on the
+      // and total. The loop stops at the first line starting with "-----". lineIndex is left on the
       // last quantity line drawn. Every line here must be at least 5 characters long, or Substring
       // throws.
-      for (int i = izlazi + 3; i < racunl.Count(); i = i + 2)
+      for (int i = indexArtikli + 3; i < racunl.Count(); i = i + 2)
       {
         if (racunl[i].Substring(0, 5) != "-----")
         {
@@ -211,7 +205,6 @@ namespace serviceVehicle
           // The item name gets "/" plus whatever seekJM returns for it appended.
           rac = rac + "/" + myVar.seekJM(rac);
           ev.Graphics.DrawString(rac, normalStandard, drawBrush, rect, srecEle);
-          journaList = null;
           journaList = System.Text.RegularExpressions.Regex.Split(racunl[i + 1], " ");
           appList1 = new List<string>();//appList new app list 1
           foreach (string s in journaList)
@@ -239,7 +232,7 @@ namespace serviceVehicle
           }
           rect = new RectangleF(textLeft, textTop, width, fontHeight);
           ev.Graphics.DrawString(journaList[2], normalStandard, drawBrush, rect, desnaele);
-          velDug = i + 1;
+          lineIndex = i + 1;
         }
         else
         {
@@ -247,14 +240,14 @@ namespace serviceVehicle
         }
       }
       textTop += 15;
-      // velDug moves from the last item row to the dashed separator that ended the item loop.
-      velDug += 1;
+      // lineIndex moves from the last item row to the dashed separator that ended the item loop.
+      lineIndex += 1;
       rect = new RectangleF(textLeft, textTop, width, fontHeight);
       // With a width of paperSize / 2 + 100 the dashes overflow the rectangle. The drawn line is
       // clipped to the paper width.
-      ev.Graphics.DrawString(myVar.centeredString(racunl[velDug], variable.paperSize / 2 + 100, '-'), normalStandard, drawBrush, rect, sredina);
-      velDug += 1;
-      for (int i = velDug; i < racunl.Count(); i++)
+      ev.Graphics.DrawString(myVar.centeredString(racunl[lineIndex], variable.paperSize / 2 + 100, '-'), normalStandard, drawBrush, rect, sredina);
+      lineIndex += 1;
+      for (int i = lineIndex; i < racunl.Count(); i++)
       {
         // Tax summary rows run until a line starting with "========". Each row needs at least 8
         // characters and two columns split on four spaces.
@@ -277,15 +270,15 @@ namespace serviceVehicle
         {
           // dy is set only when the "========" line was found. It shifts the QR image up by 10.
           dy = -10;
-          velDug = i;
+          lineIndex = i;
           break;
         }
       }
       textTop += 15;
       rect = new RectangleF(textLeft, textTop, width, fontHeight);
-      ev.Graphics.DrawString(myVar.centeredString(racunl[velDug], variable.paperSize / 2, '='), normalStandard, drawBrush, rect, sredina);
-      velDug += 1;
-      for (int i = velDug; i < racunl.Count(); i++)
+      ev.Graphics.DrawString(myVar.centeredString(racunl[lineIndex], variable.paperSize / 2, '='), normalStandard, drawBrush, rect, sredina);
+      lineIndex += 1;
+      for (int i = lineIndex; i < racunl.Count(); i++)
       {
         if (racunl[i].Substring(0, 5) != "-----")
         {
@@ -295,7 +288,6 @@ namespace serviceVehicle
           if (racunl[i].Trim().Substring(0, 8) != "ОВО НИЈЕ")
           {
             textTop += 15;
-            journaList = null;
             journaList = System.Text.RegularExpressions.Regex.Split(racunl[i], " ");
             appList1 = new List<string>();//appList
             foreach (string s in journaList)
@@ -333,18 +325,17 @@ namespace serviceVehicle
         }
         else
         {
-          // velDug is set only on this break. If the loop runs off the end, velDug keeps its value
+          // lineIndex is set only on this break. If the loop runs off the end, lineIndex keeps its value
           // from the "========" line.
-          velDug = i;
+          lineIndex = i;
           break;
         }
       }
       textTop += 15;
       rect = new RectangleF(textLeft, textTop, width, fontHeight);
-      ev.Graphics.DrawString(myVar.centeredString(racunl[velDug], variable.paperSize / 2 + 100, '-'), normalStandard, drawBrush, rect, sredina);
-      velDug += 1;
-      journaList = null;
-      journaList = System.Text.RegularExpressions.Regex.Split(racunl[velDug], "   ");
+      ev.Graphics.DrawString(myVar.centeredString(racunl[lineIndex], variable.paperSize / 2 + 100, '-'), normalStandard, drawBrush, rect, sredina);
+      lineIndex += 1;
+      journaList = System.Text.RegularExpressions.Regex.Split(racunl[lineIndex], "   ");
       appList1 = new List<string>();//appList
       foreach (string s in journaList)
       {
@@ -356,13 +347,12 @@ namespace serviceVehicle
       rect = new RectangleF(textLeft, textTop, width, fontHeight);
       ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, srecEle);
       ev.Graphics.DrawString(journaList[1], normalStandard, drawBrush, rect, desnaele);
-      velDug += 1;
+      lineIndex += 1;
       textTop += 15;
       rect = new RectangleF(textLeft, textTop, width, fontHeight);
-      ev.Graphics.DrawString(myVar.centeredString(racunl[velDug], variable.paperSize / 2, '='), normalStandard, drawBrush, rect, srecEle);
-      velDug += 1;
-      journaList = null;
-      journaList = System.Text.RegularExpressions.Regex.Split(racunl[velDug], "    ");
+      ev.Graphics.DrawString(myVar.centeredString(racunl[lineIndex], variable.paperSize / 2, '='), normalStandard, drawBrush, rect, srecEle);
+      lineIndex += 1;
+      journaList = System.Text.RegularExpressions.Regex.Split(racunl[lineIndex], "    ");
       appList1 = new List<string>();//appList
       foreach (string s in journaList)
       {
@@ -402,12 +392,11 @@ namespace serviceVehicle
         catch
         { }
       }
-      velDug += 1;
+      lineIndex += 1;
       //INTEGRISANA PROSEK
-      journaList = null;
       // These rows split on two spaces, unlike the three or four used elsewhere, so values inside
       // them must not hold double spaces.
-      journaList = System.Text.RegularExpressions.Regex.Split(racunl[velDug], "  ");
+      journaList = System.Text.RegularExpressions.Regex.Split(racunl[lineIndex], "  ");
       appList1 = new List<string>();//appList
       foreach (string s in journaList)
       {
@@ -431,10 +420,9 @@ namespace serviceVehicle
         rect = new RectangleF(textLeft, textTop, width, fontHeight);
         ev.Graphics.DrawString(journaList[1], normalStandard, drawBrush, rect, srecEle);
       }
-      velDug += 1;
+      lineIndex += 1;
       //INTEGRISANA PROSEK 2
-      journaList = null;
-      journaList = System.Text.RegularExpressions.Regex.Split(racunl[velDug], "  ");
+      journaList = System.Text.RegularExpressions.Regex.Split(racunl[lineIndex], "  ");
       appList1 = new List<string>();//appList
       foreach (string s in journaList)
       {
@@ -468,11 +456,11 @@ namespace serviceVehicle
         catch
         { }
       }
-      velDug += 1;
+      lineIndex += 1;
       //SISTEM I NACIN PLACANJA
       textTop += 15;
       rect = new RectangleF(textLeft, textTop, width, fontHeight);
-      ev.Graphics.DrawString(racunl[velDug], normalStandard, drawBrush, rect, srecEle);
+      ev.Graphics.DrawString(racunl[lineIndex], normalStandard, drawBrush, rect, srecEle);
       //QRcode
       QRCodeGenerator qrGenerator = new QRCodeGenerator();
       QRCodeData qrCodeData =   qrGenerator.CreateQrCode(verificationUrl, QRCodeGenerator.ECCLevel.Q);
@@ -483,31 +471,31 @@ namespace serviceVehicle
       {
         // The QR top is computed from the journal line index, not from textTop: each line counts
         // as 15 units plus a 35 offset, and dy moves it up 10 when the "========" block ending was
-        // reached. For example, velDug 30 gives (30 + 3) * 15 + 35 - 10 = 520.
-        ev.Graphics.DrawImage(qrCodeImageNew, 42, (velDug + 3) * 15 + 35 + dy , 200, 200);
-        velDug += 1;
+        // reached. For example, lineIndex 30 gives (30 + 3) * 15 + 35 - 10 = 520.
+        ev.Graphics.DrawImage(qrCodeImageNew, 42, (lineIndex + 3) * 15 + 35 + dy , 200, 200);
+        lineIndex += 1;
         // This skips the drawn QR height so the closing line lands below the image. The 210 step
         // is 30 + 180, not the full 200-unit image height.
         textTop += 30 + 180;
         rect = new RectangleF(textLeft, textTop, width, fontHeight);
-        racunl[velDug] = racunl[velDug].Replace("=", "");
-        ev.Graphics.DrawString(myVar.centeredString(racunl[velDug], variable.paperSize / 2 - 6, '='), normalStandard, drawBrush, rect, sredina);
+        racunl[lineIndex] = racunl[lineIndex].Replace("=", "");
+        ev.Graphics.DrawString(myVar.centeredString(racunl[lineIndex], variable.paperSize / 2 - 6, '='), normalStandard, drawBrush, rect, sredina);
       }
       else
       {
-        // On 58 mm paper the QR uses 16 units per line and one extra line. For example, velDug 30
+        // On 58 mm paper the QR uses 16 units per line and one extra line. For example, lineIndex 30
         // gives (30 + 4) * 16 + 35 - 10 = 569. This has to stay in step with how many rows the 58
         // mm branches above add.
-        ev.Graphics.DrawImage(qrCodeImageNew, 4, (velDug + 4) * 16 + 35 + dy , 200, 200);
-        velDug += 1;
+        ev.Graphics.DrawImage(qrCodeImageNew, 4, (lineIndex + 4) * 16 + 35 + dy , 200, 200);
+        lineIndex += 1;
         textTop += 30 + 180;
         rect = new RectangleF(textLeft, textTop, width, fontHeight);
-        racunl[velDug] = racunl[velDug].Replace("=", "");
-        ev.Graphics.DrawString(myVar.centeredString(racunl[velDug], variable.paperSize / 2 - 6, '='), normalStandard, drawBrush, rect, sredina);
+        racunl[lineIndex] = racunl[lineIndex].Replace("=", "");
+        ev.Graphics.DrawString(myVar.centeredString(racunl[lineIndex], variable.paperSize / 2 - 6, '='), normalStandard, drawBrush, rect, sredina);
       }
     }
     /// <summary>
-    /// Reads every row of the table named by serverName and builds invoice items from it. The table
+    /// Reads every row of the table named by tabelaKorpe and builds invoice items from it. The table
     /// name is put straight into the SQL text.
     /// </summary>
     private List<Invoice.Item> invoice_item()
@@ -515,42 +503,42 @@ namespace serviceVehicle
       List<Invoice.Item> items = new List<Invoice.Item>();
       using (MySqlConnection con = new MySqlConnection(variable.connStr))
       {
-        string ponovo = $"select * from {serverName}";
+        string sql = $"select * from {tabelaKorpe}";
         con.Open();
-        MySqlCommand dodajPodatke = new MySqlCommand(ponovo, con);
-        MySqlDataReader dodaj = dodajPodatke.ExecuteReader();
-        while (dodaj.Read())
+        MySqlCommand cmd = new MySqlCommand(sql, con);
+        MySqlDataReader reader = cmd.ExecuteReader();
+        while (reader.Read())
         {
-          string redni_broj = dodaj["oznaka_stope"].ToString();
+          string oznaka_stope = reader["oznaka_stope"].ToString();
           // Rate labels are converted to Serbian Cyrillic before they are used as item labels.
-          redni_broj = redni_broj.ToSerbianCyrilic();
-          string naziv_artikla = dodaj["naziv"].ToString();
+          oznaka_stope = oznaka_stope.ToSerbianCyrilic();
+          string naziv_artikla = reader["naziv"].ToString();
           // Names are cut to 32 characters.
           if (naziv_artikla.Length > 32)
             naziv_artikla = naziv_artikla.Substring(0, 32);
           // The quantity is rounded to 3 decimals. Its string form follows the current culture's
           // number format.
-          double jedinicna_cena = Math.Round(myVar.toDouble(dodaj["kolicina"].ToString()), 3);
+          double kolicina = Math.Round(myVar.toDouble(reader["kolicina"].ToString()), 3);
           // Only when _production is 1 is the stored rate label used. Otherwise every item is
           // labelled "A".
           if (variable._production == 1)
           {
             items.Add(new Invoice.Item()
             {
-              name = naziv_artikla, quantity = jedinicna_cena.ToString(), labels = new[] { redni_broj }, unitPrice = dodaj["cena"].ToString(), totalAmount = dodaj["ukupno"].ToString()
+              name = naziv_artikla, quantity = kolicina.ToString(), labels = new[] { oznaka_stope }, unitPrice = reader["cena"].ToString(), totalAmount = reader["ukupno"].ToString()
             });
           }
           else
           {
             items.Add(new Invoice.Item()
             {
-              name = naziv_artikla, quantity = jedinicna_cena.ToString(), labels = new[] { "A" }, unitPrice = dodaj["cena"].ToString(), totalAmount = dodaj["ukupno"].ToString()
+              name = naziv_artikla, quantity = kolicina.ToString(), labels = new[] { "A" }, unitPrice = reader["cena"].ToString(), totalAmount = reader["ukupno"].ToString()
             });
           }
         }
         // The reader is closed before the connection. The using block disposes the connection even
         // if reading throws, but not the reader.
-        dodaj.Close();
+        reader.Close();
         con.Close();
       }
       return items;
