@@ -132,11 +132,10 @@ namespace serviceVehicle
         void printInvoice(object sender, PrintPageEventArgs ev)
         {
             int bankOffsetFiskal = 0;
-            string[] fistLines = new string[9999];
 
-            // Splitting on CRLF replaces the preallocated array, so the journal must use Windows
+            // The journal is split on CRLF, so it must use Windows
             // line endings or everything ends up in element 0.
-            fistLines = Regex.Split(journal, "\r\n");
+            string[] fistLines = Regex.Split(journal, "\r\n");
 
             using Font font_normal = new Font("Courier New", 8);
             using Font font_bold = new Font("Courier New", 10);
@@ -159,8 +158,6 @@ namespace serviceVehicle
             float pocetakX = 5;
             float pocetakY = 40;
 
-            int broj_redaka = 0;
-
             Image headerLogo = Resources.logos;
 
             if (variable.paperSize == 80)
@@ -173,9 +170,6 @@ namespace serviceVehicle
             {
                 ev.Graphics.DrawImage(headerLogo, 2, 16, 200, 30);
             }
-
-            using StringFormat _left = new StringFormat();
-            _left.FormatFlags = StringFormatFlags.DirectionRightToLeft;
 
             fistLines[0] = fistLines[0].Replace("=", "");
             // The first line is re-centered with '=' padding to half the paper size minus 6, so 80
@@ -344,7 +338,6 @@ namespace serviceVehicle
 
                     ev.Graphics.DrawString(jm, font_normal, drawBrush, rect1, _lefto);
 
-                    lines2 = null;
                     lines2 = Regex.Split(fistLines[i + 1], " ");
                     arrList2 = new List<string>();
 
@@ -430,7 +423,6 @@ namespace serviceVehicle
                     double fakture_iznos_vaucer = myVar.toDouble(iznos_vaucer.Text);
                     double fakture_iznos_mob = myVar.toDouble(iznos_mob.Text);
                     double fakture_iznos_ostalo = myVar.toDouble(_iznosOstalo.Text);
-                    string br_vaucera = broj_vaucera.Text;
 
                     // Change is printed only when the bank-transfer amount is 0. Otherwise nothing
                     // is added, and the later QR position is moved up by 10 px to make up for the
@@ -488,7 +480,6 @@ namespace serviceVehicle
                 if (fistLines[i].Substring(0, 5) != "-----")
                 {
                     pocetakY += 15;
-                    lines2 = null;
                     lines2 = Regex.Split(fistLines[i], " ");
                     arrList2 = new List<string>();
 
@@ -534,7 +525,6 @@ namespace serviceVehicle
             artikli_end++;
             //poreske stope
 
-            lines2 = null;
             // After the dashes comes one tax-total line of two columns split on three spaces.
             lines2 = Regex.Split(fistLines[artikli_end], "   ");
             arrList2 = new List<string>();
@@ -556,7 +546,6 @@ namespace serviceVehicle
             ev.Graphics.DrawString(myVar.centeredString(fistLines[artikli_end], variable.paperSize / 2, '='), font_normal, drawBrush, rect1, _lefto);
 
             artikli_end++;
-            lines2 = null;
             // On 80 mm paper the following label/value lines share one row; on narrower paper the
             // value goes on its own row, so pocetakY advances twice.
             lines2 = Regex.Split(fistLines[artikli_end], "    ");
@@ -587,7 +576,6 @@ namespace serviceVehicle
 
 
             artikli_end++;
-            lines2 = null;
             lines2 = Regex.Split(fistLines[artikli_end], "  ");
             arrList2 = new List<string>();
 
@@ -630,7 +618,6 @@ namespace serviceVehicle
 
 
             artikli_end++;
-            lines2 = null;
             lines2 = Regex.Split(fistLines[artikli_end], "  ");
             arrList2 = new List<string>();
 

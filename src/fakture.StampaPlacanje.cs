@@ -19,13 +19,11 @@ namespace serviceVehicle {
         /// layout shifts everything after it.
         /// </summary>
         private void printInvoiceTest(object sender, System.Drawing.Printing.PrintPageEventArgs ev) {
-            string[] lines = new String[9999];
             // Each element of lines is one journal line without its CRLF ending. Every later
             // index, such as artOfset or counter, points into this array.
-            lines = System.Text.RegularExpressions.Regex.Split(journal, "\r\n");
+            string[] lines = System.Text.RegularExpressions.Regex.Split(journal, "\r\n");
             System.Drawing.Font field = new System.Drawing.Font("Courier New", 8);
             System.Drawing.SolidBrush blackBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-            System.Drawing.Font field1 = new System.Drawing.Font("Courier New", 8);
 
             //57mm => 192px
             //80mm => 275px
@@ -51,8 +49,6 @@ namespace serviceVehicle {
             }else {
                 ev.Graphics.DrawImage(img, 2, 16, 200, 30);
             }
-            System.Drawing.StringFormat rtlDrawString = new System.Drawing.StringFormat();
-            rtlDrawString.FormatFlags = System.Drawing.StringFormatFlags.DirectionRightToLeft;
 
             // The journal's own '=' padding is stripped and rebuilt for this paper. For 80 the
             // width passed is 80/2-4 = 36; for 57, integer division gives 28-4 = 24.
@@ -174,7 +170,7 @@ namespace serviceVehicle {
 
                     // lines[i + 1] must exist and must split into at least three tokens, or
                     // indexing throws before the separator is reached.
-                    tokens1 = null; tokens1 = System.Text.RegularExpressions.Regex.Split(lines[i + 1], " ");
+                    tokens1 = System.Text.RegularExpressions.Regex.Split(lines[i + 1], " ");
                     tempArr1 = new List<string>();
                     foreach (string jj in tokens1) {
                         if (!string.IsNullOrEmpty(jj))
@@ -258,7 +254,7 @@ namespace serviceVehicle {
             for(int i=counter; i< lines.Count(); i++) {
                 if (lines[i].Substring(0, 5) != "-----") {
                     topMargin = topMargin + 15;
-                    tokens1 = null; tokens1 = System.Text.RegularExpressions.Regex.Split(lines[i], "   ");
+                    tokens1 = System.Text.RegularExpressions.Regex.Split(lines[i], "   ");
                     tempArr1 = new List<string>();
                     foreach (string jj in tokens1) {
                         if (!string.IsNullOrEmpty(jj))
@@ -291,7 +287,7 @@ namespace serviceVehicle {
 
             counter++;
             // The line after the tax separator holds one label and amount pair.
-            tokens1 = null; tokens1 = System.Text.RegularExpressions.Regex.Split(lines[counter], "   ");
+            tokens1 = System.Text.RegularExpressions.Regex.Split(lines[counter], "   ");
             tempArr1 = new List<string>();
             foreach (string jj in tokens1) {
                 if (!string.IsNullOrEmpty(jj))
@@ -308,7 +304,7 @@ namespace serviceVehicle {
             drawRect = new System.Drawing.RectangleF(leftMargin, topMargin, width, yPos);
             ev.Graphics.DrawString(myVar.centeredString(lines[counter], variable.paperSize / 2, '='), field, blackBrush, drawRect, centerText);
 
-            tokens1 = null; counter++;
+            counter++;
             // The next three lines are payment details, split on four, two and four spaces in
             // turn. On 80 mm each pair shares one row. On 57 mm the value goes on its own row
             // beneath the label, which adds 15 px per line.
@@ -333,7 +329,7 @@ namespace serviceVehicle {
                 ev.Graphics.DrawString(tokens1[1], field, blackBrush, drawRect, rtlStringDes);
             }
 
-            tokens1 = null; counter++;
+            counter++;
             tokens1 = System.Text.RegularExpressions.Regex.Split(lines[counter], "  ");
             tempArr1 = new List<string>();
             foreach (string jj in tokens1) {
@@ -355,7 +351,7 @@ namespace serviceVehicle {
                 ev.Graphics.DrawString(tokens1[1], field, blackBrush, drawRect, rtlStringDes);
             }
 
-            tokens1 = null; counter++;
+            counter++;
             tokens1 = System.Text.RegularExpressions.Regex.Split(lines[counter], "    ");
             tempArr1 = new List<string>();
             foreach (string jj in tokens1) {

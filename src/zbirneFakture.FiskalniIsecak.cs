@@ -98,7 +98,7 @@ namespace serviceVehicle
             float stringHeight = 15;
             float x = 5;
             float y = 40;
-            int headerSeeker = 0;
+            int lineIndex = 0;
 
             Image logos = Properties.Resources.logos;
             if (variable.paperSize == 80)
@@ -272,7 +272,6 @@ namespace serviceVehicle
                     artikal = artikal + "/" + myVar.seekJM(artikal);
                     ev.Graphics.DrawString(artikal, noteType, drawBrush, rect, printLeft);
 
-                    getDataToRow = null;
                     // The numbers line must split into at least three non-empty words. Otherwise
                     // the indexing below throws.
                     getDataToRow = Regex.Split(vs[i + 1], " ");
@@ -312,7 +311,7 @@ namespace serviceVehicle
 
                     // This remembers the numbers line of the last item printed. The increment
                     // below then points at the dashed line that ended the loop.
-                    headerSeeker = i + 1;
+                    lineIndex = i + 1;
                 }
                 else
                 {
@@ -323,16 +322,16 @@ namespace serviceVehicle
             //footer's upper line
             y += 15;
 
-            headerSeeker++;
+            lineIndex++;
             rect = new RectangleF(x, y, pageWidth, stringHeight);
             // The width here is paperSize/2 + 100, which is 140 on 80 mm and 129 on 58 mm.
-            ev.Graphics.DrawString(myVar.centeredString(vs[headerSeeker], variable.paperSize / 2 + 100, '-'), noteType, drawBrush, rect, printCentered);
-            headerSeeker++;
+            ev.Graphics.DrawString(myVar.centeredString(vs[lineIndex], variable.paperSize / 2 + 100, '-'), noteType, drawBrush, rect, printCentered);
+            lineIndex++;
 
             // Total rows are split on four-space runs into a label and an amount. The loop stops
             // at the first line starting with "========". Each checked line needs at least eight
             // characters.
-            for (int i = headerSeeker; i < vs.Count(); i++)
+            for (int i = lineIndex; i < vs.Count(); i++)
             {
                 if (vs[i].Substring(0, 8) != "========")
                 {
@@ -360,7 +359,6 @@ namespace serviceVehicle
                     double sendVaucher = myVar.toDouble(iznos_vaucer.Text);
                     double sendMob = myVar.toDouble(iznos_mob.Text);
                     double sendOstalo = myVar.toDouble(_iznosOstalo.Text);
-                    string sendBrojVaucera = broj_vaucera.Text;
 
                     // The change line is printed only when the virman amount is zero. Otherwise
                     // yOffSet moves the QR code up by 10 to close the gap left by the missing
@@ -395,8 +393,8 @@ namespace serviceVehicle
                     {
                         yOffSet = -10;
                     }
-                    // headerSeeker now points at the "========" line, which is redrawn next.
-                    headerSeeker = i;
+                    // lineIndex now points at the "========" line, which is redrawn next.
+                    lineIndex = i;
                     break;
                 }
             }
@@ -405,18 +403,17 @@ namespace serviceVehicle
 
             y += 15;
             rect = new RectangleF(x, y, pageWidth, stringHeight);
-            ev.Graphics.DrawString(myVar.centeredString(vs[headerSeeker], variable.paperSize / 2, '='), noteType, drawBrush, rect, printCentered);
-            headerSeeker++;
+            ev.Graphics.DrawString(myVar.centeredString(vs[lineIndex], variable.paperSize / 2, '='), noteType, drawBrush, rect, printCentered);
+            lineIndex++;
 
             // Timestamp rows are split on single spaces and need four words. Their columns share
             // the right edges of the item rows, except that 58 mm uses 145 here. The loop ends at
             // the first "-----" line.
-            for (int i = headerSeeker; i < vs.Count(); i++)
+            for (int i = lineIndex; i < vs.Count(); i++)
             {
                 if (vs[i].Substring(0, 5) != "-----")
                 {
                     y += 15;
-                    getDataToRow = null;
                     getDataToRow = Regex.Split(vs[i], " ");
 
                     List<string> asl = new List<string>();
@@ -459,20 +456,19 @@ namespace serviceVehicle
                 }
                 else
                 {
-                    headerSeeker = i;
+                    lineIndex = i;
                     break;
                 }
             }
             y += 15;
 
             rect = new RectangleF(x, y, pageWidth, stringHeight);
-            ev.Graphics.DrawString(myVar.centeredString(vs[headerSeeker], variable.paperSize / 2 + 100, '-'), noteType, drawBrush, rect, printCentered);
-            headerSeeker++;
+            ev.Graphics.DrawString(myVar.centeredString(vs[lineIndex], variable.paperSize / 2 + 100, '-'), noteType, drawBrush, rect, printCentered);
+            lineIndex++;
 
-            getDataToRow = null;
             // From here on, fixed positions follow the dashed line. Each row is split on runs of
             // spaces and must yield two fields.
-            getDataToRow = Regex.Split(vs[headerSeeker], "   ");
+            getDataToRow = Regex.Split(vs[lineIndex], "   ");
 
             List<string> asl2 = new List<string>();
             foreach (string eVal in getDataToRow)
@@ -487,15 +483,14 @@ namespace serviceVehicle
             ev.Graphics.DrawString(getDataToRow[0], noteType, drawBrush, rect, printLeft);
             ev.Graphics.DrawString(getDataToRow[1], noteType, drawBrush, rect, printRight);
 
-            headerSeeker++;
+            lineIndex++;
 
             y += 15;
             rect = new RectangleF(x, y, pageWidth, stringHeight);
-            ev.Graphics.DrawString(myVar.centeredString(vs[headerSeeker], variable.paperSize / 2, '='), noteType, drawBrush, rect, printLeft);
-            headerSeeker++;
+            ev.Graphics.DrawString(myVar.centeredString(vs[lineIndex], variable.paperSize / 2, '='), noteType, drawBrush, rect, printLeft);
+            lineIndex++;
             
-            getDataToRow = null;
-            getDataToRow = Regex.Split(vs[headerSeeker], "    ");
+            getDataToRow = Regex.Split(vs[lineIndex], "    ");
 
             List<string> asl3 = new List<string>();
             foreach (string eVal in getDataToRow)
@@ -524,9 +519,8 @@ namespace serviceVehicle
                 rect = new RectangleF(x, y, pageWidth, stringHeight);
                 ev.Graphics.DrawString(getDataToRow[1], noteType, drawBrush, rect, printLeft);
             }
-            headerSeeker++;
-            getDataToRow = null;
-            getDataToRow = Regex.Split(vs[headerSeeker], "   ");
+            lineIndex++;
+            getDataToRow = Regex.Split(vs[lineIndex], "   ");
 
             List<string> asl4 = new List<string>();
             foreach (string eVal in getDataToRow)
@@ -554,9 +548,8 @@ namespace serviceVehicle
                 ev.Graphics.DrawString(getDataToRow[1], noteType, drawBrush, rect, printLeft);
             }
 
-            headerSeeker++;
-            getDataToRow = null;
-            getDataToRow = Regex.Split(vs[headerSeeker], "   ");
+            lineIndex++;
+            getDataToRow = Regex.Split(vs[lineIndex], "   ");
 
             List<string> asl5 = new List<string>();
             foreach (string eVal in getDataToRow)
@@ -584,12 +577,12 @@ namespace serviceVehicle
                 ev.Graphics.DrawString(getDataToRow[1], noteType, drawBrush, rect, printLeft);
             }
 
-            headerSeeker++;
+            lineIndex++;
 
             y += 15;
             rect = new RectangleF(x, y, pageWidth, stringHeight);
             // This is the last journal line before the QR code.
-            ev.Graphics.DrawString(vs[headerSeeker], noteType, drawBrush, rect, printLeft);
+            ev.Graphics.DrawString(vs[lineIndex], noteType, drawBrush, rect, printLeft);
 
             using QRCodeGenerator qrGenerator = new QRCodeGenerator();
             // Error correction level Q lets the code still scan with roughly a quarter of it
@@ -604,10 +597,10 @@ namespace serviceVehicle
             if (variable.paperSize == 80)
             {
                 // The QR position comes from the line index, not from y. For example, with
-                // headerSeeker at 40 on 80 mm, the top is (43 * 15) + 35 = 680, plus yOffSet. The
+                // lineIndex at 40 on 80 mm, the top is (43 * 15) + 35 = 680, plus yOffSet. The
                 // 58 mm branch uses a step of 16 and an offset of 4 lines.
-                ev.Graphics.DrawImage(qrimg, 42, ((headerSeeker + 3) * 15) + 35 + (yOffSet), 200, 200);
-                headerSeeker++;
+                ev.Graphics.DrawImage(qrimg, 42, ((lineIndex + 3) * 15) + 35 + (yOffSet), 200, 200);
+                lineIndex++;
 
                 // This moves past the 200-unit-high code plus a 10-unit gap before the closing '='
                 // line.
@@ -615,18 +608,18 @@ namespace serviceVehicle
                 rect = new RectangleF(x, y, pageWidth, stringHeight);
                 // The closing line is rebuilt the same way as the title: '=' is stripped, then the
                 // line is re-padded to paperSize/2 - 6.
-                vs[headerSeeker] = vs[headerSeeker].Replace("=", "");
-                ev.Graphics.DrawString(myVar.centeredString(vs[headerSeeker], variable.paperSize / 2 - 6, '='), noteType, drawBrush, rect, printCentered);
+                vs[lineIndex] = vs[lineIndex].Replace("=", "");
+                ev.Graphics.DrawString(myVar.centeredString(vs[lineIndex], variable.paperSize / 2 - 6, '='), noteType, drawBrush, rect, printCentered);
             }
             else
             {
-                ev.Graphics.DrawImage(qrimg, 4, ((headerSeeker + 4) * 16) + 35 + (yOffSet), 200, 200);
-                headerSeeker++;
+                ev.Graphics.DrawImage(qrimg, 4, ((lineIndex + 4) * 16) + 35 + (yOffSet), 200, 200);
+                lineIndex++;
 
                 y += 210;
                 rect = new RectangleF(x, y, pageWidth, stringHeight);
-                vs[headerSeeker] = vs[headerSeeker].Replace("=", "");
-                ev.Graphics.DrawString(myVar.centeredString(vs[headerSeeker], variable.paperSize / 2 - 6, '='), noteType, drawBrush, rect, printCentered);
+                vs[lineIndex] = vs[lineIndex].Replace("=", "");
+                ev.Graphics.DrawString(myVar.centeredString(vs[lineIndex], variable.paperSize / 2 - 6, '='), noteType, drawBrush, rect, printCentered);
             }
 
         }
