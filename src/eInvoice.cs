@@ -286,7 +286,6 @@ namespace serviceVehicle
                         // been written either way.
                         if (variable.ApyKey != "" && variable.ApyPath != "")
                         {
-                            string salesInvoiceId = "";
                             // The send starts on this thread and is waited for here, with the
                             // thread's messages pumped so that its continuations and message boxes
                             // run on the UI thread. makeKEP runs only when a non-empty invoice ID
@@ -294,7 +293,7 @@ namespace serviceVehicle
                             // Sada pokrenite asinkroni metod
                             Task<string> slanje = SendInvoiceToApi(eInvoice, PaymentID, idInvoice);
                             while (!slanje.Wait(10)) Application.DoEvents();
-                            salesInvoiceId = slanje.Result;
+                            string salesInvoiceId = slanje.Result;
                             // Zatim pozovite makeKEP kada je metod završen
                             if (salesInvoiceId.Length > 0)
                             {

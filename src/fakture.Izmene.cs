@@ -32,12 +32,10 @@ public partial class fakture : KryptonForm
 				{
 					discount = 1.0;
 				}
-				double[] priceMPC = new double[2];
-				double[] vtaStope = new double[2];
 				bool isStrana = myVar.stranaFirma(selectedRow.ToString(), 0);
 				double id = myVar.uniqueID(barCode);
-				priceMPC = myVar.price(price, id);
-				vtaStope = myVar.vta(barCode);
+				double[] priceMPC = myVar.price(price, id);
+				double[] vtaStope = myVar.vta(barCode);
 				// For a foreign firm the tax part is zeroed and the line is stored under tax rate
 				// id 2 at 0 percent. The stored unit price is replaced by priceMPC[0], so the
 				// saved price and the line total agree.
@@ -69,9 +67,7 @@ public partial class fakture : KryptonForm
 				connection.Open();
 				MySqlCommand myCommand = new MySqlCommand(stm, connection);
 				myCommand.Parameters.AddWithValue("@rabat", getRabat.Text.Trim());
-				MySqlDataReader myReader = null;
-				myReader = myCommand.ExecuteReader();
-				myCommand = null;
+				MySqlDataReader myReader = myCommand.ExecuteReader();
 				myReader.Close();
 				// Stock for the article is recalculated only after the insert has been committed,
 				// so the new quantity is counted.
@@ -136,7 +132,6 @@ public partial class fakture : KryptonForm
 		// zbirneFakture book an invoice, payments go into duguje and the reports read the ledger.
 		// The dates are sent as dd.MM.yyyy and parsed with the EUR format, which matches that pattern.
 		stm += string.Format("Insert into uplate ( idPP, datumDokumenta, datumKnjizenja,opisDokumenta, brDokVeze,idDokVeze,duguje, potrazuje, napomena, datumDospecaObaveze, tip, idFakture ) Values (@idPP, STR_TO_DATE(@datumDok, GET_FORMAT(DATE,'EUR')), STR_TO_DATE(@izdavanjeDok, GET_FORMAT(DATE,'EUR')), @opisDokumenta, @brojDok, {0}, {1}, {2}, '{3}', STR_TO_DATE(@valutaDok, GET_FORMAT(DATE,'EUR')), '{4}', {5} )", selectedRow, 0, ukupnoNalog, "", "F", selectedRow);
-		myCommand = null;
 		myCommand = new MySqlCommand(stm, connection);
 		myCommand.Parameters.AddWithValue("@idPP", idPP);
 		myCommand.Parameters.AddWithValue("@datumDok", datumDok);
@@ -181,7 +176,6 @@ public partial class fakture : KryptonForm
 			stm = $"update fakture set ukupno = {ukupno}, ukupnoPDV = {ukupnoPdv}, ukupnoDok = {ukupnoDok} where id = {selectedRow}";
 			myCommand = new MySqlCommand(stm, connection);
 			myReader = myCommand.ExecuteReader();
-			myCommand = null;
 			myReader.Close();
 			rnShow(null);
 		}
@@ -217,12 +211,10 @@ public partial class fakture : KryptonForm
 				{
 					discount = 1.0;
 				}
-				double[] priceMPC = new double[2];
-				double[] vtaStope = new double[2];
 				bool isStrana = myVar.stranaFirma(selectedRow.ToString(), 0);
 				double id = myVar.uniqueID(barCode);
-				priceMPC = myVar.price(price, id);
-				vtaStope = myVar.vta(barCode);
+				double[] priceMPC = myVar.price(price, id);
+				double[] vtaStope = myVar.vta(barCode);
 				if (isStrana)
 				{
 					priceMPC[1] = 0.0;
@@ -249,9 +241,7 @@ public partial class fakture : KryptonForm
 				connection.Open();
 				MySqlCommand myCommand = new MySqlCommand(stm, connection);
 				myCommand.Parameters.AddWithValue("@rabat", getRabat.Text.Trim());
-				MySqlDataReader myReader = null;
-				myReader = myCommand.ExecuteReader();
-				myCommand = null;
+				MySqlDataReader myReader = myCommand.ExecuteReader();
 				myReader.Close();
 				myVar.proracunajZalihu(id.ToString());
 				// Stock is recalculated for both the new article and the article the line held
@@ -296,9 +286,7 @@ public partial class fakture : KryptonForm
 						string stm = $"delete from elfakture where id = {selectSt};  ";
 						connection.Open();
 						MySqlCommand myCommand = new MySqlCommand(stm, connection);
-						MySqlDataReader myReader = null;
-						myReader = myCommand.ExecuteReader();
-						myCommand = null;
+						MySqlDataReader myReader = myCommand.ExecuteReader();
 						myReader.Close();
 						stm = $"select count(id) as _count from elfakture where idFakture = {selectedRow}";
 						myCommand = new MySqlCommand(stm, connection);
@@ -353,9 +341,7 @@ public partial class fakture : KryptonForm
 				string stm = $"delete from fakture where id = {selectedRow};  ";
 				connection.Open();
 				MySqlCommand myCommand = new MySqlCommand(stm, connection);
-				MySqlDataReader myReader = null;
-				myReader = myCommand.ExecuteReader();
-				myCommand = null;
+				MySqlDataReader myReader = myCommand.ExecuteReader();
 				myReader.Close();
 				// Resetting the selection stops later actions from working on the deleted invoice.
 				selectedRow = 0;
@@ -393,11 +379,9 @@ public partial class fakture : KryptonForm
 			connection.Open();
 			MySqlCommand myCommand = new MySqlCommand(stm, connection);
 			myCommand.Parameters.AddWithValue("@naziv", novaMarka);
-			MySqlDataReader myReader = null;
-			myReader = myCommand.ExecuteReader();
+			MySqlDataReader myReader = myCommand.ExecuteReader();
 			myReader.Read();
 			idMarke = myReader.GetDouble(0).ToString();
-			myCommand = null;
 			myReader.Close();
 			napuniMarke();
 			addMarkaVozila.Visible = false;
@@ -411,14 +395,13 @@ public partial class fakture : KryptonForm
 		{
 			connection.Open();
 			MySqlCommand myCommand = new MySqlCommand("SELECT * FROM markevozila  order by naziv", connection);
-			MySqlDataReader myReader = null;
-			myReader = myCommand.ExecuteReader();
+			MySqlDataReader myReader = myCommand.ExecuteReader();
 			fldMarkaVozila.Items.Clear();
 			fldMarkaVozila.ResetText();
-			string strIdTipovi = "";
+			string strIdMarke = "";
 			string strNaziv = "";
 			int i = 0;
-			fldMarkaVozila.SelectedItem = strIdTipovi;
+			fldMarkaVozila.SelectedItem = strIdMarke;
 			fldMarkaVozila.SelectedText = strNaziv;
 			fldMarkaVozila.Text = strNaziv;
 			// The slot index of strArrayMarke matches the item index in the combo box, so a
@@ -426,15 +409,15 @@ public partial class fakture : KryptonForm
 			strArrayMarke = new string[99999];
 			while (myReader.Read())
 			{
-				strIdTipovi = myReader["id"].ToString();
+				strIdMarke = myReader["id"].ToString();
 				strNaziv = myReader["naziv"].ToString();
-				strArrayMarke[i++] = strIdTipovi;
+				strArrayMarke[i++] = strIdMarke;
 				fldMarkaVozila.Items.Add(strNaziv);
 				// The make that was just added, or the one selected before, is selected again
 				// after the list is refilled.
-				if (strIdTipovi == idMarke)
+				if (strIdMarke == idMarke)
 				{
-					fldMarkaVozila.SelectedItem = strIdTipovi;
+					fldMarkaVozila.SelectedItem = strIdMarke;
 					fldMarkaVozila.SelectedText = strNaziv;
 					fldMarkaVozila.Text = strNaziv;
 				}
@@ -481,11 +464,9 @@ public partial class fakture : KryptonForm
 			MySqlCommand myCommand = new MySqlCommand(stm, connection);
 			myCommand.Parameters.AddWithValue("@idMarke", idMarke);
 			myCommand.Parameters.AddWithValue("@naziv", nastipVozila);
-			MySqlDataReader myReader = null;
-			myReader = myCommand.ExecuteReader();
+			MySqlDataReader myReader = myCommand.ExecuteReader();
 			myReader.Read();
 			idTipVozila = myReader.GetDouble(0).ToString();
-			myCommand = null;
 			myReader.Close();
 			napuniTipoveVozila();
 			addTipVozila.Visible = false;
@@ -515,8 +496,7 @@ public partial class fakture : KryptonForm
 			connection.Open();
 			string stm = string.Format("SELECT * FROM fakture where id = {0}", selectedRow);
 			MySqlCommand myCommand = new MySqlCommand(stm, connection);
-			MySqlDataReader myReader = null;
-			myReader = myCommand.ExecuteReader();
+			MySqlDataReader myReader = myCommand.ExecuteReader();
 			myReader.Read();
 			string tip = myReader["tip"].ToString();
 			string fiValue = myReader["brojFI"].ToString();
@@ -585,8 +565,7 @@ public partial class fakture : KryptonForm
 		{
 			string stmGetIdPP = $"Select * from fakture where id = {selectedRow};";
 			MySqlCommand myCommand = new MySqlCommand(stmGetIdPP, connection);
-			MySqlDataReader myReader = null;
-			myReader = myCommand.ExecuteReader();
+			MySqlDataReader myReader = myCommand.ExecuteReader();
 			myReader.Read();
 			string idPP = myReader["idPP"].ToString();
 			int idRN = myVar.toInt(myReader["id_rn"].ToString());

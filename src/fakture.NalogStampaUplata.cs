@@ -29,24 +29,24 @@ namespace serviceVehicle
                         //define the SelectCommand,
                         var arts = new string[9999, 9];
                         var lastArt = 0;
-                        var rnselect = "select * from rnelm where idRN = @idRN";
+                        var sql = "select * from rnelm where idRN = @idRN";
 
 
                         conn.Open();
-                        var cmd = new MySqlCommand(rnselect, conn);
+                        var cmd = new MySqlCommand(sql, conn);
                         cmd.Parameters.AddWithValue("@idRN", idRN);
                         var read = cmd.ExecuteReader();
                         var insCmd = new MySqlCommand("", conn);
                         insCmd.Parameters.AddWithValue("@idFakture", selectedRow);
                         insCmd.Parameters.AddWithValue("@idRN", idRN);
-                        rnselect = "";
+                        sql = "";
                         while (read.Read())
                         {
                             // Every item row becomes its own insert whose parameter names carry
                             // the row index (row 0 uses @idArt0, row 1 @idArt1), so one command
                             // holds all inserts plus the status update; @idFakture is shared by
                             // all rows.
-                            rnselect +=
+                            sql +=
                                 $"insert into elfakture (idFakture, idArt, cena, kolicina, rabat, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka) values(@idFakture, @idArt{lastArt}, @cena{lastArt}, @kolicina{lastArt}, @rabat{lastArt}, @idPoreskeStope{lastArt}, @procStope{lastArt}, @ukupno{lastArt}, @ukupnoPDV{lastArt}, @ukupnoStavka{lastArt}); ";
                             insCmd.Parameters.AddWithValue($"@idArt{lastArt}", read["idArt"]);
                             insCmd.Parameters.AddWithValue($"@cena{lastArt}", read["cena"]);
@@ -66,11 +66,11 @@ namespace serviceVehicle
 
                         read.Close();
 
-                        rnselect += "update rn set status = 'F' where id = @idRN";
+                        sql += "update rn set status = 'F' where id = @idRN";
                         // The reader on the select must be closed before this command runs,
                         // because a connection allows only one open reader.
                         cmd = insCmd;
-                        cmd.CommandText = rnselect;
+                        cmd.CommandText = sql;
                         // Runs every item insert and the status change to 'F' in one batch.
                         // Nothing here wraps them in a transaction.
                         read = cmd.ExecuteReader();
@@ -91,8 +91,8 @@ namespace serviceVehicle
                             }
 
 
-                        rnselect = "select * from rn where id = @idRN";
-                        cmd = new MySqlCommand(rnselect, conn);
+                        sql = "select * from rn where id = @idRN";
+                        cmd = new MySqlCommand(sql, conn);
                         cmd.Parameters.AddWithValue("@idRN", idRN);
                         read = cmd.ExecuteReader();
                         // Assumes the work order row exists; Read's result is not checked before
@@ -107,9 +107,9 @@ namespace serviceVehicle
                         read.Close();
                         // Copies the vehicle and driver data from the work order onto the invoice
                         // and links the invoice to it through id_rn.
-                        rnselect =
+                        sql =
                             "Update fakture set idMarke = @idMarke, tipVozila = @tipVozila, brojSasije = @brojSasije, brojMotora = @brojMotora, reg = @reg, vozac = @vozac, id_rn = @idRN where id = @id ";
-                        cmd = new MySqlCommand(rnselect, conn);
+                        cmd = new MySqlCommand(sql, conn);
                         cmd.Parameters.AddWithValue("@idMarke", idMarke);
                         cmd.Parameters.AddWithValue("@tipVozila", tipVozila);
                         cmd.Parameters.AddWithValue("@brojSasije", brojSasije);
@@ -273,7 +273,7 @@ namespace serviceVehicle
                 read.Read();
                 // The amount is taken as the text typed into the panel, not the invoice total read
                 // here.
-                var uplataOld = iznosPlacanja.Text;
+                var iznosUplate = iznosPlacanja.Text;
                 var brDok = read["brojDokumenta"].ToString();
                 var idPP = read["idPP"].ToString();
                 // Only the first 10 characters are used, the dd.MM.yyyy part; STR_TO_DATE with the
@@ -303,7 +303,7 @@ namespace serviceVehicle
                     cmd.Parameters.AddWithValue("@idDokVeze", selectedRow);
                     // The payment goes into duguje with potrazuje zero, and tip "F" marks it as
                     // tied to an invoice through idDokVeze.
-                    cmd.Parameters.AddWithValue("@duguje", uplataOld);
+                    cmd.Parameters.AddWithValue("@duguje", iznosUplate);
                     cmd.Parameters.AddWithValue("@potrazuje", 0);
                     cmd.Parameters.AddWithValue("@tip", "F");
                     cmd.Parameters.AddWithValue("@datumKnjizenja", dIzvKnjizenja);

@@ -212,17 +212,17 @@ namespace serviceVehicle
             using (MySqlConnection myConnDAN = new MySqlConnection(variable.connStr))
             {
 
-                string myQueryDAN; string qqqq = "";
+                string myQueryDAN; string pref = "";
                 if (roba.Checked)
                 {
                     // The last number is the largest number of the series this year.
                     myQueryDAN = "Select * from fakture where tip = 'F' and  YEAR(datumDok) = YEAR(NOW()) order by CAST(SUBSTRING(brojDokumenta, 3) AS UNSIGNED) desc limit 1";
-                    qqqq = "F.";
+                    pref = "F.";
                 }
                 else
                 {
                     myQueryDAN = "Select * from fakture where tip = 'G' and  YEAR(datumDok) = YEAR(NOW()) order by CAST(SUBSTRING(brojDokumenta, 3) AS UNSIGNED) desc limit 1";
-                    qqqq = "G.";
+                    pref = "G.";
                 }
 
                 myConnDAN.Open();
@@ -230,16 +230,16 @@ namespace serviceVehicle
                 MySqlDataReader myDataReaderDAN = null;
                 myDataReaderDAN = myCommandDAN.ExecuteReader();
                 myDataReaderDAN.Read();
-                string threeDigit = "";
+                string lastNum = "";
                 // With no invoice of that type this year, reading the column from an empty reader
                 // throws, and the series starts again at 0.
                 try
                 {
-                    threeDigit = myDataReaderDAN["brojDokumenta"].ToString().Substring(2);
+                    lastNum = myDataReaderDAN["brojDokumenta"].ToString().Substring(2);
                 }
                 catch
                 {
-                    threeDigit = "0";
+                    lastNum = "0";
                 }
                 myDataReaderDAN.Close();
                 myConnDAN.Close();
@@ -247,13 +247,13 @@ namespace serviceVehicle
                 // and the proposal falls back to "<prefix>1".
                 try
                 {
-                    threeDigit = qqqq + (Convert.ToInt32(threeDigit) + 1).ToString();
+                    lastNum = pref + (Convert.ToInt32(lastNum) + 1).ToString();
                 }
                 catch
                 {
-                    threeDigit = qqqq + "1";
+                    lastNum = pref + "1";
                 }
-                getBrojFak.Text = threeDigit;
+                getBrojFak.Text = lastNum;
             }
         }
 
@@ -603,7 +603,6 @@ namespace serviceVehicle
                         using (MySqlConnection myConnN = new MySqlConnection(variable.connStr))
                         {
                             myConnN.Open();
-                            string kodArta = boxBarCode.Text.Trim();
                             string mag = _MagacinID();
 
                             string myQueryN = "SELECT * FROM artikliView where id = @id  ";
@@ -683,7 +682,6 @@ namespace serviceVehicle
                     using (MySqlConnection myConnN = new MySqlConnection(variable.connStr))
                     {
                         myConnN.Open();
-                        string kodArta = boxBarCode.Text.Trim();
                         string mag = _MagacinID();
                         string myQueryN = "SELECT * FROM artikliView where id = @id  and idMag = @idMag";
                         MySqlCommand myCommandN = new MySqlCommand(myQueryN, myConnN);
@@ -712,7 +710,6 @@ namespace serviceVehicle
                 using (MySqlConnection myConnN = new MySqlConnection(variable.connStr))
                 {
                     myConnN.Open();
-                    string kodArta = boxBarCode.Text.Trim();
                     string mag = _MagacinID();
                     string myQueryN = "SELECT * FROM artikli where id = @id ";
                     MySqlCommand myCommandN = new MySqlCommand(myQueryN, myConnN);
