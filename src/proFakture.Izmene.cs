@@ -10,8 +10,8 @@ namespace serviceVehicle
 			double kolicina = this.myVar.toDouble(this.getKolicina.Text.Trim());
 			double cena = this.myVar.toDouble(this.getCena.Text.Trim());
 			double rabat = this.myVar.toDouble(this.getRabat.Text.Trim());
-			System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show("Da li se odobrava upis?", "Service 2024", buttons, icon);
-			if (dialogResult == System.Windows.Forms.DialogResult.Yes && kolicina > 0.0 && cena > 0.0)
+			System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("Da li se odobrava upis?", "Service 2024", buttons, icon);
+			if (dr == System.Windows.Forms.DialogResult.Yes && kolicina > 0.0 && cena > 0.0)
 			{
 				using (MySql.Data.MySqlClient.MySqlConnection mySqlConnection = new MySql.Data.MySqlClient.MySqlConnection(variable.connStr))
 				{
@@ -43,9 +43,7 @@ namespace serviceVehicle
 					mySqlCommand.Parameters.AddWithValue("@ukupno", ukupno);
 					mySqlCommand.Parameters.AddWithValue("@ukupnoPDV", ukupnoPDV);
 					mySqlCommand.Parameters.AddWithValue("@ukupnoStavka", ukupnoStavka);
-					MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = null;
-					mySqlDataReader = mySqlCommand.ExecuteReader();
-					mySqlCommand = null;
+					MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = mySqlCommand.ExecuteReader();
 					mySqlDataReader.Close();
 					this.__oldBarCode = null;
 					this.odustaniStavka_Click(null, null);
@@ -62,8 +60,8 @@ namespace serviceVehicle
 			System.Windows.Forms.MessageBoxIcon icon = System.Windows.Forms.MessageBoxIcon.Question;
 			if (this.myVar.toDouble(this.selectSt) > 0.0)
 			{
-				System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show("Da li sre sigurni da želite da obrišete izabranu stavku?", "Service 2024", buttons, icon);
-				if (dialogResult == System.Windows.Forms.DialogResult.Yes)
+				System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("Da li sre sigurni da želite da obrišete izabranu stavku?", "Service 2024", buttons, icon);
+				if (dr == System.Windows.Forms.DialogResult.Yes)
 				{
 					using (MySql.Data.MySqlClient.MySqlConnection mySqlConnection = new MySql.Data.MySqlClient.MySqlConnection(variable.connStr))
 					{
@@ -72,9 +70,7 @@ namespace serviceVehicle
 						mySqlConnection.Open();
 						MySql.Data.MySqlClient.MySqlCommand mySqlCommand = new MySql.Data.MySqlClient.MySqlCommand(cmdText, mySqlConnection);
 						mySqlCommand.Parameters.AddWithValue("@id", this.selectSt);
-						MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = null;
-						mySqlDataReader = mySqlCommand.ExecuteReader();
-						mySqlCommand = null;
+						MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = mySqlCommand.ExecuteReader();
 						mySqlDataReader.Close();
 						this.odustaniStavka_Click(null, null);
 						this.saberiNalog();
@@ -91,8 +87,8 @@ namespace serviceVehicle
 			if (this.selectedRow.Length > 0 && this.saberiNalog() == 0.0)
 			{
 				this.ukupnoNalogText.Text = "";
-				System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show("Da li sre sigurni da želite da obrišete izabranu fakturu ?", "Service 2024", buttons, icon);
-				if (dialogResult == System.Windows.Forms.DialogResult.Yes)
+				System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("Da li sre sigurni da želite da obrišete izabranu fakturu ?", "Service 2024", buttons, icon);
+				if (dr == System.Windows.Forms.DialogResult.Yes)
 				{
 					using (MySql.Data.MySqlClient.MySqlConnection mySqlConnection = new MySql.Data.MySqlClient.MySqlConnection(variable.connStr))
 					{
@@ -100,9 +96,7 @@ namespace serviceVehicle
 						mySqlConnection.Open();
 						MySql.Data.MySqlClient.MySqlCommand mySqlCommand = new MySql.Data.MySqlClient.MySqlCommand(cmdText, mySqlConnection);
 						mySqlCommand.Parameters.AddWithValue("@id", this.selectedRow);
-						MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = null;
-						mySqlDataReader = mySqlCommand.ExecuteReader();
-						mySqlCommand = null;
+						MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = mySqlCommand.ExecuteReader();
 						mySqlDataReader.Close();
 						this.selectedRow = null;
 						this.selectSt = null;
@@ -130,8 +124,8 @@ namespace serviceVehicle
 			System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.YesNo;
 			System.Windows.Forms.MessageBoxIcon icon = System.Windows.Forms.MessageBoxIcon.Question;
 			string novaMarka = this.nazivMarke.Text.Trim();
-			System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show("Da li se odobrava upis?", "Service 2024", buttons, icon);
-			if (dialogResult == System.Windows.Forms.DialogResult.Yes && novaMarka.Length > 0)
+			System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("Da li se odobrava upis?", "Service 2024", buttons, icon);
+			if (dr == System.Windows.Forms.DialogResult.Yes && novaMarka.Length > 0)
 			{
 				using (MySql.Data.MySqlClient.MySqlConnection mySqlConnection = new MySql.Data.MySqlClient.MySqlConnection(variable.connStr))
 				{
@@ -139,11 +133,9 @@ namespace serviceVehicle
 					mySqlConnection.Open();
 					MySql.Data.MySqlClient.MySqlCommand mySqlCommand = new MySql.Data.MySqlClient.MySqlCommand(cmdText, mySqlConnection);
 					mySqlCommand.Parameters.AddWithValue("@naziv", novaMarka);
-					MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = null;
-					mySqlDataReader = mySqlCommand.ExecuteReader();
+					MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = mySqlCommand.ExecuteReader();
 					mySqlDataReader.Read();
 					this.idMarke = mySqlDataReader.GetDouble(0).ToString();
-					mySqlCommand = null;
 					mySqlDataReader.Close();
 					this.napuniMarke();
 					this.addMarkaVozila.Visible = false;
@@ -158,8 +150,7 @@ namespace serviceVehicle
 			{
 				mySqlConnection.Open();
 				MySql.Data.MySqlClient.MySqlCommand mySqlCommand = new MySql.Data.MySqlClient.MySqlCommand("SELECT * FROM markevozila  order by naziv", mySqlConnection);
-				MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = null;
-				mySqlDataReader = mySqlCommand.ExecuteReader();
+				MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = mySqlCommand.ExecuteReader();
 				this.fldMarkaVozila.Items.Clear();
 				this.fldMarkaVozila.ResetText();
 				string id = "";
@@ -207,8 +198,8 @@ namespace serviceVehicle
 			System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.YesNo;
 			System.Windows.Forms.MessageBoxIcon icon = System.Windows.Forms.MessageBoxIcon.Question;
 			string nazivTipa = this.nazivTip.Text.Trim();
-			System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show("Da li se odobrava upis?", "Service 2024", buttons, icon);
-			if (dialogResult == System.Windows.Forms.DialogResult.Yes && nazivTipa.Length > 0 && this.idMarke.Length > 0)
+			System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("Da li se odobrava upis?", "Service 2024", buttons, icon);
+			if (dr == System.Windows.Forms.DialogResult.Yes && nazivTipa.Length > 0 && this.idMarke.Length > 0)
 			{
 				using (MySql.Data.MySqlClient.MySqlConnection mySqlConnection = new MySql.Data.MySqlClient.MySqlConnection(variable.connStr))
 				{
@@ -217,11 +208,9 @@ namespace serviceVehicle
 					MySql.Data.MySqlClient.MySqlCommand mySqlCommand = new MySql.Data.MySqlClient.MySqlCommand(cmdText, mySqlConnection);
 					mySqlCommand.Parameters.AddWithValue("@idMarke", this.idMarke);
 					mySqlCommand.Parameters.AddWithValue("@naziv", nazivTipa);
-					MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = null;
-					mySqlDataReader = mySqlCommand.ExecuteReader();
+					MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = mySqlCommand.ExecuteReader();
 					mySqlDataReader.Read();
 					this.idTipVozila = mySqlDataReader.GetDouble(0).ToString();
-					mySqlCommand = null;
 					mySqlDataReader.Close();
 					this.napuniTipoveVozila();
 					this.addTipVozila.Visible = false;
@@ -247,8 +236,8 @@ namespace serviceVehicle
 			{
 				System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.YesNo;
 				System.Windows.Forms.MessageBoxIcon icon = System.Windows.Forms.MessageBoxIcon.Question;
-				System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show("Da li želite štampu izabrane profakture?", "Service 2024", buttons, icon);
-				if (dialogResult == System.Windows.Forms.DialogResult.Yes)
+				System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("Da li želite štampu izabrane profakture?", "Service 2024", buttons, icon);
+				if (dr == System.Windows.Forms.DialogResult.Yes)
 				{
 					this.myVar.printFak(this.selectedRow, true, false);
 				}
@@ -282,8 +271,7 @@ namespace serviceVehicle
 				}
 				mySqlConnection.Open();
 				MySql.Data.MySqlClient.MySqlCommand mySqlCommand = new MySql.Data.MySqlClient.MySqlCommand(cmdText, mySqlConnection);
-				MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = null;
-				mySqlDataReader = mySqlCommand.ExecuteReader();
+				MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = mySqlCommand.ExecuteReader();
 				mySqlDataReader.Read();
 				string lastNum = "";
 				try
@@ -319,8 +307,8 @@ namespace serviceVehicle
 			{
 				System.Windows.Forms.MessageBoxButtons buttons = System.Windows.Forms.MessageBoxButtons.YesNo;
 				System.Windows.Forms.MessageBoxIcon icon = System.Windows.Forms.MessageBoxIcon.Question;
-				System.Windows.Forms.DialogResult dialogResult = System.Windows.Forms.MessageBox.Show("Da li želite izabranu profakturu da pretvorite u fakturu?", "Service 2024", buttons, icon);
-				if (dialogResult == System.Windows.Forms.DialogResult.Yes)
+				System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("Da li želite izabranu profakturu da pretvorite u fakturu?", "Service 2024", buttons, icon);
+				if (dr == System.Windows.Forms.DialogResult.Yes)
 				{
 					string datumDok = this.__datumDokumenta.Text;
 					string datumIzd = this.__datumIzdavanja.Text;
@@ -342,8 +330,7 @@ namespace serviceVehicle
 						mySqlCommand.Parameters.AddWithValue("@datumIzdavanja", datumIzd);
 						mySqlCommand.Parameters.AddWithValue("@datumPrometa", datumProm);
 						mySqlCommand.Parameters.AddWithValue("@brojDokumenta", brojDok);
-						MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = null;
-						mySqlDataReader = mySqlCommand.ExecuteReader();
+						MySql.Data.MySqlClient.MySqlDataReader mySqlDataReader = mySqlCommand.ExecuteReader();
 						double[,] stavke = new double[999, 3];
 						int brojStavki = 0;
 						while (mySqlDataReader.Read())

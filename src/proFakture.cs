@@ -413,8 +413,8 @@ namespace serviceVehicle
             nazivArt.Text = "";
             try
             {
-                string x = boxBarCode.Text.Trim();
-                if (x.Length > 0)
+                string kodArt = boxBarCode.Text.Trim();
+                if (kodArt.Length > 0)
                 {
                     if (barCodeExist() == true)
                     {
@@ -429,11 +429,11 @@ namespace serviceVehicle
                             MySql.Data.MySqlClient.MySqlDataReader myReader = null;
                             myReader = myCommand.ExecuteReader();
                             bool anyRow = false;
-                            string n = "", n1 = "";
+                            string naziv = "", cena = "";
                             while (myReader.Read())
                             {
-                                n = myReader["naziv"].ToString();
-                                n1 = myReader["prodajnaCenaPDV"].ToString();
+                                naziv = myReader["naziv"].ToString();
+                                cena = myReader["prodajnaCenaPDV"].ToString();
 
                                 // Services (roba other than "Y") need no stock and match at once.
                                 // Goods match only on the row for the invoice's own warehouse,
@@ -468,15 +468,15 @@ namespace serviceVehicle
 
                             // Name and price come from the last row read, even when no row matched
                             // the warehouse.
-                            nazivArt.Text = n;
-                            getCena.Text = n1;
+                            nazivArt.Text = naziv;
+                            getCena.Text = cena;
 
                             myConnection.Close();
                         }
                     }
                     else
                     {
-                        MessageBox.Show(String.Format("Uneti artikal sa ID-om {0} ne postoji u bazi artikala.", x), "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        MessageBox.Show(String.Format("Uneti artikal sa ID-om {0} ne postoji u bazi artikala.", kodArt), "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
                         boxBarCode.Focus();
                         boxBarCode.SelectAll();
@@ -558,44 +558,42 @@ namespace serviceVehicle
 
             string barc = boxBarCode.Text.Trim();
             double kol = myVar.toDouble(getKolicina.Text.Trim());
-            double cenaKol = myVar.toDouble(getCena.Text.Trim());
-            double getRaba = myVar.toDouble(getRabat.Text.Trim());
+            double cena = myVar.toDouble(getCena.Text.Trim());
+            double rabat = myVar.toDouble(getRabat.Text.Trim());
 
             dr = MessageBox.Show("Da li se odobrava upis?", "Service 2024", btnMessageBox, icnMessageBox);
 
             // Confirmation is asked before the quantity and price checks. A zero quantity or price
             // closes the dialog and writes nothing, with no message.
-            if (dr == DialogResult.Yes && kol > 0 && cenaKol > 0)
+            if (dr == DialogResult.Yes && kol > 0 && cena > 0)
             {
 
                 using (MySql.Data.MySqlClient.MySqlConnection myConnection = new MySql.Data.MySqlClient.MySqlConnection(variable.connStr))
                 {
 
-                    if (getRaba > 0)
+                    if (rabat > 0)
                     {
                         // Turns the discount percent into a price multiplier: 15 becomes 0.85.
                         // Zero or a negative value means no discount (1).
-                        getRaba = (100 - getRaba) / 100;
+                        rabat = (100 - rabat) / 100;
                     }
-                    else { getRaba = 1; }
+                    else { rabat = 1; }
 
-                    double[] vta = new double[2];
-                    double[] pr = new double[2];
-                    double Id = myVar.uniqueID(barc);
+                    double idArt = myVar.uniqueID(barc);
 
-                    pr = myVar.price(cenaKol, Id);
-                    vta = myVar.vta(barc); //index 0 - şifra stope; 1 - procenat stope
+                    double[] pr = myVar.price(cena, idArt);
+                    double[] vta = myVar.vta(barc); //index 0 - şifra stope; 1 - procenat stope
 
 
                     // With pr[0] = 1000 (net unit price), pr[1] = 200 (unit VAT), a 15% discount
                     // (0.85) and a quantity of 2: net 1700, VAT 340, line total 2040.
-                    double ukCen_bezPDV = pr[0] * getRaba * kol;
-                    double ukPDV = pr[1] * getRaba * kol;
+                    double ukCen_bezPDV = pr[0] * rabat * kol;
+                    double ukPDV = pr[1] * rabat * kol;
                     double ukupnaStavka = ukCen_bezPDV + ukPDV;
 
                     // The rabat column gets the percent as typed, not the multiplier. saberiNalog
                     // sums this column as ukupnoRabat.
-                    string mySql = string.Format("Insert into elfakture (idFakture, idArt, cena, kolicina, rabat, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka ) Values ({0}, {1}, {2}, {3}, @rabat, {4}, {5}, {6}, {7}, {8} ); ", selectedRow, Id, cenaKol, kol, vta[0], vta[1], ukCen_bezPDV, ukPDV, ukupnaStavka);
+                    string mySql = string.Format("Insert into elfakture (idFakture, idArt, cena, kolicina, rabat, idPoreskeStope, procStope, ukupno, ukupnoPDV, ukupnoStavka ) Values ({0}, {1}, {2}, {3}, @rabat, {4}, {5}, {6}, {7}, {8} ); ", selectedRow, idArt, cena, kol, vta[0], vta[1], ukCen_bezPDV, ukPDV, ukupnaStavka);
 
                     myConnection.Open();
                     MySql.Data.MySqlClient.MySqlCommand myCommand = new MySql.Data.MySqlClient.MySqlCommand(mySql, myConnection);
@@ -623,7 +621,7 @@ namespace serviceVehicle
                 MySql.Data.MySqlClient.MySqlDataReader myReader = null;
                 // saberiNalog also rewrites the header totals and refreshes the grid before its
                 // result is posted.
-                double szfs = (saberiNalog());
+                double ukupno = saberiNalog();
                 string mySql = "Select * from fakture where id = " + selectedRow;
                 myCommand = new MySql.Data.MySqlClient.MySqlCommand(mySql, myConnection);
                 myReader = myCommand.ExecuteReader();
@@ -651,7 +649,7 @@ namespace serviceVehicle
                 // replaces the entry instead of adding a second one. The total goes into
                 // potrazuje, and duguje is 0.
                 mySql = string.Format("delete from uplate where tip = 'F' and idDokVeze='{0}' and idPP = {1} and idFakture = {0}; ", selectedRow, idpp);
-                mySql += string.Format("Insert into uplate ( idPP, datumDokumenta, datumKnjizenja,opisDokumenta, brDokVeze,idDokVeze,duguje, potrazuje, napomena, datumDospecaObaveze, tip, idFakture ) Values ({0}, STR_TO_DATE('{1}', GET_FORMAT(DATE,'EUR')), STR_TO_DATE('{2}', GET_FORMAT(DATE,'EUR')), @opis, @brDok, {3}, {4}, {5}, '{6}', STR_TO_DATE('{7}', GET_FORMAT(DATE,'EUR')), '{8}', {9} )", idpp, datumDok, datumIzd, selectedRow, 0, szfs, "", datumVal, "F", selectedRow);
+                mySql += string.Format("Insert into uplate ( idPP, datumDokumenta, datumKnjizenja,opisDokumenta, brDokVeze,idDokVeze,duguje, potrazuje, napomena, datumDospecaObaveze, tip, idFakture ) Values ({0}, STR_TO_DATE('{1}', GET_FORMAT(DATE,'EUR')), STR_TO_DATE('{2}', GET_FORMAT(DATE,'EUR')), @opis, @brDok, {3}, {4}, {5}, '{6}', STR_TO_DATE('{7}', GET_FORMAT(DATE,'EUR')), '{8}', {9} )", idpp, datumDok, datumIzd, selectedRow, 0, ukupno, "", datumVal, "F", selectedRow);
                 myCommand = null;
                 myCommand = new MySql.Data.MySqlClient.MySqlCommand(mySql, myConnection);
                 myCommand.Parameters.AddWithValue("@opis", "Faktura/gotovinski racun broj " + brojDok);
