@@ -72,13 +72,13 @@ namespace serviceVehicle
             rect1 = new RectangleF(moveXcordLines, moveYcordLines, lineWidth, lineHeigth);
 
 
-            string nekiString = "Артикли";
+            string zaPretragu = "Артикли";
             int lineIndex = 0;
             // IndexArticli is the position of the items heading. Everything before it, apart from
             // the title on line 0, is drawn as the header block. The loop stops one line short of
             // the heading because the line just above it is a separator, which the block after the
             // loop draws with a different font.
-            int IndexArticli = myVar.seekEleInArr(lines, nekiString);
+            int IndexArticli = myVar.seekEleInArr(lines, zaPretragu);
             for (int i = 1; i < IndexArticli - 1; i++)
             {
                 moveYcordLines += lineHeigth;

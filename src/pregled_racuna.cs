@@ -64,7 +64,7 @@ namespace serviceVehicle
       };
       RectangleF rect = new RectangleF(textLeft, textTop, width, fontHeight);
       ev.Graphics.DrawString(racunl[0], normalStandard, drawBrush, rect, sredina);
-      using StringFormat srecEle = new StringFormat
+      using StringFormat levaele = new StringFormat
       {
         Alignment = StringAlignment.Near
       };
@@ -114,7 +114,7 @@ namespace serviceVehicle
           {
             if (kolone[1].Trim().Length > 1)
             {
-              ev.Graphics.DrawString(kolone[0].Trim(), normalStandard, drawBrush, rect, srecEle);
+              ev.Graphics.DrawString(kolone[0].Trim(), normalStandard, drawBrush, rect, levaele);
               ev.Graphics.DrawString(kolone[1].Trim(), normalStandard, drawBrush, rect, desnaele);
             }
             else
@@ -131,7 +131,7 @@ namespace serviceVehicle
         {
           try
           {
-            ev.Graphics.DrawString(kolone[0].Trim(), normalStandard, drawBrush, rect, srecEle);
+            ev.Graphics.DrawString(kolone[0].Trim(), normalStandard, drawBrush, rect, levaele);
             ev.Graphics.DrawString(kolone[1].Trim(), normalStandard, drawBrush, rect, desnaele);
           }
           catch
@@ -155,10 +155,10 @@ namespace serviceVehicle
       }
       textTop += 15;
       rect = new RectangleF(textLeft, textTop, width, fontHeight);
-      ev.Graphics.DrawString(racunl[indexArtikli].Trim(), normalStandard, drawBrush, rect, srecEle);
+      ev.Graphics.DrawString(racunl[indexArtikli].Trim(), normalStandard, drawBrush, rect, levaele);
       textTop += 15;
       rect = new RectangleF(textLeft, textTop, width, fontHeight);
-      ev.Graphics.DrawString(racunl[indexArtikli + 1].Trim(), normalStandard, drawBrush, rect, srecEle);
+      ev.Graphics.DrawString(racunl[indexArtikli + 1].Trim(), normalStandard, drawBrush, rect, levaele);
       string[] journaList;
       journaList = System.Text.RegularExpressions.Regex.Split(racunl[indexArtikli + 2], " ");
       List<string> appList1 = new List<string>();//appList
@@ -170,7 +170,7 @@ namespace serviceVehicle
       journaList = appList1.ToArray();
       textTop += 15;
       rect = new RectangleF(textLeft, textTop, width, fontHeight);
-      ev.Graphics.DrawString(journaList[0].Trim(), normalStandard, drawBrush, rect, srecEle);
+      ev.Graphics.DrawString(journaList[0].Trim(), normalStandard, drawBrush, rect, levaele);
       if (variable.paperSize == 80)
       {
         // The right edges at 103 and 191 (80 mm), or 83 and 145 (58 mm), act as fixed column
@@ -204,7 +204,7 @@ namespace serviceVehicle
           string rac = racunl[i].Trim();
           // The item name gets "/" plus whatever seekJM returns for it appended.
           rac = rac + "/" + myVar.seekJM(rac);
-          ev.Graphics.DrawString(rac, normalStandard, drawBrush, rect, srecEle);
+          ev.Graphics.DrawString(rac, normalStandard, drawBrush, rect, levaele);
           journaList = System.Text.RegularExpressions.Regex.Split(racunl[i + 1], " ");
           appList1 = new List<string>();//appList new app list 1
           foreach (string s in journaList)
@@ -263,7 +263,7 @@ namespace serviceVehicle
               appList1.Add(s);
           }
           journaList = appList1.ToArray();
-          ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, srecEle);
+          ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, levaele);
           ev.Graphics.DrawString(journaList[1], normalStandard, drawBrush, rect, desnaele);
         }
         else
@@ -297,7 +297,7 @@ namespace serviceVehicle
             }
             journaList = appList1.ToArray();
             rect = new RectangleF(textLeft, textTop, width, fontHeight);
-            ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, srecEle);
+            ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, levaele);
             if (variable.paperSize == 80)
             {
               rect = new RectangleF(textLeft, textTop, 103, fontHeight);
@@ -345,12 +345,12 @@ namespace serviceVehicle
       journaList = appList1.ToArray();      
       textTop += 15;
       rect = new RectangleF(textLeft, textTop, width, fontHeight);
-      ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, srecEle);
+      ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, levaele);
       ev.Graphics.DrawString(journaList[1], normalStandard, drawBrush, rect, desnaele);
       lineIndex += 1;
       textTop += 15;
       rect = new RectangleF(textLeft, textTop, width, fontHeight);
-      ev.Graphics.DrawString(myVar.centeredString(racunl[lineIndex], variable.paperSize / 2, '='), normalStandard, drawBrush, rect, srecEle);
+      ev.Graphics.DrawString(myVar.centeredString(racunl[lineIndex], variable.paperSize / 2, '='), normalStandard, drawBrush, rect, levaele);
       lineIndex += 1;
       journaList = System.Text.RegularExpressions.Regex.Split(racunl[lineIndex], "    ");
       appList1 = new List<string>();//appList
@@ -368,26 +368,26 @@ namespace serviceVehicle
         rect = new RectangleF(textLeft, textTop, width, fontHeight);
         try
         {
-          ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, srecEle);
+          ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, levaele);
           ev.Graphics.DrawString(journaList[1], normalStandard, drawBrush, rect, desnaele);
         }
         catch
         {
-          ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, srecEle);
+          ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, levaele);
         }
       }
       else
       {
         textTop += 15;
         rect = new RectangleF(textLeft, textTop, width, fontHeight);
-        ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, srecEle);
+        ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, levaele);
         // The second value is optional here. If it is missing, the index error is swallowed, but
         // textTop has already moved down one row.
         try
         {
           textTop += 15;
           rect = new RectangleF(textLeft, textTop, width, fontHeight);
-          ev.Graphics.DrawString(journaList[1], normalStandard, drawBrush, rect, srecEle);
+          ev.Graphics.DrawString(journaList[1], normalStandard, drawBrush, rect, levaele);
         }
         catch
         { }
@@ -408,17 +408,17 @@ namespace serviceVehicle
       {
         textTop += 15;
         rect = new RectangleF(textLeft, textTop, width, fontHeight);
-        ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, srecEle);
+        ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, levaele);
         ev.Graphics.DrawString(journaList[1], normalStandard, drawBrush, rect, desnaele);
       }
       else
       {
         textTop += 15;
         rect = new RectangleF(textLeft, textTop, width, fontHeight);
-        ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, srecEle);
+        ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, levaele);
         textTop += 15;
         rect = new RectangleF(textLeft, textTop, width, fontHeight);
-        ev.Graphics.DrawString(journaList[1], normalStandard, drawBrush, rect, srecEle);
+        ev.Graphics.DrawString(journaList[1], normalStandard, drawBrush, rect, levaele);
       }
       lineIndex += 1;
       //INTEGRISANA PROSEK 2
@@ -434,7 +434,7 @@ namespace serviceVehicle
       {
         textTop += 15;
         rect = new RectangleF(textLeft, textTop, width, fontHeight);
-        ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, srecEle);
+        ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, levaele);
         try
         {
           ev.Graphics.DrawString(journaList[1], normalStandard, drawBrush, rect, desnaele);
@@ -446,12 +446,12 @@ namespace serviceVehicle
       {
         textTop += 15;
         rect = new RectangleF(textLeft, textTop, width, fontHeight);
-        ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, srecEle);
+        ev.Graphics.DrawString(journaList[0], normalStandard, drawBrush, rect, levaele);
         try
         {
           textTop += 15;
           rect = new RectangleF(textLeft, textTop, width, fontHeight);
-          ev.Graphics.DrawString(journaList[1], normalStandard, drawBrush, rect, srecEle);
+          ev.Graphics.DrawString(journaList[1], normalStandard, drawBrush, rect, levaele);
         }
         catch
         { }
@@ -460,7 +460,7 @@ namespace serviceVehicle
       //SISTEM I NACIN PLACANJA
       textTop += 15;
       rect = new RectangleF(textLeft, textTop, width, fontHeight);
-      ev.Graphics.DrawString(racunl[lineIndex], normalStandard, drawBrush, rect, srecEle);
+      ev.Graphics.DrawString(racunl[lineIndex], normalStandard, drawBrush, rect, levaele);
       //QRcode
       QRCodeGenerator qrGenerator = new QRCodeGenerator();
       QRCodeData qrCodeData =   qrGenerator.CreateQrCode(verificationUrl, QRCodeGenerator.ECCLevel.Q);

@@ -224,13 +224,13 @@ namespace serviceVehicle
             // words. Its columns are right-aligned at 103 and 191 on 80 mm, or 83 and 145 on 58
             // mm, with the last at full width.
             string[] getDataToRow = Regex.Split(vs[startTitleFrom + 2], " ");
-            var rdr = new List<string>();
+            var listaKolona = new List<string>();
             foreach (string eVal in getDataToRow)
             {
                 if (!string.IsNullOrEmpty(eVal))
-                    rdr.Add(eVal);
+                    listaKolona.Add(eVal);
             }
-            getDataToRow = rdr.ToArray();
+            getDataToRow = listaKolona.ToArray();
 
             y += 15;
             rect = new RectangleF(x, y, pageWidth, stringHeight);
@@ -275,13 +275,13 @@ namespace serviceVehicle
                     // The numbers line must split into at least three non-empty words. Otherwise
                     // the indexing below throws.
                     getDataToRow = Regex.Split(vs[i + 1], " ");
-                     rdr = new List<string>();
+                     listaKolona = new List<string>();
                     foreach (string eVal in getDataToRow)
                     {
                         if (!string.IsNullOrEmpty(eVal))
-                            rdr.Add(eVal);
+                            listaKolona.Add(eVal);
                     }
-                    getDataToRow = rdr.ToArray();
+                    getDataToRow = listaKolona.ToArray();
                     y += 15;
 
                     if (variable.paperSize == 80)
