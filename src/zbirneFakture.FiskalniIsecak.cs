@@ -36,7 +36,7 @@ namespace serviceVehicle
         /// </summary>
         private List<Item> invoice_item()
         {
-            List<Item> list = new List<Item>();
+            List<Item> items = new List<Item>();
             using (MySqlConnection connection = new MySqlConnection(variable.connStr))
             {
                 string query = "select * from zbirne_fakture_rn where idFakture = @idFakture";
@@ -49,19 +49,19 @@ namespace serviceVehicle
                 MySqlDataReader myReader = cmd.ExecuteReader();
                 while (myReader.Read())
                 {
-                    string vera = myReader["oznaka_stope"].ToString();
+                    string oznakaStope = myReader["oznaka_stope"].ToString();
 
-                    vera = vera.ToSerbianCyrilic();
+                    oznakaStope = oznakaStope.ToSerbianCyrilic();
                     // The quantity is rounded to three decimals before it becomes a string. For
                     // example, 1.23456 is stored as "1.235".
-                    double refund = Math.Round(myVar.toDouble(myReader["kolicina"].ToString()), 3);
-                    list.Add(new Item() { name = myReader["naziv"].ToString(), quantity = refund.ToString(), labels = new string[] { vera }, unitPrice = Math.Round(myVar.toDouble(myReader["ukupnoStavka"].ToString()) / myVar.toDouble(myReader["kolicina"].ToString()), 2).ToString(), totalAmount = myReader["ukupnoStavka"].ToString()});
+                    double kolicina = Math.Round(myVar.toDouble(myReader["kolicina"].ToString()), 3);
+                    items.Add(new Item() { name = myReader["naziv"].ToString(), quantity = kolicina.ToString(), labels = new string[] { oznakaStope }, unitPrice = Math.Round(myVar.toDouble(myReader["ukupnoStavka"].ToString()) / myVar.toDouble(myReader["kolicina"].ToString()), 2).ToString(), totalAmount = myReader["ukupnoStavka"].ToString()});
                 }
 
                 myReader.Close();
                 connection.Close();
             }
-            return list;
+            return items;
         }
 
         /// <summary>
@@ -74,12 +74,9 @@ namespace serviceVehicle
         {
             int yOffSet = 0;
            
-            // The 9999-slot array is replaced by the Split result on the next line, so only the
-            // journal's own line count matters.
-            string[] vs = new string[9999];
             // The journal must use CRLF line breaks. A journal with bare LF would arrive as a
             // single line.
-            vs = Regex.Split(journal, "\r\n");
+            string[] vs = Regex.Split(journal, "\r\n");
 
             using System.Drawing.Font noteType = new System.Drawing.Font("Courier New", 8);
             using System.Drawing.Font header = new System.Drawing.Font("Courier New", 10);
@@ -101,7 +98,7 @@ namespace serviceVehicle
             float stringHeight = 15;
             float x = 5;
             float y = 40;
-            int headerSeeker = 0;
+            int lineIndex = 0;
 
             Image logos = Properties.Resources.logos;
             if (variable.paperSize == 80)
@@ -227,13 +224,13 @@ namespace serviceVehicle
             // words. Its columns are right-aligned at 103 and 191 on 80 mm, or 83 and 145 on 58
             // mm, with the last at full width.
             string[] getDataToRow = Regex.Split(vs[startTitleFrom + 2], " ");
-            var rdr = new List<string>();
+            var listaKolona = new List<string>();
             foreach (string eVal in getDataToRow)
             {
                 if (!string.IsNullOrEmpty(eVal))
-                    rdr.Add(eVal);
+                    listaKolona.Add(eVal);
             }
-            getDataToRow = rdr.ToArray();
+            getDataToRow = listaKolona.ToArray();
 
             y += 15;
             rect = new RectangleF(x, y, pageWidth, stringHeight);
@@ -275,17 +272,16 @@ namespace serviceVehicle
                     artikal = artikal + "/" + myVar.seekJM(artikal);
                     ev.Graphics.DrawString(artikal, noteType, drawBrush, rect, printLeft);
 
-                    getDataToRow = null;
                     // The numbers line must split into at least three non-empty words. Otherwise
                     // the indexing below throws.
                     getDataToRow = Regex.Split(vs[i + 1], " ");
-                     rdr = new List<string>();
+                     listaKolona = new List<string>();
                     foreach (string eVal in getDataToRow)
                     {
                         if (!string.IsNullOrEmpty(eVal))
-                            rdr.Add(eVal);
+                            listaKolona.Add(eVal);
                     }
-                    getDataToRow = rdr.ToArray();
+                    getDataToRow = listaKolona.ToArray();
                     y += 15;
 
                     if (variable.paperSize == 80)
@@ -315,7 +311,7 @@ namespace serviceVehicle
 
                     // This remembers the numbers line of the last item printed. The increment
                     // below then points at the dashed line that ended the loop.
-                    headerSeeker = i + 1;
+                    lineIndex = i + 1;
                 }
                 else
                 {
@@ -326,16 +322,16 @@ namespace serviceVehicle
             //footer's upper line
             y += 15;
 
-            headerSeeker++;
+            lineIndex++;
             rect = new RectangleF(x, y, pageWidth, stringHeight);
             // The width here is paperSize/2 + 100, which is 140 on 80 mm and 129 on 58 mm.
-            ev.Graphics.DrawString(myVar.centeredString(vs[headerSeeker], variable.paperSize / 2 + 100, '-'), noteType, drawBrush, rect, printCentered);
-            headerSeeker++;
+            ev.Graphics.DrawString(myVar.centeredString(vs[lineIndex], variable.paperSize / 2 + 100, '-'), noteType, drawBrush, rect, printCentered);
+            lineIndex++;
 
             // Total rows are split on four-space runs into a label and an amount. The loop stops
             // at the first line starting with "========". Each checked line needs at least eight
             // characters.
-            for (int i = headerSeeker; i < vs.Count(); i++)
+            for (int i = lineIndex; i < vs.Count(); i++)
             {
                 if (vs[i].Substring(0, 8) != "========")
                 {
@@ -363,7 +359,6 @@ namespace serviceVehicle
                     double sendVaucher = myVar.toDouble(iznos_vaucer.Text);
                     double sendMob = myVar.toDouble(iznos_mob.Text);
                     double sendOstalo = myVar.toDouble(_iznosOstalo.Text);
-                    string sendBrojVaucera = broj_vaucera.Text;
 
                     // The change line is printed only when the virman amount is zero. Otherwise
                     // yOffSet moves the QR code up by 10 to close the gap left by the missing
@@ -398,8 +393,8 @@ namespace serviceVehicle
                     {
                         yOffSet = -10;
                     }
-                    // headerSeeker now points at the "========" line, which is redrawn next.
-                    headerSeeker = i;
+                    // lineIndex now points at the "========" line, which is redrawn next.
+                    lineIndex = i;
                     break;
                 }
             }
@@ -408,18 +403,17 @@ namespace serviceVehicle
 
             y += 15;
             rect = new RectangleF(x, y, pageWidth, stringHeight);
-            ev.Graphics.DrawString(myVar.centeredString(vs[headerSeeker], variable.paperSize / 2, '='), noteType, drawBrush, rect, printCentered);
-            headerSeeker++;
+            ev.Graphics.DrawString(myVar.centeredString(vs[lineIndex], variable.paperSize / 2, '='), noteType, drawBrush, rect, printCentered);
+            lineIndex++;
 
             // Timestamp rows are split on single spaces and need four words. Their columns share
             // the right edges of the item rows, except that 58 mm uses 145 here. The loop ends at
             // the first "-----" line.
-            for (int i = headerSeeker; i < vs.Count(); i++)
+            for (int i = lineIndex; i < vs.Count(); i++)
             {
                 if (vs[i].Substring(0, 5) != "-----")
                 {
                     y += 15;
-                    getDataToRow = null;
                     getDataToRow = Regex.Split(vs[i], " ");
 
                     List<string> asl = new List<string>();
@@ -462,20 +456,19 @@ namespace serviceVehicle
                 }
                 else
                 {
-                    headerSeeker = i;
+                    lineIndex = i;
                     break;
                 }
             }
             y += 15;
 
             rect = new RectangleF(x, y, pageWidth, stringHeight);
-            ev.Graphics.DrawString(myVar.centeredString(vs[headerSeeker], variable.paperSize / 2 + 100, '-'), noteType, drawBrush, rect, printCentered);
-            headerSeeker++;
+            ev.Graphics.DrawString(myVar.centeredString(vs[lineIndex], variable.paperSize / 2 + 100, '-'), noteType, drawBrush, rect, printCentered);
+            lineIndex++;
 
-            getDataToRow = null;
             // From here on, fixed positions follow the dashed line. Each row is split on runs of
             // spaces and must yield two fields.
-            getDataToRow = Regex.Split(vs[headerSeeker], "   ");
+            getDataToRow = Regex.Split(vs[lineIndex], "   ");
 
             List<string> asl2 = new List<string>();
             foreach (string eVal in getDataToRow)
@@ -490,15 +483,14 @@ namespace serviceVehicle
             ev.Graphics.DrawString(getDataToRow[0], noteType, drawBrush, rect, printLeft);
             ev.Graphics.DrawString(getDataToRow[1], noteType, drawBrush, rect, printRight);
 
-            headerSeeker++;
+            lineIndex++;
 
             y += 15;
             rect = new RectangleF(x, y, pageWidth, stringHeight);
-            ev.Graphics.DrawString(myVar.centeredString(vs[headerSeeker], variable.paperSize / 2, '='), noteType, drawBrush, rect, printLeft);
-            headerSeeker++;
+            ev.Graphics.DrawString(myVar.centeredString(vs[lineIndex], variable.paperSize / 2, '='), noteType, drawBrush, rect, printLeft);
+            lineIndex++;
             
-            getDataToRow = null;
-            getDataToRow = Regex.Split(vs[headerSeeker], "    ");
+            getDataToRow = Regex.Split(vs[lineIndex], "    ");
 
             List<string> asl3 = new List<string>();
             foreach (string eVal in getDataToRow)
@@ -527,9 +519,8 @@ namespace serviceVehicle
                 rect = new RectangleF(x, y, pageWidth, stringHeight);
                 ev.Graphics.DrawString(getDataToRow[1], noteType, drawBrush, rect, printLeft);
             }
-            headerSeeker++;
-            getDataToRow = null;
-            getDataToRow = Regex.Split(vs[headerSeeker], "   ");
+            lineIndex++;
+            getDataToRow = Regex.Split(vs[lineIndex], "   ");
 
             List<string> asl4 = new List<string>();
             foreach (string eVal in getDataToRow)
@@ -557,9 +548,8 @@ namespace serviceVehicle
                 ev.Graphics.DrawString(getDataToRow[1], noteType, drawBrush, rect, printLeft);
             }
 
-            headerSeeker++;
-            getDataToRow = null;
-            getDataToRow = Regex.Split(vs[headerSeeker], "   ");
+            lineIndex++;
+            getDataToRow = Regex.Split(vs[lineIndex], "   ");
 
             List<string> asl5 = new List<string>();
             foreach (string eVal in getDataToRow)
@@ -587,12 +577,12 @@ namespace serviceVehicle
                 ev.Graphics.DrawString(getDataToRow[1], noteType, drawBrush, rect, printLeft);
             }
 
-            headerSeeker++;
+            lineIndex++;
 
             y += 15;
             rect = new RectangleF(x, y, pageWidth, stringHeight);
             // This is the last journal line before the QR code.
-            ev.Graphics.DrawString(vs[headerSeeker], noteType, drawBrush, rect, printLeft);
+            ev.Graphics.DrawString(vs[lineIndex], noteType, drawBrush, rect, printLeft);
 
             using QRCodeGenerator qrGenerator = new QRCodeGenerator();
             // Error correction level Q lets the code still scan with roughly a quarter of it
@@ -607,10 +597,10 @@ namespace serviceVehicle
             if (variable.paperSize == 80)
             {
                 // The QR position comes from the line index, not from y. For example, with
-                // headerSeeker at 40 on 80 mm, the top is (43 * 15) + 35 = 680, plus yOffSet. The
+                // lineIndex at 40 on 80 mm, the top is (43 * 15) + 35 = 680, plus yOffSet. The
                 // 58 mm branch uses a step of 16 and an offset of 4 lines.
-                ev.Graphics.DrawImage(qrimg, 42, ((headerSeeker + 3) * 15) + 35 + (yOffSet), 200, 200);
-                headerSeeker++;
+                ev.Graphics.DrawImage(qrimg, 42, ((lineIndex + 3) * 15) + 35 + (yOffSet), 200, 200);
+                lineIndex++;
 
                 // This moves past the 200-unit-high code plus a 10-unit gap before the closing '='
                 // line.
@@ -618,18 +608,18 @@ namespace serviceVehicle
                 rect = new RectangleF(x, y, pageWidth, stringHeight);
                 // The closing line is rebuilt the same way as the title: '=' is stripped, then the
                 // line is re-padded to paperSize/2 - 6.
-                vs[headerSeeker] = vs[headerSeeker].Replace("=", "");
-                ev.Graphics.DrawString(myVar.centeredString(vs[headerSeeker], variable.paperSize / 2 - 6, '='), noteType, drawBrush, rect, printCentered);
+                vs[lineIndex] = vs[lineIndex].Replace("=", "");
+                ev.Graphics.DrawString(myVar.centeredString(vs[lineIndex], variable.paperSize / 2 - 6, '='), noteType, drawBrush, rect, printCentered);
             }
             else
             {
-                ev.Graphics.DrawImage(qrimg, 4, ((headerSeeker + 4) * 16) + 35 + (yOffSet), 200, 200);
-                headerSeeker++;
+                ev.Graphics.DrawImage(qrimg, 4, ((lineIndex + 4) * 16) + 35 + (yOffSet), 200, 200);
+                lineIndex++;
 
                 y += 210;
                 rect = new RectangleF(x, y, pageWidth, stringHeight);
-                vs[headerSeeker] = vs[headerSeeker].Replace("=", "");
-                ev.Graphics.DrawString(myVar.centeredString(vs[headerSeeker], variable.paperSize / 2 - 6, '='), noteType, drawBrush, rect, printCentered);
+                vs[lineIndex] = vs[lineIndex].Replace("=", "");
+                ev.Graphics.DrawString(myVar.centeredString(vs[lineIndex], variable.paperSize / 2 - 6, '='), noteType, drawBrush, rect, printCentered);
             }
 
         }
