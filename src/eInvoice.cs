@@ -36,7 +36,7 @@ namespace serviceVehicle
             eInvoice += "xmlns:sbt = 'http://mfin.gov.rs/srbdt/srbdtext' ";
             eInvoice += "xmlns = 'urn:oasis:names:specification:ubl:schema:xsd:Invoice-2'>";
             eInvoice += "<cbc:CustomizationID> urn:cen.eu:en16931: 2017#compliant#urn:mfin.gov.rs:srbdt:2021</cbc:CustomizationID>";
-            myVar.getEInvoiceApy();
+            myVar.getEInvoiceApi();
             InvoiceId = "";
             using (MySqlConnection conn = new MySqlConnection(variable.connStr))
             {
@@ -284,7 +284,7 @@ namespace serviceVehicle
                     {
                         // Sending needs both the key and the API path. The XML file has already
                         // been written either way.
-                        if (variable.ApyKey != "" && variable.ApyPath != "")
+                        if (variable.ApiKey != "" && variable.ApiPath != "")
                         {
                             // The send starts on this thread and is waited for here, with the
                             // thread's messages pumped so that its continuations and message boxes
@@ -332,11 +332,11 @@ namespace serviceVehicle
             {
                 // The user's answer decides the sendToCir flag. Both addresses share the same path
                 // and requestId.
-                _address = $"{variable.ApyPath}sales-invoice/ubl?requestId={idRequest}&sendToCir=Yes";
+                _address = $"{variable.ApiPath}sales-invoice/ubl?requestId={idRequest}&sendToCir=Yes";
             }
             else
             {
-                _address = $"{variable.ApyPath}sales-invoice/ubl?requestId={idRequest}&sendToCir=No";
+                _address = $"{variable.ApiPath}sales-invoice/ubl?requestId={idRequest}&sendToCir=No";
             }
 
                 using (var httpClient = new HttpClient())
@@ -346,7 +346,7 @@ namespace serviceVehicle
                         try
                         {
                             request.Headers.Add("accept", "text/plain");
-                            request.Headers.Add("ApiKey", variable.ApyKey);
+                            request.Headers.Add("ApiKey", variable.ApiKey);
 
                             request.Content = new StringContent(sendInvoice);
                             // The body is sent as the string built above and labelled

@@ -54,7 +54,7 @@ namespace serviceVehicle
         public static int paperSize = 80;
         private string _odDatuma = "", _doDatuma = "";
         public static int training = 1;
-        public static string path_api = "", path_pin = "", pin = "", ApyKey = "", ApyPath = "";
+        public static string path_api = "", path_pin = "", pin = "", ApiKey = "", ApiPath = "";
         /// <summary>
         /// Returns the row index whose first column equals naziv_stope, stopping at the first
         /// match, or -1 for a missing name.

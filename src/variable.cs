@@ -264,7 +264,7 @@ namespace serviceVehicle
         /// Takes the API key and path from the first row of system. An empty table shows an error
         /// message and leaves the values as they were.
         /// </summary>
-        public void getEInvoiceApy()
+        public void getEInvoiceApi()
         {
             string _q = "select * from system";
             using (MySqlConnection conn = new MySqlConnection(connStr))
@@ -277,8 +277,8 @@ namespace serviceVehicle
 
                     rdr.Read();
 
-                    ApyKey = rdr["ApiKey"].ToString();
-                    ApyPath = rdr["ApiPath"].ToString();
+                    ApiKey = rdr["ApiKey"].ToString();
+                    ApiPath = rdr["ApiPath"].ToString();
 
 
 
