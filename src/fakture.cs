@@ -283,7 +283,7 @@ namespace serviceVehicle
             string tip = "G";if (roba.Checked)
             {tip = "F";}
 
-            bool rV = myVar.CheckVinicleReg(reg);
+            bool rV = myVar.CheckVehicleReg(reg);
 
             if (rV == false)
             {
@@ -396,7 +396,7 @@ namespace serviceVehicle
             {
                 odgovor = MessageBox.Show("Da li se odobrava upis?", "Service 2024", dugmad, sta);
 
-                bool rV = myVar.CheckVinicleReg(reg);
+                bool rV = myVar.CheckVehicleReg(reg);
 
                 if (rV == false)
                 {

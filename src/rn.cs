@@ -133,7 +133,7 @@ namespace serviceVehicle
         /// </summary>
         private bool proveriZaglavlje()
         {
-            if (!myVar.CheckVinicleReg(fldRegistracija.Text.Trim()))
+            if (!myVar.CheckVehicleReg(fldRegistracija.Text.Trim()))
             {
                 MessageBox.Show("Uneli ste neispravnu registrazciju vozila!", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;

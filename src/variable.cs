@@ -128,7 +128,7 @@ namespace serviceVehicle
         /// Accepts a plate if any one pattern matches, or the exact marker "BEZREGISTRACIJE". The
         /// check is case-sensitive, and null input throws.
         /// </summary>
-        public bool CheckVinicleReg(string input)
+        public bool CheckVehicleReg(string input)
         {
             // Regularni izrazi za proveru različitih formata
             string patternABC123ABC = @"^[a-zA-ZšđčćžŠĐČĆŽ]{2,}\d{3,}[a-zA-ZšđčćžŠĐČĆŽ]{2,}$";

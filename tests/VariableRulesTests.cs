@@ -13,9 +13,9 @@ namespace serviceVehicle.Tests
         [InlineData("BEZREGISTRACIJE", true)]
         [InlineData("123", false)]
         [InlineData("A-B", false)]
-        public void CheckVinicleReg_accepts_plates_and_the_marker(string plate, bool ok)
+        public void CheckVehicleReg_accepts_plates_and_the_marker(string plate, bool ok)
         {
-            Assert.Equal(ok, v.CheckVinicleReg(plate));
+            Assert.Equal(ok, v.CheckVehicleReg(plate));
         }
 
         [Fact]
