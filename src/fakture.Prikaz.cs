@@ -13,7 +13,7 @@ namespace serviceVehicle
         int selectedRow = 0;
         string selectSt = "";
         // pp.id of the customer (not a PIB).
-        string ppPIB = "";
+        string idKupca = "";
         string idMagacina = "";
         string idMarke = null, idTipVozila = null, idRN = null;
         string __idMag = "";
@@ -91,7 +91,7 @@ namespace serviceVehicle
                 rd.Read();
                 roba.Checked = rd["tip"].ToString() == "F";
                 getBrojFak.Text = rd["brojDokumenta"].ToString();
-                ppPIB = rd["idPP"].ToString();
+                idKupca = rd["idPP"].ToString();
                 idMagacina = rd["idMagacin"].ToString();
                 idMarke = rd["idMarke"].ToString();
                 idTipVozila = rd["tipVozila"].ToString();
@@ -132,7 +132,7 @@ namespace serviceVehicle
 
         private void fldPP_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (fldPP.SelectedIndex >= 0) ppPIB = strArraylist[fldPP.SelectedIndex];
+            if (fldPP.SelectedIndex >= 0) idKupca = strArraylist[fldPP.SelectedIndex];
         }
 
         private void fldMarkaVozila_SelectedIndexChanged(object sender, EventArgs e)

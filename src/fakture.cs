@@ -103,8 +103,7 @@ namespace serviceVehicle
             // entity with maticniBroj and email) OR private person).
             string myQuery = "SELECT * FROM PP "; myQuery += "WHERE (tip = 'K' OR tip = 'O') AND (pravnoLice = 'Y' AND (maticniBroj IS NOT NULL AND maticniBroj <> '') AND (email_adresa IS NOT NULL AND email_adresa <> '') OR pravnoLice = 'N') ORDER BY nazivfirme;";
             strArraylist = zajednicko.napuni(fldPP, myQuery, rd => rd["nazivfirme"] + " - " + rd["pib"], null);
-            // ppPIB holds a partner id here, not a tax number.
-            fldPP.SelectedIndex = Array.IndexOf(strArraylist, ppPIB);
+            fldPP.SelectedIndex = Array.IndexOf(strArraylist, idKupca);
         }
 
       
@@ -172,7 +171,7 @@ namespace serviceVehicle
             
                      setDocNumber();
             roba.Enabled = true;
-            ppPIB = ""; idMagacina = ""; idMarke = ""; idTipVozila = "";
+            idKupca = ""; idMagacina = ""; idMarke = ""; idTipVozila = "";
             idMarke = null; idTipVozila = null;
             
            
@@ -298,9 +297,9 @@ namespace serviceVehicle
                 return;
             }
 
-            // A document number, a partner id and a warehouse id are all required. ppPIB and
+            // A document number, a partner id and a warehouse id are all required. idKupca and
             // idMagacina must not be null here, or .Length throws.
-            if (brDok.Length > 0 && ppPIB.Length > 0 && idMagacina.Length > 0)
+            if (brDok.Length > 0 && idKupca.Length > 0 && idMagacina.Length > 0)
             {
 
                 odgovor = MessageBox.Show("Da li se odobrava upis?", "Service 2024", dugmad, sta);
@@ -318,7 +317,7 @@ namespace serviceVehicle
                             myConn.Open();
                             MySqlCommand myCommand = new MySqlCommand(myQuerys, myConn);
                             myCommand.Parameters.AddWithValue("@idMagacin", idMagacina);
-                            myCommand.Parameters.AddWithValue("@idPP", ppPIB);
+                            myCommand.Parameters.AddWithValue("@idPP", idKupca);
                             myCommand.Parameters.AddWithValue("@brojFI", "");
                             myCommand.Parameters.AddWithValue("@datumDok", datum);
                             myCommand.Parameters.AddWithValue("@datumIzdavanja", datum1);
@@ -392,7 +391,7 @@ namespace serviceVehicle
             { tip = "F"; }
 
 
-            if (brDok.Length > 0 && ppPIB.Length > 0 && idMagacina.Length > 0)
+            if (brDok.Length > 0 && idKupca.Length > 0 && idMagacina.Length > 0)
             {
                 odgovor = MessageBox.Show("Da li se odobrava upis?", "Service 2024", dugmad, sta);
 
@@ -418,7 +417,7 @@ namespace serviceVehicle
                         myConn.Open();
                         MySqlCommand myCommand = new MySqlCommand(myQuerys, myConn);
                         myCommand.Parameters.AddWithValue("@idMagacin", idMagacina);
-                        myCommand.Parameters.AddWithValue("@idPP", ppPIB);
+                        myCommand.Parameters.AddWithValue("@idPP", idKupca);
                         myCommand.Parameters.AddWithValue("@datumDok", datum);
                         myCommand.Parameters.AddWithValue("@datumIzdavanja", datum1);
                         myCommand.Parameters.AddWithValue("@datumPrometa", datum2);

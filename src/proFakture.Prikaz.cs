@@ -9,8 +9,8 @@ namespace serviceVehicle
     {
         variable myVar = new variable();
         // selectedRow: fakture.id of the chosen pro-forma; selectSt: elfakture.id of the chosen line;
-        // ppPIB: pp.id of the customer.
-        string selectedRow = "", selectSt = "", ppPIB = "", idMagacina = "", idMarke = "", idTipVozila = "", __idMag = "", __oldBarCode;
+        // idKupca: pp.id of the customer.
+        string selectedRow = "", selectSt = "", idKupca = "", idMagacina = "", idMarke = "", idTipVozila = "", __idMag = "", __oldBarCode;
         // Parallel to the items of fldPP, magBox, fldMarkaVozila and fldTipVozila.
         string[] strArraylist, strArrayMag, strArrayMarke, strArrayTipovi;
 
@@ -42,7 +42,7 @@ namespace serviceVehicle
 
         private void fldPP_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (fldPP.SelectedIndex >= 0) ppPIB = strArraylist[fldPP.SelectedIndex];
+            if (fldPP.SelectedIndex >= 0) idKupca = strArraylist[fldPP.SelectedIndex];
         }
 
         private void fldMarkaVozila_SelectedIndexChanged(object sender, EventArgs e)
@@ -70,7 +70,7 @@ namespace serviceVehicle
                 cmd.Parameters.AddWithValue("@id", selectedRow);
                 MySqlDataReader rd = cmd.ExecuteReader();
                 if (!rd.Read()) return;
-                ppPIB = rd["idPP"].ToString();
+                idKupca = rd["idPP"].ToString();
                 idMagacina = __idMag = rd["idMagacin"].ToString();
                 idMarke = rd["idMarke"].ToString();
                 idTipVozila = rd["tipVozila"].ToString();

@@ -10,8 +10,7 @@ namespace serviceVehicle
         private void napuniPPBox()
         {
             strArraylist = zajednicko.napuni(fldPP, "SELECT * FROM PP  where tip = 'K' or tip = 'O'  order by nazivfirme", rd => rd["nazivfirme"] + " - " + rd["pib"], null);
-            // ppPIB holds the customer id, not the PIB.
-            fldPP.SelectedIndex = Array.IndexOf(strArraylist, ppPIB);
+            fldPP.SelectedIndex = Array.IndexOf(strArraylist, idKupca);
         }
 
         private void magBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -65,7 +64,7 @@ namespace serviceVehicle
             setDocNumber();
             // Emptied so the required-field check in otvoriNalog_Click fails until a customer and
             // warehouse are chosen again.
-            ppPIB = "";
+            idKupca = "";
             idMagacina = "";
 
             idMarke = "";
@@ -159,7 +158,7 @@ namespace serviceVehicle
 
 
             // A header is saved only with a number, a customer and a warehouse.
-            if (brdok.Length > 0 && ppPIB.Length > 0 && idMagacina.Length > 0)
+            if (brdok.Length > 0 && idKupca.Length > 0 && idMagacina.Length > 0)
             {
                 dr = MessageBox.Show("Da li se odobrava upis?", "Service 2024", btnMessageBox, icnMessageBox);
 
@@ -174,7 +173,7 @@ namespace serviceVehicle
                             myConnection.Open();
                             MySql.Data.MySqlClient.MySqlCommand myCommand = new MySql.Data.MySqlClient.MySqlCommand(mySql, myConnection);
                             myCommand.Parameters.AddWithValue("@idMagacin", idMagacina);
-                            myCommand.Parameters.AddWithValue("@idPP", ppPIB);
+                            myCommand.Parameters.AddWithValue("@idPP", idKupca);
                             myCommand.Parameters.AddWithValue("@brojFI", brfi);
                             myCommand.Parameters.AddWithValue("@datumDok", dokdate);
                             myCommand.Parameters.AddWithValue("@datumIzdavanja", izdate);
@@ -244,7 +243,7 @@ namespace serviceVehicle
             string engino = fldBrojMotora.Text;
             string doctip = "P";
 
-            if (brdok.Length > 0 && ppPIB.Length > 0 && idMagacina.Length > 0)
+            if (brdok.Length > 0 && idKupca.Length > 0 && idMagacina.Length > 0)
             {
 
                 dr = MessageBox.Show("Da li se odobrava upis?", "Service 2024", btnMessageBox, icnMessageBox);
@@ -260,7 +259,7 @@ namespace serviceVehicle
                         myConnection.Open();
                         MySql.Data.MySqlClient.MySqlCommand myCommand = new MySql.Data.MySqlClient.MySqlCommand(mySql, myConnection);
                         myCommand.Parameters.AddWithValue("@idMagacin", idMagacina);
-                        myCommand.Parameters.AddWithValue("@idPP", ppPIB);
+                        myCommand.Parameters.AddWithValue("@idPP", idKupca);
                         myCommand.Parameters.AddWithValue("@brojFI", brfi);
                         myCommand.Parameters.AddWithValue("@datumDok", dokdate);
                         myCommand.Parameters.AddWithValue("@datumIzdavanja", izdate);

@@ -693,7 +693,7 @@ namespace serviceVehicle
         private string selectedRow = "";
         private string selectSt, idArtSt;
         private string stanjeNaloga = "";
-        private string ppPIB = "", idMagacina = "", idMarke = "", idTipVozila = "";
+        private string idKupca = "", idMagacina = "", idMarke = "", idTipVozila = "";
         private string[] strArraylist, strArrayMag, strArrayMarke, strArrayTip;
     }
 }

@@ -34,7 +34,7 @@ namespace serviceVehicle
         private void napuniPPBox()
         {
             strArraylist = null;
-            strArraylist = zajednicko.napuni(fldPP, "SELECT * FROM pp where tip = 'K' or tip = 'O' order by nazivfirme", rd => rd["nazivfirme"] + " - " + rd["pib"], ppPIB);
+            strArraylist = zajednicko.napuni(fldPP, "SELECT * FROM pp where tip = 'K' or tip = 'O' order by nazivfirme", rd => rd["nazivfirme"] + " - " + rd["pib"], idKupca);
         }
 
         private void napuniMag()
@@ -63,7 +63,7 @@ namespace serviceVehicle
 
         private void fldPP_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ppPIB = izabrani(fldPP, strArraylist, ppPIB);
+            idKupca = izabrani(fldPP, strArraylist, idKupca);
         }
 
         private void magBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -109,7 +109,7 @@ namespace serviceVehicle
         {
             setDocNumber();
             selectedRow = "";
-            ppPIB = "";
+            idKupca = "";
             idMagacina = "";
             idMarke = "";
             idTipVozila = "";
@@ -138,7 +138,7 @@ namespace serviceVehicle
                 MessageBox.Show("Uneli ste neispravnu registrazciju vozila!", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
             }
-            if (getBrojRN.Text.Trim().Length == 0 || ppPIB.Length == 0 || idMagacina.Length == 0)
+            if (getBrojRN.Text.Trim().Length == 0 || idKupca.Length == 0 || idMagacina.Length == 0)
             {
                 MessageBox.Show("Nisu ispunjeni obavezni parametri za otvaranje radnog naloga.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return false;
@@ -156,7 +156,7 @@ namespace serviceVehicle
             {
                 myConnection.Open();
                 MySqlCommand myCommand = new MySqlCommand(mySql, myConnection);
-                myCommand.Parameters.AddWithValue("@idPP", ppPIB);
+                myCommand.Parameters.AddWithValue("@idPP", idKupca);
                 myCommand.Parameters.AddWithValue("@idMagacin", idMagacina);
                 myCommand.Parameters.AddWithValue("@brojRN", getBrojRN.Text.Trim());
                 myCommand.Parameters.AddWithValue("@datumNaloga", datumNaloga.Text);
@@ -213,7 +213,7 @@ namespace serviceVehicle
                 myCommand.Parameters.AddWithValue("@id", idRN);
                 MySqlDataReader rd = myCommand.ExecuteReader();
                 rd.Read();
-                ppPIB = rd["idPP"].ToString();
+                idKupca = rd["idPP"].ToString();
                 idMagacina = rd["idMagacin"].ToString();
                 idMarke = rd["idMarke"].ToString();
                 idTipVozila = rd["tipVozila"].ToString();

@@ -11,7 +11,7 @@ namespace serviceVehicle
         string selectedRow = null;
         string selectSt = null;
         string idRN = null;
-        string ppPIB = "";
+        string idKupca = "";
         string[] strArrayRN;
         string[] strArraylist;
         string journal;
@@ -37,7 +37,7 @@ namespace serviceVehicle
         private void napuniPPBox()
         {
             strArraylist = zajednicko.napuni(fldPP, "SELECT * FROM PP  where tip = 'K' or tip = 'O'  order by nazivfirme", rd => rd["nazivfirme"] + " - " + rd["pib"], null);
-            fldPP.SelectedIndex = Array.IndexOf(strArraylist, ppPIB);
+            fldPP.SelectedIndex = Array.IndexOf(strArraylist, idKupca);
         }
 
         private void odustaniNalog_Click(object sender, EventArgs e)
@@ -48,7 +48,7 @@ namespace serviceVehicle
 
         private void fldPP_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (fldPP.SelectedIndex >= 0) ppPIB = strArraylist[fldPP.SelectedIndex];
+            if (fldPP.SelectedIndex >= 0) idKupca = strArraylist[fldPP.SelectedIndex];
         }
 
         private void rnBox_SelectedIndexChanged(object sender, EventArgs e)
@@ -82,7 +82,7 @@ namespace serviceVehicle
                 napomena.Text = reader["napomena"].ToString();
                 mestoIzdavanja.Text = reader["mestoIzdavanja"].ToString();
                 ukupnoNalogText.Text = reader["ukupnoDok"].ToString();
-                ppPIB = reader["idPP"].ToString();
+                idKupca = reader["idPP"].ToString();
                 reader.Close();
             }
             napuniPPBox();
@@ -98,7 +98,7 @@ namespace serviceVehicle
         {
             selectedRow = null;
             selectSt = null;
-            ppPIB = "";
+            idKupca = "";
             getBrojFak.Text = "";
             datumDokumenta.Value = DateTime.Now;
             datumIzdavanja.Value = DateTime.Now;
@@ -120,7 +120,7 @@ namespace serviceVehicle
         private void otvoriNalog_Click(object sender, EventArgs e)
         {
             string brDok = getBrojFak.Text.Trim();
-            if (brDok.Length > 0 && ppPIB.Length > 0)
+            if (brDok.Length > 0 && idKupca.Length > 0)
             {
                 if (MessageBox.Show("Da li se odobrava upis?", "Service 2024", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
@@ -131,7 +131,7 @@ namespace serviceVehicle
                             string sql = "Insert into fakture (idPP, brojFI, datumDok, datumIzdavanja, datumPrometa, datumValute, brojDokumenta, mestoIzdavanja, napomena, tip) Values(@idPP, @brojFI, STR_TO_DATE(@datumDok, GET_FORMAT(DATE, 'EUR')), STR_TO_DATE(@datumIzdavanja, GET_FORMAT(DATE, 'EUR')), STR_TO_DATE(@datumPrometa, GET_FORMAT(DATE, 'EUR')), STR_TO_DATE(@datumValute, GET_FORMAT(DATE, 'EUR')), @brojDokumenta, @mestoIzdavanja, @napomena, @tip)";
                             myConn.Open();
                             MySqlCommand myCommand = new MySqlCommand(sql, myConn);
-                            myCommand.Parameters.AddWithValue("@idPP", ppPIB);
+                            myCommand.Parameters.AddWithValue("@idPP", idKupca);
                             myCommand.Parameters.AddWithValue("@brojFI", "");
                             myCommand.Parameters.AddWithValue("@datumDok", datumDokumenta.Text);
                             myCommand.Parameters.AddWithValue("@datumIzdavanja", datumIzdavanja.Text);
@@ -168,7 +168,7 @@ namespace serviceVehicle
                 myVar.toDouble(iznos_cek.Text), myVar.toDouble(iznos_virman.Text), myVar.toDouble(iznos_vaucer.Text), myVar.toDouble(iznos_mob.Text) };
             string stavkeSql = "select sifraArtikla sifra, naziv, jm, kolicina, round(ukupnoStavka / kolicina, 2) cena, ukupnoStavka ukupno, procStope vrednost_stope, oznaka_stope, idArt id_art, idPoreskeStope id_poreske_stope from zbirne_fakture_rn where idFakture = @id";
             string invoiceNumber;
-            long idRacuna = myVar.fiskalniRacun(invoice_item(), placanja, myVar.seekPibPP(myVar.toInt(selectedRow)), 0, 0, 0, ppPIB, null, stavkeSql, selectedRow,
+            long idRacuna = myVar.fiskalniRacun(invoice_item(), placanja, myVar.seekPibPP(myVar.toInt(selectedRow)), 0, 0, 0, idKupca, null, stavkeSql, selectedRow,
                 out journal, out verificationUrl, out invoiceNumber);
             if (idRacuna == 0) return;
 

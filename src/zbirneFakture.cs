@@ -34,7 +34,7 @@ namespace serviceVehicle
             tp = "Z";
 
             // Saving requires both a document number and a selected customer.
-            if (brojDok.Length > 0 && ppPIB.Length > 0)
+            if (brojDok.Length > 0 && idKupca.Length > 0)
             { 
                 DialogResult result;
 
@@ -49,7 +49,7 @@ namespace serviceVehicle
                         cn2.Open();
 
                         MySqlCommand cmd2 = new MySqlCommand(sql, cn2);
-                        cmd2.Parameters.AddWithValue("@idPP", ppPIB);
+                        cmd2.Parameters.AddWithValue("@idPP", idKupca);
                         cmd2.Parameters.AddWithValue("@datumDok", datumDokumenta);
                         cmd2.Parameters.AddWithValue("@datumIzdavanja", datumIzdavanja);
                         cmd2.Parameters.AddWithValue("@datumPrometa", datumPrometa);
