@@ -79,14 +79,14 @@ namespace serviceVehicle
                     com.Parameters.AddWithValue("@doD", dDoInt);
                     MySqlDataReader dr = com.ExecuteReader();
 
-                    double duguje = 0.0;
-                    double rs = 0;
+                    double ukupnoRoba = 0.0;
+                    double ukupnoUsluga = 0;
 
                     while (dr.Read())
                     {
                         // Goods come back as one row; every other roba value (and NULL) is a
                         // group of its own, so the services add up. A total without sales stays 0.
-                        if (dr["roba"].ToString() == "Y") { duguje = (myVar.toDouble(dr["ukupno"].ToString())); } else { rs = rs + (myVar.toDouble(dr["ukupno"].ToString())); }
+                        if (dr["roba"].ToString() == "Y") { ukupnoRoba = (myVar.toDouble(dr["ukupno"].ToString())); } else { ukupnoUsluga = ukupnoUsluga + (myVar.toDouble(dr["ukupno"].ToString())); }
                     }
 
                     dr.Close();
@@ -99,7 +99,7 @@ namespace serviceVehicle
                     com.Parameters.AddWithValue("@doD", dDoInt);
                     dr = com.ExecuteReader();
 
-                    while (dr.Read()) { if (dr["roba"].ToString() == "Y") { duguje = duguje - (myVar.toDouble(dr["ukupno"].ToString())); } else { rs = rs - (myVar.toDouble(dr["ukupno"].ToString())); } }
+                    while (dr.Read()) { if (dr["roba"].ToString() == "Y") { ukupnoRoba = ukupnoRoba - (myVar.toDouble(dr["ukupno"].ToString())); } else { ukupnoUsluga = ukupnoUsluga - (myVar.toDouble(dr["ukupno"].ToString())); } }
 
                     dr.Close();
 
@@ -109,15 +109,15 @@ namespace serviceVehicle
                     com.Parameters.AddWithValue("@doD", dDoInt);
                     dr = com.ExecuteReader();
 
-                    while (dr.Read()) { if (dr["roba"].ToString() == "Y") { duguje = duguje + (myVar.toDouble(dr["ukupno"].ToString())); } else { rs = rs + (myVar.toDouble(dr["ukupno"].ToString())); } }
+                    while (dr.Read()) { if (dr["roba"].ToString() == "Y") { ukupnoRoba = ukupnoRoba + (myVar.toDouble(dr["ukupno"].ToString())); } else { ukupnoUsluga = ukupnoUsluga + (myVar.toDouble(dr["ukupno"].ToString())); } }
 
                     dr.Close();
 
                     result.Text = "Promet za izabrani period je\r\n";
 
-                    result.Text += "Roba: " + string.Format(culture, "{0:C}", (duguje.ToString("N2"))) + "\r\n";
-                    result.Text += "Usluga: " + string.Format(culture, "{0:C}", (rs.ToString("N2"))) + "\r\n";
-                    result.Text += "\r\nUkupno: " + string.Format(culture, "{0:C}", ((rs + duguje).ToString("N2"))) + "\r\n";
+                    result.Text += "Roba: " + string.Format(culture, "{0:C}", (ukupnoRoba.ToString("N2"))) + "\r\n";
+                    result.Text += "Usluga: " + string.Format(culture, "{0:C}", (ukupnoUsluga.ToString("N2"))) + "\r\n";
+                    result.Text += "\r\nUkupno: " + string.Format(culture, "{0:C}", ((ukupnoUsluga + ukupnoRoba).ToString("N2"))) + "\r\n";
                 }
                 catch (Exception ex)
                 {
