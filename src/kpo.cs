@@ -50,7 +50,7 @@ namespace serviceVehicle
         {
             // strArrayMag is filled in the same order as the combo items, so the selected index
             // maps straight to the warehouse id.
-            idMagacina = strArrayMag[magBox.SelectedIndex].ToString();
+            idMagacina = strArrayMag[magBox.SelectedIndex];
 
         }
 
@@ -65,9 +65,7 @@ namespace serviceVehicle
 
                 MySqlCommand cmd = new MySqlCommand("SELECT * FROM mag   order by id", conn);
 
-                MySqlDataReader reader = null;
-
-                reader = cmd.ExecuteReader();
+                MySqlDataReader reader = cmd.ExecuteReader();
 
                 magBox.Items.Clear();
                 magBox.ResetText();
@@ -113,9 +111,7 @@ namespace serviceVehicle
                 cmd.Parameters.AddWithValue("@id", id);
 
 
-                MySqlDataReader reader = null;
-
-                reader = cmd.ExecuteReader();
+                MySqlDataReader reader = cmd.ExecuteReader();
 
                 reader.Read();
                 try {
@@ -149,9 +145,7 @@ namespace serviceVehicle
                 cmd.Parameters.AddWithValue("@id", id);
 
 
-                MySqlDataReader reader = null;
-
-                reader = cmd.ExecuteReader();
+                MySqlDataReader reader = cmd.ExecuteReader();
 
                 reader.Read();
                 try {
@@ -217,9 +211,7 @@ namespace serviceVehicle
                     cmd.Parameters.AddWithValue("@id", idMagacina);
 
 
-                    MySqlDataReader reader = null;
-
-                    reader = cmd.ExecuteReader();
+                    MySqlDataReader reader = cmd.ExecuteReader();
 
                     reader.Read();
 
@@ -545,7 +537,6 @@ namespace serviceVehicle
                     Process.Start(instalacija + fajl);
 
                     conn.Close();
-                    conn = null;
 
 
                     #endregion
