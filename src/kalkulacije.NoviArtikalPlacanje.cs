@@ -13,31 +13,31 @@ namespace serviceVehicle
                 con.Open();
                 ps.Items.Clear();
                 ps.ResetText();
-                MySqlCommand MyLogCommand = new MySqlCommand("SELECT * FROM poreskestope  where t_allowed = 'Y' order by t_id", con);
-                MySqlDataReader MyLog = MyLogCommand.ExecuteReader();
+                MySqlCommand cmd = new MySqlCommand("SELECT * FROM poreskestope  where t_allowed = 'Y' order by t_id", con);
+                MySqlDataReader rd = cmd.ExecuteReader();
                 // The array is sized to 99 and is indexed in step with the combo box items, so a
                 // position in the list maps to the rate id at the same index. More than 99 allowed
                 // rows overflow the array.
                 arrayPStope = new string[99];
                 int i = 0;
-                double pStopa = 0;
+                double idPoreskeStope = 0;
                 string prStopa;
-                string tarifniBroj;
-                while (MyLog.Read())
+                string procenat;
+                while (rd.Read())
                 {
-                    pStopa = MyLog.GetDouble(0);
-                    tarifniBroj = MyLog.GetString(2).Trim();
-                    prStopa = MyLog.GetString(1).Trim();
-                    arrayPStope[i++] = pStopa.ToString();
-                    ps.Items.Add(prStopa + " - " + tarifniBroj);
+                    idPoreskeStope = rd.GetDouble(0);
+                    procenat = rd.GetString(2).Trim();
+                    prStopa = rd.GetString(1).Trim();
+                    arrayPStope[i++] = idPoreskeStope.ToString();
+                    ps.Items.Add(prStopa + " - " + procenat);
                     // Each stored rate id is compared with the current idStope so the matching
                     // entry is preselected. After a reset idStope is 0, and only a row with id 0
                     // would match.
-                    if (pStopa == idStope)
+                    if (idPoreskeStope == idStope)
                     {
-                        ps.SelectedText = prStopa + " - " + tarifniBroj;
-                        ps.Text = prStopa + " - " + tarifniBroj;
-                        ps.SelectedItem = pStopa.ToString();
+                        ps.SelectedText = prStopa + " - " + procenat;
+                        ps.Text = prStopa + " - " + procenat;
+                        ps.SelectedItem = idPoreskeStope.ToString();
                     }
                 }
                 con.Close();
@@ -58,14 +58,13 @@ namespace serviceVehicle
                     con.Open();
                     try
                     {
-                        MySqlCommand MyLogCommand = new MySqlCommand("SELECT * FROM artikli where id = @id", con);
-                        MyLogCommand.Parameters.AddWithValue("@id", id);
-                        MySqlDataReader MyLog = null;
+                        MySqlCommand cmd = new MySqlCommand("SELECT * FROM artikli where id = @id", con);
+                        cmd.Parameters.AddWithValue("@id", id);
                         // HasRows is checked after Read, and either one means the ID is already
                         // taken. Exceptions are swallowed by the empty catch and end as "not
                         // taken".
-                        MyLog = MyLogCommand.ExecuteReader(); MyLog.Read();
-                        if (MyLog.HasRows) { MessageBox.Show("Izabrani ID artikla je već unešen u bazu podataka! Izaberite drugi ID!", "Service", MessageBoxButtons.OK, MessageBoxIcon.Error); retVal = true; }
+                        MySqlDataReader rd = cmd.ExecuteReader(); rd.Read();
+                        if (rd.HasRows) { MessageBox.Show("Izabrani ID artikla je već unešen u bazu podataka! Izaberite drugi ID!", "Service", MessageBoxButtons.OK, MessageBoxIcon.Error); retVal = true; }
                     }
                     catch { }
                     con.Close();
@@ -94,21 +93,21 @@ namespace serviceVehicle
                     {
                         try
                         {
-                            con.Open(); MySqlCommand MyLogCommand = new MySqlCommand(upit, con);
-                            MyLogCommand.Parameters.AddWithValue("@id", id);
-                            MyLogCommand.Parameters.AddWithValue("@naziv", naziv);
-                            MyLogCommand.Parameters.AddWithValue("@dopunskiNaziv", dopunskiNaziv);
-                            MyLogCommand.Parameters.AddWithValue("@jm", jm);
-                            MyLogCommand.Parameters.AddWithValue("@barCode", barCode);
-                            MyLogCommand.Parameters.AddWithValue("@idPoreskeStope", idStope);
-                            MyLogCommand.Parameters.AddWithValue("@idGrupe", idGrp);
-                            MyLogCommand.Parameters.AddWithValue("@kataloskiBroj", kataloskiBr);
-                            MyLogCommand.Parameters.AddWithValue("@prodajnaCenaPDV", prodajnaCenaPdv);
-                            MyLogCommand.Parameters.AddWithValue("@roba", roba);
+                            con.Open(); MySqlCommand cmd = new MySqlCommand(upit, con);
+                            cmd.Parameters.AddWithValue("@id", id);
+                            cmd.Parameters.AddWithValue("@naziv", naziv);
+                            cmd.Parameters.AddWithValue("@dopunskiNaziv", dopunskiNaziv);
+                            cmd.Parameters.AddWithValue("@jm", jm);
+                            cmd.Parameters.AddWithValue("@barCode", barCode);
+                            cmd.Parameters.AddWithValue("@idPoreskeStope", idStope);
+                            cmd.Parameters.AddWithValue("@idGrupe", idGrp);
+                            cmd.Parameters.AddWithValue("@kataloskiBroj", kataloskiBr);
+                            cmd.Parameters.AddWithValue("@prodajnaCenaPDV", prodajnaCenaPdv);
+                            cmd.Parameters.AddWithValue("@roba", roba);
                             // ExecuteReader runs the insert. The success message appears only if
                             // no exception occurred; a failed insert is shown and the form keeps
                             // what was entered.
-                            MySqlDataReader MyLog = MyLogCommand.ExecuteReader(); MessageBox.Show("Uspešno upisan slog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            MySqlDataReader rd = cmd.ExecuteReader(); MessageBox.Show("Uspešno upisan slog.", "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
                         catch (Exception ex) { MessageBox.Show(ex.Message, "Service 2024", MessageBoxButtons.OK, MessageBoxIcon.Error); return; }
                         con.Close();
@@ -142,29 +141,29 @@ namespace serviceVehicle
                 con.Open();
                 boxGrupe.Items.Clear();
                 boxGrupe.ResetText();
-                MySqlCommand MyLogCommand = new MySqlCommand("SELECT * FROM artgroup order by naziv", con);
-                MySqlDataReader MyLog = MyLogCommand.ExecuteReader();
+                MySqlCommand cmd = new MySqlCommand("SELECT * FROM artgroup order by naziv", con);
+                MySqlDataReader rd = cmd.ExecuteReader();
                 // This array is sized to 99 like the rate array and runs parallel to
                 // boxGrupe.Items. A group table with more than 99 rows throws here.
                 arrayGrpArt = new string[99];
                 int i = 0;
-                double stopa = 0;
+                double idGrupe = 0;
                 string gr;
                 string ident;
-                while (MyLog.Read())
+                while (rd.Read())
                 {
-                    stopa = MyLog.GetDouble(0);
+                    idGrupe = rd.GetDouble(0);
                     // Each list entry shows the group name (column 1) and its id (column 0)
                     // around the dash.
-                    ident = MyLog.GetString(0).Trim();
-                    gr = MyLog.GetString(1).Trim();
-                    arrayGrpArt[i++] = stopa.ToString();
+                    ident = rd.GetString(0).Trim();
+                    gr = rd.GetString(1).Trim();
+                    arrayGrpArt[i++] = idGrupe.ToString();
                     boxGrupe.Items.Add(gr + " - " + ident);
-                    if (stopa == idGrp)
+                    if (idGrupe == idGrp)
                     {
                         boxGrupe.SelectedText = gr + " - " + ident;
                         boxGrupe.Text = gr + " - " + ident;
-                        boxGrupe.SelectedItem = stopa.ToString();
+                        boxGrupe.SelectedItem = idGrupe.ToString();
                     }
                 }
                 con.Close();
@@ -253,8 +252,7 @@ namespace serviceVehicle
                     string datum_izvoda = this.datum_izvoda.Text.Substring(0, 10);
                     string banka = this.banka.Text;
                     MyDataReader.Close();
-                    MessageBoxButtons MessBox; MessageBoxIcon MessageIcon;
-                    MessBox = MessageBoxButtons.YesNo; MessageIcon = MessageBoxIcon.Question;
+                    MessageBoxButtons MessBox = MessageBoxButtons.YesNo; MessageBoxIcon MessageIcon = MessageBoxIcon.Question;
                     DialogResult Drez = MessageBox.Show("Da li se odobrava upis?", "Service 2024", MessBox, MessageIcon);
                     if (Drez == DialogResult.Yes)
                     {
