@@ -21,7 +21,7 @@ namespace serviceVehicle
             double Marzaukupno = 0;
             double Trosk_uk = 0;
             double Porosnovicaukupno = 0;
-            double[,] Pdf = new double[99, 5];
+            double[,] pdvPoStopama = new double[99, 5];
             // A selectedRow of 0 means no calculation is chosen, and the user is told to pick one.
             if (selectedRow != 0)
             {
@@ -36,13 +36,11 @@ namespace serviceVehicle
                     string cmdText =
                         @"Select * from kalkulacijeview where id = @id";
 
-                    MySql.Data.MySqlClient.MySqlConnection conn;
-                    conn = new MySql.Data.MySqlClient.MySqlConnection(variable.connStr);
+                    MySql.Data.MySqlClient.MySqlConnection conn = new MySql.Data.MySqlClient.MySqlConnection(variable.connStr);
                     conn.Open();
                     MySql.Data.MySqlClient.MySqlCommand cmd = new MySql.Data.MySqlClient.MySqlCommand(cmdText, conn); // SQL izraz
                     cmd.Parameters.AddWithValue("@id", selectedRow);
-                    MySql.Data.MySqlClient.MySqlDataReader rd = null;
-                    rd = cmd.ExecuteReader();
+                    MySql.Data.MySqlClient.MySqlDataReader rd = cmd.ExecuteReader();
                     // This moves to the single header row. All header fields below are read from
                     // it.
                     rd.Read();
@@ -210,7 +208,7 @@ namespace serviceVehicle
                         rd.Close();
                         rd = cmd.ExecuteReader();
                         int i = 0;
-                        double tmpX;
+                        double ruc;
                         double ucena = 0;
                         double rab4 = 2;
                         double rab3 = 0;
@@ -288,19 +286,19 @@ namespace serviceVehicle
                             // discounted net price, as the form shows it. For example, a base of 124,
                             // a cost of 4 and a net of 100 give ((124 - 4) / 100 - 1) * 100 = 20%. It
                             // is rounded to variable._zaokruzenje decimals.
-                            tmpX = Math.Round(((rd.GetDouble(14) - rd.GetDouble(9)) / ucena - 1) * 100, variable._zaokruzenje);
-                            row.Cells[8].AddParagraph(tmpX.ToString("0.00") + "%");
+                            ruc = Math.Round(((rd.GetDouble(14) - rd.GetDouble(9)) / ucena - 1) * 100, variable._zaokruzenje);
+                            row.Cells[8].AddParagraph(ruc.ToString("0.00") + "%");
 
                             // Margin per unit is the tax base minus the net price minus the
                             // per-unit cost. For example, 120 - 85.5 - 4 = 30.5. It is printed per
                             // unit and per line.
-                            tmpX = rd.GetDouble(14) - ucena - rd.GetDouble(9);
-                            row.Cells[8].AddParagraph(Math.Round(tmpX, 2).ToString());
-                            row.Cells[8].AddParagraph(Math.Round(tmpX * rd.GetDouble(5), 2).ToString());
+                            ruc = rd.GetDouble(14) - ucena - rd.GetDouble(9);
+                            row.Cells[8].AddParagraph(Math.Round(ruc, 2).ToString());
+                            row.Cells[8].AddParagraph(Math.Round(ruc * rd.GetDouble(5), 2).ToString());
 
                             // Accumulated unrounded, unlike the cost and base totals, which add
                             // the already rounded line values.
-                            Marzaukupno = Marzaukupno + tmpX * rd.GetDouble(5);
+                            Marzaukupno = Marzaukupno + ruc * rd.GetDouble(5);
                             row.Cells[9].AddParagraph(Math.Round(rd.GetDouble(10), 2).ToString("0.00"));
                             row.Cells[9].AddParagraph("");
                             row.Cells[9].AddParagraph(Math.Round(rd.GetDouble(10) * rd.GetDouble(5), 2).ToString("0.00"));
@@ -323,11 +321,11 @@ namespace serviceVehicle
                             // rate itself (0 for a 0% line, so that slot is told used by its net value). Columns 1
                             // to 4 accumulate net value, input VAT, tax base and computed VAT
                             // across all items with that rate.
-                            Pdf[rd.GetInt32(3), 0] = rd.GetInt32(3);
-                            Pdf[rd.GetInt32(3), 1] = Pdf[rd.GetInt32(3), 1] + ((ucena * rd.GetDouble(5)));
-                            Pdf[rd.GetInt32(3), 2] = Pdf[rd.GetInt32(3), 2] + rd.GetDouble(7) * rd.GetDouble(5);
-                            Pdf[rd.GetInt32(3), 3] = Pdf[rd.GetInt32(3), 3] + rd.GetDouble(14) * rd.GetDouble(5);
-                            Pdf[rd.GetInt32(3), 4] = Pdf[rd.GetInt32(3), 4] + rd.GetDouble(15) * rd.GetDouble(5);
+                            pdvPoStopama[rd.GetInt32(3), 0] = rd.GetInt32(3);
+                            pdvPoStopama[rd.GetInt32(3), 1] = pdvPoStopama[rd.GetInt32(3), 1] + ((ucena * rd.GetDouble(5)));
+                            pdvPoStopama[rd.GetInt32(3), 2] = pdvPoStopama[rd.GetInt32(3), 2] + rd.GetDouble(7) * rd.GetDouble(5);
+                            pdvPoStopama[rd.GetInt32(3), 3] = pdvPoStopama[rd.GetInt32(3), 3] + rd.GetDouble(14) * rd.GetDouble(5);
+                            pdvPoStopama[rd.GetInt32(3), 4] = pdvPoStopama[rd.GetInt32(3), 4] + rd.GetDouble(15) * rd.GetDouble(5);
                         }
 
                         // The header row is read again here because its totals (columns 8, 9, 11
@@ -403,29 +401,29 @@ namespace serviceVehicle
                         row.Cells[4].AddParagraph("Uk PDV Izn");
                         double ukpor_os = 0;
                         double ukpor_izn = 0;
-                        double ukpor_j = 0;
-                        double ukpor_z = 0;
+                        double ukpor_obr_os = 0;
+                        double ukpor_obr_izn = 0;
                         i = 0;
                         // Scans every slot, so summary rows come out in ascending rate order. Only
                         // slots that hold a rate above zero or a net value (a 0% line) get a row.
                         while (i < 99)
                         {
-                            if (Pdf[i, 0] > 0 || Pdf[i, 1] != 0)
+                            if (pdvPoStopama[i, 0] > 0 || pdvPoStopama[i, 1] != 0)
                             {
                                 try
                                 {
                                     row = table1.AddRow();
-                                    row.Cells[0].AddParagraph(Pdf[i, 0].ToString() + "%");
-                                    row.Cells[1].AddParagraph(Math.Round(Pdf[i, 1], 2).ToString());
-                                    row.Cells[2].AddParagraph(Math.Round(Pdf[i, 2], 2).ToString());
-                                    row.Cells[3].AddParagraph(Math.Round(Pdf[i, 3], 2).ToString());
-                                    row.Cells[4].AddParagraph(Math.Round(Pdf[i, 4], 2).ToString());
+                                    row.Cells[0].AddParagraph(pdvPoStopama[i, 0].ToString() + "%");
+                                    row.Cells[1].AddParagraph(Math.Round(pdvPoStopama[i, 1], 2).ToString());
+                                    row.Cells[2].AddParagraph(Math.Round(pdvPoStopama[i, 2], 2).ToString());
+                                    row.Cells[3].AddParagraph(Math.Round(pdvPoStopama[i, 3], 2).ToString());
+                                    row.Cells[4].AddParagraph(Math.Round(pdvPoStopama[i, 4], 2).ToString());
                                     // The totals add the rounded per-rate values, so the "Ukupno"
                                     // row matches the figures printed above it.
-                                    ukpor_os += Math.Round(Pdf[i, 1], 2);
-                                    ukpor_izn += Math.Round(Pdf[i, 2], 2);
-                                    ukpor_j += Math.Round(Pdf[i, 3], 2);
-                                    ukpor_z += Math.Round(Pdf[i, 4], 2);
+                                    ukpor_os += Math.Round(pdvPoStopama[i, 1], 2);
+                                    ukpor_izn += Math.Round(pdvPoStopama[i, 2], 2);
+                                    ukpor_obr_os += Math.Round(pdvPoStopama[i, 3], 2);
+                                    ukpor_obr_izn += Math.Round(pdvPoStopama[i, 4], 2);
                                 }
                                 catch
                                 {
@@ -438,8 +436,8 @@ namespace serviceVehicle
                         row.Cells[0].AddParagraph("Ukupno: ");
                         row.Cells[1].AddParagraph(ukpor_os.ToString());
                         row.Cells[2].AddParagraph(ukpor_izn.ToString());
-                        row.Cells[3].AddParagraph(ukpor_j.ToString());
-                        row.Cells[4].AddParagraph(ukpor_z.ToString());
+                        row.Cells[3].AddParagraph(ukpor_obr_os.ToString());
+                        row.Cells[4].AddParagraph(ukpor_obr_izn.ToString());
 
                         paragraph.AddLineBreak();
 
@@ -505,7 +503,6 @@ namespace serviceVehicle
                         // This closes the connection held in conn, which at this point is the one
                         // opened for the second header read.
                         conn.Close();
-                        conn = null;
                     }
                     else
                     {
