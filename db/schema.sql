@@ -451,7 +451,7 @@ SELECT k.id, CAST(k.number AS CHAR) AS brojKCeo, k.datumDok, p.nazivfirme, p.pib
 FROM kalkulacije k
 LEFT JOIN pp p ON p.id = k.idPP;
 
--- By position (kalkulacije.2.cs): 3 procenatPoreza, 5 kolicina, 6 jedCena, 7 predhodniPDV,
+-- By position (kalkulacije.Stampa.cs): 3 procenatPoreza, 5 kolicina, 6 jedCena, 7 predhodniPDV,
 -- 9 manTroskovi (in the margin), 10 the same cost as printed, 11-13 rabat1-3, 14 poreskaOsnovica,
 -- 15 obracunatiPDV, 16 mpCena, 17 mpVrednost.
 CREATE VIEW stkalkulacijeview AS
