@@ -12,7 +12,7 @@ namespace serviceVehicle
         string selectedStavka = null;
         double _procenatPoreza = 0;
         double vrednostStope, idArt;
-        string ___idArt = "";
+        string unID = "";
         bool lControl = true;
         bool lContinue = true;
         int idStope = 0;

@@ -432,7 +432,7 @@ namespace serviceVehicle
                             string ff = boxBarCode.Text.Trim();
                             // Reads the eleventh cell of the selected document row. It throws when
                             // nothing is selected, and the outer catch then abandons the lookup.
-                            string ll = dgPromet.SelectedCells[10].Value.ToString();
+                            string idMag = dgPromet.SelectedCells[10].Value.ToString();
 
                             string myQuery = "SELECT * FROM artikliView where id = @id ";
 
@@ -463,7 +463,7 @@ namespace serviceVehicle
 
                                     try
                                     {
-                                        boxAKolicina.Text = myVar.trenutnaKolicina(myVar.nadji_un_id(barKod).ToString(), ll).ToString();
+                                        boxAKolicina.Text = myVar.trenutnaKolicina(myVar.nadji_un_id(barKod).ToString(), idMag).ToString();
                                     }
                                     catch
                                     {
@@ -474,7 +474,7 @@ namespace serviceVehicle
                                     // Its tax share is derived from this field.
                                     this._procenatPoreza = Convert.ToInt32(myReader["procenatPoreza"].ToString());
 
-                                    ___idArt = myReader.GetString(0);
+                                    unID = myReader.GetString(0);
 
                                     // Switches the line into retail-price mode so the stored
                                     // retail price drives the margin, rather than the margin
@@ -489,7 +489,7 @@ namespace serviceVehicle
 
                                     // Prefills the purchase price with the last purchase price of
                                     // this article.
-                                    this.boxCena.Text = myVar.zadnjaNabavnaCena(___idArt).ToString();
+                                    this.boxCena.Text = myVar.zadnjaNabavnaCena(unID).ToString();
 
                                     boxKolicina.Focus();
 
@@ -836,8 +836,8 @@ namespace serviceVehicle
                             // Fixed column positions of the header table: the fourth and
                             // fourteenth columns. Changing that table's column order changes what
                             // these read.
-                            string idP = RdrK2.GetString(3).Trim();
-                            string idK = RdrK2.GetString(13).Trim();
+                            string brojUlDok = RdrK2.GetString(3).Trim();
+                            string idPP = RdrK2.GetString(13).Trim();
 
                             // Only the debit side (potrazuje = 0) of the payment record for this
                             // sheet is updated.
@@ -847,7 +847,7 @@ namespace serviceVehicle
                             Cmd2 = null;
 
                             Cmd2 = new MySqlCommand(Kverist2ZaKol, MyConn1);
-                            Cmd2.Parameters.AddWithValue("@idPP", idK);
+                            Cmd2.Parameters.AddWithValue("@idPP", idPP);
                             RdrK2 = Cmd2.ExecuteReader();
                             RdrK2.Close();
 
