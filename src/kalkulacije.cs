@@ -25,10 +25,6 @@ namespace serviceVehicle
 
                 cd.Open();
 
-                MySqlCommand cmd = new MySqlCommand();
-
-                MySqlDataReader r = null;
-
 
                 double fakturnaVrednost = 0;
                 double ukupnoFak = 0;
@@ -38,9 +34,9 @@ namespace serviceVehicle
                 double obrUkupno = 0;
                 string kveri = string.Format(" Select * from stkalkulacijeview  where idKalkulacije = {0}", selectedRow);
 
-                cmd = new MySqlCommand(kveri, cd);
+                MySqlCommand cmd = new MySqlCommand(kveri, cd);
 
-                r = cmd.ExecuteReader();
+                MySqlDataReader r = cmd.ExecuteReader();
 
 
                 while (r.Read())
@@ -91,15 +87,9 @@ namespace serviceVehicle
             if (bk.Length == 0)
             {
                 MySqlConnection myCon = new MySqlConnection(variable.connStr);
-
-
-
-                myCon = new MySqlConnection(variable.connStr);
                 myCon.Open();
                 MySqlCommand myComm = new MySqlCommand("SELECT * FROM kalkulacije order by id desc limit 1", myCon);
-                MySqlDataReader myReader = null;
-
-                myReader = myComm.ExecuteReader();
+                MySqlDataReader myReader = myComm.ExecuteReader();
                 myReader.Read();
 
                 int broj = 0;
@@ -116,7 +106,6 @@ namespace serviceVehicle
 
                 if (brojKalkulacije.Text.Trim().Length == 0) brojKalkulacije.Focus();
                 myCon.Close();
-                myCon = null;
             }
         }
 
@@ -131,7 +120,6 @@ namespace serviceVehicle
                 double mpCena = Math.Round(myVar.toDouble(mpCenaBox.Text), 2);
 
                 double manT = 0;
-                double rucne = 0;
                 double kolicina = 1;
                 // Tax share inside a gross price, as a fraction. At 20% this is (100 * 20 / 120) /
                 // 100 = 0.1667, so a gross 120 holds 20 of tax. It is applied to the gross retail
@@ -142,8 +130,6 @@ namespace serviceVehicle
                     manT = myVar.toDouble(manTroskovi.Text);
                 }
                 catch { }
-
-                string barkod = boxBarCode.Text.Trim();
 
                 double kolicinaUnos = 1;
                 try
@@ -177,7 +163,6 @@ namespace serviceVehicle
                 double predhodniPDV = 0;
                 double izPDV = 0;
                 double izPopust = 0;
-                double noviPDV = 0;
                 double oldMpCena = 0;
 
                 try { oldMpCena = Convert.ToDouble(oldMP.Text); } catch { }
@@ -263,7 +248,6 @@ namespace serviceVehicle
 
                     try
                     {
-                        string barkod = boxBarCode.Text.Trim();
                         double kolicina = Math.Round(myVar.toDouble(boxKolicina.Text), 3);
                         double rabatR = Math.Round(myVar.toDouble(rabat.Text), 2);
                         double rabatGrupaArtikla = Math.Round(myVar.toDouble(rabat1.Text), 2);
@@ -273,7 +257,6 @@ namespace serviceVehicle
                         double predhodniPDV = 0;
                         double izPDV = 0;
                         double izPopust = 0;
-                        double noviPDV = 0;
 
                         try { rabatR = 1 - (rabatR / 100); cenaSaRabatom1 = cena * rabatR; } catch { }
                         try { rabatGrupaArtikla = 1 - (rabatGrupaArtikla / 100); cenaSaRabatom1 = cenaSaRabatom1 * rabatGrupaArtikla; } catch { }
@@ -312,8 +295,6 @@ namespace serviceVehicle
                         double vrednost = cenaSaRabatom1;
 
                         double poreskaOsnovica = 1;
-                        double maloprodajnaCena = 0;
-                        double procenatZaMp = 0;
 
                         // A non-empty input tax amount box always wins over the percent. An empty
                         // box with a zero percent falls back to 100%.
@@ -336,9 +317,6 @@ namespace serviceVehicle
                         string PDVstopa = boxPStopa.Text.Substring(0, 1);
 
 
-                        // Computed from the quantity and the input tax, but not used further in
-                        // this method.
-                        double vrednost_ = Math.Round(kolicina * (vrednost + izPopust), 2);
                         double smanjenaVrednost = 0;
 
                         // The margin is read as a percentage when m_u_Proc is checked and as a
@@ -429,7 +407,6 @@ namespace serviceVehicle
 
                             cd.Open();
 
-                            string ff = boxBarCode.Text.Trim();
                             // Reads the eleventh cell of the selected document row. It throws when
                             // nothing is selected, and the outer catch then abandons the lookup.
                             string idMag = dgPromet.SelectedCells[10].Value.ToString();
@@ -438,9 +415,7 @@ namespace serviceVehicle
 
                             MySqlCommand myComm = new MySqlCommand(myQuery, cd);
                             myComm.Parameters.AddWithValue("@id", barKod);
-                            MySqlDataReader myReader = null;
-
-                            myReader = myComm.ExecuteReader();
+                            MySqlDataReader myReader = myComm.ExecuteReader();
                             myReader.Read();
 
                             if (myReader.HasRows)
@@ -509,13 +484,9 @@ namespace serviceVehicle
                             {
                                 if (barKod != "*")
                                 {
-                                    myQuery = "";
-
                                     try { myReader.Close(); } catch { }
 
-                                    DialogResult dr;
-
-                                    dr = MessageBox.Show("Uneta šifra kod ne postoji u tabeli artikala. Uneti artikal?", "Service 2024",
+                                    DialogResult dr = MessageBox.Show("Uneta šifra kod ne postoji u tabeli artikala. Uneti artikal?", "Service 2024",
                                         MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
                                     if (dr == DialogResult.Yes)
@@ -763,7 +734,6 @@ namespace serviceVehicle
 
             
             MySqlConnection MyConn1 = new MySqlConnection(variable.connStr);
-            MyConn1 = new MySqlConnection(variable.connStr);
             MyConn1.Open();
 
 
@@ -784,15 +754,13 @@ namespace serviceVehicle
 
                             MySqlCommand Cmd2 = new MySqlCommand(Kverist2ZaKol, MyConn1);
                             Cmd2.Parameters.AddWithValue("@id", selectedStavka);
-                            MySqlDataReader RdrK2 = null;
-
-                            RdrK2 = Cmd2.ExecuteReader();
+                            MySqlDataReader RdrK2 = Cmd2.ExecuteReader();
                             RdrK2.Read();
                             string id = RdrK2["idArtikla"].ToString();
 
-                            myVar.proracunajZalihu(id.ToString());
+                            myVar.proracunajZalihu(id);
 
-                            double zaliha = myVar.trenutnaKolicina(id.ToString(), "");
+                            double zaliha = myVar.trenutnaKolicina(id, "");
 
 
                             double kol = myVar.toDouble(RdrK2["kolicina"].ToString());
@@ -805,7 +773,7 @@ namespace serviceVehicle
                             {
                                 MessageBox.Show("Nakon izmene količina će biti negativna! Nije moguć unos stavke kalkulacije. Proverite unete parametre.", caption,
                                                             MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                myVar.make_log(id.ToString(), "delete");
+                                myVar.make_log(id, "delete");
                                 return;
                             }
 
@@ -816,7 +784,6 @@ namespace serviceVehicle
 
                             Cmd2 = new MySqlCommand(Kverist2ZaKol, MyConn1);
                             Cmd2.Parameters.AddWithValue("@id", selectedStavka);
-                            RdrK2 = null;
                             RdrK2 = Cmd2.ExecuteReader();
                             RdrK2.Close();
                             // The line is deleted first, then totals are recalculated, then the
@@ -844,7 +811,6 @@ namespace serviceVehicle
                             Kverist2ZaKol = string.Format("Update uplate set duguje={0},  idPP=@idPP where idDokVeze='{1}' and idKalkulacije = {2} and potrazuje = 0", vred, selectedRow, selectedRow);
 
                             RdrK2.Close();
-                            Cmd2 = null;
 
                             Cmd2 = new MySqlCommand(Kverist2ZaKol, MyConn1);
                             Cmd2.Parameters.AddWithValue("@idPP", idPP);
@@ -863,7 +829,6 @@ namespace serviceVehicle
             }
             catch { }
             MyConn1.Close();
-            MyConn1 = null;
 
             dokumentaShow(null);
             stavkeShow();
